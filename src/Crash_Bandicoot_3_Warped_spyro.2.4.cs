@@ -1,0 +1,42 @@
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+using System.Runtime.CompilerServices;
+using static RecompOne.Runtime.Pgxp.Pgxp;
+using static RecompOne.Runtime.Pgxp.PgxpCpu;
+
+namespace Recompiled;
+
+public static partial class Crash_Bandicoot_3_Warped_spyro
+{
+	/// <summary>
+	/// Widens three 16-bit components at A1 into 32-bit words at A0, multiplying each by four.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	public static void func_80017220(CpuContext c, IMemory m)
+	{
+		PSMemory mem = (PSMemory)m;
+		c.At = mem.ReadU16(c.A1 + 0);
+		if (CpuTracking) Lh(1, c.A1 + 0, c.At);
+		c.V0 = mem.ReadU16(c.A1 + 2);
+		if (CpuTracking) Lh(2, c.A1 + 2, c.V0);
+		c.V1 = mem.ReadU16(c.A1 + 4);
+		if (CpuTracking) Lh(3, c.A1 + 4, c.V1);
+		uint before = c.At;
+		// Shifting left by 2 multiplies by four, so 100 becomes 400.
+		c.At = c.At << 2;
+		if (CpuTracking) Sll(1, 1, 2, c.At, before);
+		uint before_1 = c.V0;
+		c.V0 = c.V0 << 2;
+		if (CpuTracking) Sll(2, 2, 2, c.V0, before_1);
+		uint before_2 = c.V1;
+		c.V1 = c.V1 << 2;
+		if (CpuTracking) Sll(3, 3, 2, c.V1, before_2);
+		mem.WriteU32(c.A0 + 0, c.At);
+		if (CpuTracking) Sw(1, c.A0 + 0, c.At);
+		mem.WriteU32(c.A0 + 4, c.V0);
+		if (CpuTracking) Sw(2, c.A0 + 4, c.V0);
+		mem.WriteU32(c.A0 + 8, c.V1);
+		if (CpuTracking) Sw(3, c.A0 + 8, c.V1);
+		return;
+	}
+}

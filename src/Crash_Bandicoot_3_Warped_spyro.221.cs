@@ -1,0 +1,1387 @@
+#pragma warning disable CS0219, CS1720
+
+namespace Recompiled;
+
+using System.Runtime.CompilerServices;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Dispatch;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Pgxp;
+
+public static partial class Crash_Bandicoot_3_Warped_spyro {
+    /// <summary>
+    /// Takes a parameter block at A0. Its first word is a bit mask that selects which settings to
+    /// write. A mask of zero means every setting is written. The shared block is reached through
+    /// the word at 2147942400 - 11392, and this frame reserves 16 bytes of stack.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static void func_80058E18(CpuContext c, IMemory m) {
+        PSMemory mem = (PSMemory)m;
+        // The stack pointer from before the adjust is kept so the tracking call gets both the old
+        // and the new value. Every later `__rt`/`__rs` copy exists for the same reason, because
+        // the destination register is often also a source.
+        uint __sp0 = c.SP;
+        c.SP = c.SP - 16u;
+        if (Pgxp.CpuTracking) PgxpCpu.Addi(29, 29, -16, c.SP, __sp0);
+        c.A2 = 0u;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(6, 0, c.A2);
+        // T1 holds the mask for the whole routine. Nothing below writes to T1, so every flag test
+        // later reads this same value.
+        c.T1 = mem.ReadU32(c.A0);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(9, c.A0, c.T1);
+        uint __rt0 = c.T1;
+        // T2 is 1 only when the mask is zero. Every section below first checks T2 and, when it is
+        // set, runs its body whatever the individual flag bits say.
+        c.T2 = (uint)(c.T1 < 1u ? 1 : 0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sltiu(10, 9, 1, c.T2, __rt0);
+        // T0 must start at 0. If the "right plain" path is not taken, the right-volume code still
+        // masks T0 and would otherwise store stale data.
+        c.T0 = 0u;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(8, 0, c.T0);
+        if (c.T2 != 0u) goto lvol_read;
+        uint __rt1 = c.T1;
+        // Bit 1 asks for the left volume and bit 4 asks for a mode-table lookup. Bit 1 alone
+        // writes the plain value at A0+4. Bits 1 and 4 together go through the table. Without bit
+        // 1, the whole left block is skipped.
+        c.V0 = c.T1 & 1u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 9, 1, c.V0, __rt1);
+        bool __skip0 = c.V0 == 0u;
+        uint __rt2 = c.T1;
+        c.V0 = c.T1 & 4u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 9, 4, c.V0, __rt2);
+        if (__skip0) goto rvol_check;
+        if (c.V0 == 0u) goto lvol_plain;
+        lvol_read: ;
+        // The mode index at A0+8 is read sign-extended. A negative halfword becomes a huge
+        // unsigned value, so the `< 8` test sends it to the plain path just like an index of 8 or
+        // more.
+        c.V1 = (uint)(short)mem.ReadU16(c.A0 + 8u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(3, c.A0 + 8u, c.V1);
+        uint __rt3 = c.V1;
+        c.V0 = (uint)(c.V1 < 8u ? 1 : 0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sltiu(2, 3, 8, c.V0, __rt3);
+        bool __inRange0 = c.V0 != 0u;
+        uint __rt4 = c.V1;
+        // Table entries are 4 bytes each. For example, index 5 becomes byte offset 20.
+        c.V0 = c.V1 << 2;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 3, 2, c.V0, __rt4);
+        if (!__inRange0) goto lvol_plain;
+        c.At = 2147549184u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
+        uint __rs5 = c.At;
+        uint __rt6 = c.V0;
+        c.At = __rs5 + __rt6;
+        if (Pgxp.CpuTracking) PgxpCpu.Add(1, 1, 2, c.At, __rs5, __rt6);
+        // The table entry is a branch target. Only the addresses listed below map to labels in
+        // this routine. Any other value is passed to Dispatcher.Call, and the method returns at
+        // once, without restoring SP or writing anything further.
+        c.V0 = mem.ReadU32(c.At + 5244u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.At + 5244u, c.V0);
+        // This match list also covers the right-volume and per-voice labels. Do not trim it to the
+        // left-volume entries, or a table entry that points into another block would fall through
+        // to the dispatcher instead of jumping locally.
+        if (c.V0 == 2147847796u) goto lvol_mode0;
+        if (c.V0 == 2147847804u) goto lvol_mode1;
+        if (c.V0 == 2147847812u) goto lvol_mode2;
+        if (c.V0 == 2147847820u) goto lvol_mode3;
+        if (c.V0 == 2147847828u) goto lvol_mode4;
+        if (c.V0 == 2147847836u) goto lvol_mode5;
+        if (c.V0 == 2147847844u) goto lvol_mode6;
+        if (c.V0 == 2147847852u) goto lvol_plain;
+        if (c.V0 == 2147847996u) goto rvol_mode0;
+        if (c.V0 == 2147848004u) goto rvol_mode1;
+        if (c.V0 == 2147848012u) goto rvol_mode2;
+        if (c.V0 == 2147848020u) goto rvol_mode3;
+        if (c.V0 == 2147848028u) goto rvol_mode4;
+        if (c.V0 == 2147848036u) goto rvol_mode5;
+        if (c.V0 == 2147848044u) goto rvol_mode6;
+        if (c.V0 == 2147848052u) goto rvol_plain;
+        if (c.V0 == 2147849112u) goto voice_lvol_mode0;
+        if (c.V0 == 2147849120u) goto voice_lvol_mode1;
+        if (c.V0 == 2147849128u) goto voice_lvol_mode2;
+        if (c.V0 == 2147849136u) goto voice_lvol_mode3;
+        if (c.V0 == 2147849144u) goto voice_lvol_mode4;
+        if (c.V0 == 2147849152u) goto voice_lvol_mode5;
+        if (c.V0 == 2147849160u) goto voice_lvol_mode6;
+        if (c.V0 == 2147849168u) goto voice_lvol_plain;
+        if (c.V0 == 2147849320u) goto voice_rvol_mode0;
+        if (c.V0 == 2147849328u) goto voice_rvol_mode1;
+        if (c.V0 == 2147849336u) goto voice_rvol_mode2;
+        if (c.V0 == 2147849344u) goto voice_rvol_mode3;
+        if (c.V0 == 2147849352u) goto voice_rvol_mode4;
+        if (c.V0 == 2147849360u) goto voice_rvol_mode5;
+        if (c.V0 == 2147849368u) goto voice_rvol_mode6;
+        if (c.V0 == 2147849376u) goto voice_rvol_plain;
+        Dispatcher.Call(c, m, c.V0);
+        return;
+        // Each mode sets A1 to 32768 + 4096 × k. For example, mode 3 gives 45056. A nonzero A1
+        // marks the value as mode-tagged, and it is ORed into the top bits at store time.
+        lvol_mode0: ;
+        uint __imm7 = 0u;
+        c.A1 = 32768u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)32768, c.A1, __imm7);
+        goto lvol_apply;
+        lvol_mode1: ;
+        uint __imm8 = 0u;
+        c.A1 = 36864u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)36864, c.A1, __imm8);
+        goto lvol_apply;
+        lvol_mode2: ;
+        uint __imm9 = 0u;
+        c.A1 = 40960u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)40960, c.A1, __imm9);
+        goto lvol_apply;
+        lvol_mode3: ;
+        uint __imm10 = 0u;
+        c.A1 = 45056u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)45056, c.A1, __imm10);
+        goto lvol_apply;
+        lvol_mode4: ;
+        uint __imm11 = 0u;
+        c.A1 = 49152u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)49152, c.A1, __imm11);
+        goto lvol_apply;
+        lvol_mode5: ;
+        uint __imm12 = 0u;
+        c.A1 = 53248u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)53248, c.A1, __imm12);
+        goto lvol_apply;
+        lvol_mode6: ;
+        uint __imm13 = 0u;
+        c.A1 = 57344u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)57344, c.A1, __imm13);
+        goto lvol_apply;
+        lvol_plain: ;
+        // On the plain path the volume is read zero-extended and A1 becomes 0. The store then
+        // writes only the low 15 bits, with no mode bits.
+        c.A2 = mem.ReadU16(c.A0 + 4u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(6, c.A0 + 4u, c.A2);
+        c.A1 = 0u;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(5, 0, c.A1);
+        lvol_apply: ;
+        uint __rt14 = c.A2;
+        // Only the low 15 bits of the volume are kept, so 32767 is the largest plain value. Bit 15
+        // is left free for the mode tag.
+        c.V0 = c.A2 & 32767u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 6, (ushort)32767, c.V0, __rt14);
+        if (c.A1 == 0u) goto lvol_store;
+        // In mode form the volume is re-read signed and clamped to 0..127. For example, 200
+        // becomes 127, -4 becomes 0 and 90 stays 90. A2 before this point holds only the 0 set at
+        // entry, so the value computed just above is discarded.
+        c.A3 = (uint)(short)mem.ReadU16(c.A0 + 4u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(7, c.A0 + 4u, c.A3);
+        uint __rt15 = c.A3;
+        c.V0 = (uint)((int)c.A3 < 128 ? 1 : 0);
+        if (Pgxp.CpuTracking) PgxpCpu.Slti(2, 7, 128, c.V0, __rt15);
+        c.V1 = c.A3;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(3, 7, c.V1);
+        if (c.V0 != 0u) goto lvol_low;
+        c.A2 = 127u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(6, c.A2);
+        goto lvol_clamped;
+        lvol_low: ;
+        c.A2 = c.V1;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(6, 3, c.A2);
+        if ((int)c.A3 >= 0) goto lvol_clamped;
+        c.A2 = 0u;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(6, 0, c.A2);
+        lvol_clamped: ;
+        uint __rt16 = c.A2;
+        c.V0 = c.A2 & 32767u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 6, (ushort)32767, c.V0, __rt16);
+        lvol_store: ;
+        // The pointer is reloaded before every store rather than cached. Keep the read at this
+        // point, because called routines or other code may change the word between sections.
+        c.V1 = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
+        c.V1 = mem.ReadU32(c.V1 - 11392u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(3, c.V1 - 11392u, c.V1);
+        uint __rs17 = c.V0;
+        uint __rt18 = c.A1;
+        c.V0 = __rs17 | __rt18;
+        if (Pgxp.CpuTracking) PgxpCpu.Bitwise(2, 2, 5, c.V0, __rs17, __rt18);
+        // The result is the mode bits ORed with the clamped level. For example, mode 2 with level
+        // 100 stores 41060 at offset 384 of the shared block.
+        mem.WriteU16(c.V1 + 384u, (ushort)c.V0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sh(2, c.V1 + 384u, c.V0);
+        rvol_check: ;
+        uint __rt19 = c.T1;
+        // The right channel mirrors the left one. Bit 2 selects it, bit 8 selects the table, and
+        // the source fields are A0+10 (index) and A0+6 (value). The store goes to offset 386.
+        c.V0 = c.T1 & 2u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 9, 2, c.V0, __rt19);
+        if (c.T2 != 0u) goto rvol_read;
+        bool __skip1 = c.V0 == 0u;
+        uint __rt20 = c.T1;
+        c.V0 = c.T1 & 8u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 9, 8, c.V0, __rt20);
+        if (__skip1) goto check_432;
+        if (c.V0 == 0u) goto rvol_plain;
+        rvol_read: ;
+        // The same sign trick as the left index applies. Negative or ≥ 8 indices take the plain
+        // path.
+        c.V1 = (uint)(short)mem.ReadU16(c.A0 + 10u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(3, c.A0 + 10u, c.V1);
+        uint __rt21 = c.V1;
+        c.V0 = (uint)(c.V1 < 8u ? 1 : 0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sltiu(2, 3, 8, c.V0, __rt21);
+        bool __inRange1 = c.V0 != 0u;
+        uint __rt22 = c.V1;
+        c.V0 = c.V1 << 2;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 3, 2, c.V0, __rt22);
+        if (!__inRange1) goto rvol_plain;
+        c.At = 2147549184u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
+        uint __rs23 = c.At;
+        uint __rt24 = c.V0;
+        c.At = __rs23 + __rt24;
+        if (Pgxp.CpuTracking) PgxpCpu.Add(1, 1, 2, c.At, __rs23, __rt24);
+        // This second table begins 32 bytes after the left one, which is eight 4-byte entries
+        // further along.
+        c.V0 = mem.ReadU32(c.At + 5276u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.At + 5276u, c.V0);
+        if (c.V0 == 2147847996u) goto rvol_mode0;
+        if (c.V0 == 2147848004u) goto rvol_mode1;
+        if (c.V0 == 2147848012u) goto rvol_mode2;
+        if (c.V0 == 2147848020u) goto rvol_mode3;
+        if (c.V0 == 2147848028u) goto rvol_mode4;
+        if (c.V0 == 2147848036u) goto rvol_mode5;
+        if (c.V0 == 2147848044u) goto rvol_mode6;
+        if (c.V0 == 2147848052u) goto rvol_plain;
+        if (c.V0 == 2147849112u) goto voice_lvol_mode0;
+        if (c.V0 == 2147849120u) goto voice_lvol_mode1;
+        if (c.V0 == 2147849128u) goto voice_lvol_mode2;
+        if (c.V0 == 2147849136u) goto voice_lvol_mode3;
+        if (c.V0 == 2147849144u) goto voice_lvol_mode4;
+        if (c.V0 == 2147849152u) goto voice_lvol_mode5;
+        if (c.V0 == 2147849160u) goto voice_lvol_mode6;
+        if (c.V0 == 2147849168u) goto voice_lvol_plain;
+        if (c.V0 == 2147849320u) goto voice_rvol_mode0;
+        if (c.V0 == 2147849328u) goto voice_rvol_mode1;
+        if (c.V0 == 2147849336u) goto voice_rvol_mode2;
+        if (c.V0 == 2147849344u) goto voice_rvol_mode3;
+        if (c.V0 == 2147849352u) goto voice_rvol_mode4;
+        if (c.V0 == 2147849360u) goto voice_rvol_mode5;
+        if (c.V0 == 2147849368u) goto voice_rvol_mode6;
+        if (c.V0 == 2147849376u) goto voice_rvol_plain;
+        Dispatcher.Call(c, m, c.V0);
+        return;
+        rvol_mode0: ;
+        uint __imm25 = 0u;
+        c.A1 = 32768u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)32768, c.A1, __imm25);
+        goto rvol_apply;
+        rvol_mode1: ;
+        uint __imm26 = 0u;
+        c.A1 = 36864u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)36864, c.A1, __imm26);
+        goto rvol_apply;
+        rvol_mode2: ;
+        uint __imm27 = 0u;
+        c.A1 = 40960u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)40960, c.A1, __imm27);
+        goto rvol_apply;
+        rvol_mode3: ;
+        uint __imm28 = 0u;
+        c.A1 = 45056u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)45056, c.A1, __imm28);
+        goto rvol_apply;
+        rvol_mode4: ;
+        uint __imm29 = 0u;
+        c.A1 = 49152u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)49152, c.A1, __imm29);
+        goto rvol_apply;
+        rvol_mode5: ;
+        uint __imm30 = 0u;
+        c.A1 = 53248u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)53248, c.A1, __imm30);
+        goto rvol_apply;
+        rvol_mode6: ;
+        uint __imm31 = 0u;
+        c.A1 = 57344u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)57344, c.A1, __imm31);
+        goto rvol_apply;
+        rvol_plain: ;
+        // The plain right value is loaded into T0. This is the only write to T0 before rvol_apply
+        // on the plain path. On the mode path, T0 keeps the 0 from entry until the clamp
+        // overwrites it.
+        c.T0 = mem.ReadU16(c.A0 + 6u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(8, c.A0 + 6u, c.T0);
+        c.A1 = 0u;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(5, 0, c.A1);
+        rvol_apply: ;
+        uint __rt32 = c.T0;
+        c.V0 = c.T0 & 32767u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 8, (ushort)32767, c.V0, __rt32);
+        if (c.A1 == 0u) goto rvol_store;
+        // The signed re-read and clamp to 0..127 match the left channel.
+        c.A2 = (uint)(short)mem.ReadU16(c.A0 + 6u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(6, c.A0 + 6u, c.A2);
+        uint __rt33 = c.A2;
+        c.V0 = (uint)((int)c.A2 < 128 ? 1 : 0);
+        if (Pgxp.CpuTracking) PgxpCpu.Slti(2, 6, 128, c.V0, __rt33);
+        c.V1 = c.A2;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(3, 6, c.V1);
+        if (c.V0 != 0u) goto rvol_low;
+        c.T0 = 127u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(8, c.T0);
+        goto rvol_clamped;
+        rvol_low: ;
+        c.T0 = c.V1;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(8, 3, c.T0);
+        if ((int)c.A2 >= 0) goto rvol_clamped;
+        c.T0 = 0u;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(8, 0, c.T0);
+        rvol_clamped: ;
+        uint __rt34 = c.T0;
+        c.V0 = c.T0 & 32767u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 8, (ushort)32767, c.V0, __rt34);
+        rvol_store: ;
+        c.V1 = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
+        c.V1 = mem.ReadU32(c.V1 - 11392u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(3, c.V1 - 11392u, c.V1);
+        uint __rs35 = c.V0;
+        uint __rt36 = c.A1;
+        c.V0 = __rs35 | __rt36;
+        if (Pgxp.CpuTracking) PgxpCpu.Bitwise(2, 2, 5, c.V0, __rs35, __rt36);
+        mem.WriteU16(c.V1 + 386u, (ushort)c.V0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sh(2, c.V1 + 386u, c.V0);
+        check_432: ;
+        uint __rt37 = c.T1;
+        // Bits 64, 128, 1024 and 2048 each copy one halfword straight from the block to the shared
+        // area without conversion. The pairs are A0+16 → 432, A0+18 → 434, A0+28 → 436 and A0+30 →
+        // 438.
+        c.V0 = c.T1 & 64u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 9, 64, c.V0, __rt37);
+        if (c.T2 == 0u && c.V0 == 0u) goto check_434;
+        c.V1 = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
+        c.V1 = mem.ReadU32(c.V1 - 11392u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(3, c.V1 - 11392u, c.V1);
+        c.V0 = mem.ReadU16(c.A0 + 16u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(2, c.A0 + 16u, c.V0);
+        mem.WriteU16(c.V1 + 432u, (ushort)c.V0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sh(2, c.V1 + 432u, c.V0);
+        check_434: ;
+        uint __rt38 = c.T1;
+        c.V0 = c.T1 & 128u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 9, 128, c.V0, __rt38);
+        if (c.T2 == 0u && c.V0 == 0u) goto check_436;
+        c.V1 = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
+        c.V1 = mem.ReadU32(c.V1 - 11392u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(3, c.V1 - 11392u, c.V1);
+        c.V0 = mem.ReadU16(c.A0 + 18u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(2, c.A0 + 18u, c.V0);
+        mem.WriteU16(c.V1 + 434u, (ushort)c.V0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sh(2, c.V1 + 434u, c.V0);
+        check_436: ;
+        uint __rt39 = c.T1;
+        c.V0 = c.T1 & 1024u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 9, 1024, c.V0, __rt39);
+        if (c.T2 == 0u && c.V0 == 0u) goto check_438;
+        c.V1 = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
+        c.V1 = mem.ReadU32(c.V1 - 11392u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(3, c.V1 - 11392u, c.V1);
+        c.V0 = mem.ReadU16(c.A0 + 28u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(2, c.A0 + 28u, c.V0);
+        mem.WriteU16(c.V1 + 436u, (ushort)c.V0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sh(2, c.V1 + 436u, c.V0);
+        check_438: ;
+        uint __rt40 = c.T1;
+        c.V0 = c.T1 & 2048u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 9, 2048, c.V0, __rt40);
+        if (c.T2 == 0u && c.V0 == 0u) goto check_flag4;
+        c.V1 = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
+        c.V1 = mem.ReadU32(c.V1 - 11392u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(3, c.V1 - 11392u, c.V1);
+        c.V0 = mem.ReadU16(c.A0 + 30u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(2, c.A0 + 30u, c.V0);
+        mem.WriteU16(c.V1 + 438u, (ushort)c.V0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sh(2, c.V1 + 438u, c.V0);
+        check_flag4: ;
+        uint __rt41 = c.T1;
+        // Bits 256, 512, 4096 and 8192 each control one bit of the halfword at offset 426. A zero
+        // word at A0+20, 24, 32 or 36 clears that bit. Any nonzero word sets it. The four bits are
+        // 4, 1, 8 and 2 respectively.
+        c.V0 = c.T1 & 256u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 9, 256, c.V0, __rt41);
+        if (c.T2 == 0u && c.V0 == 0u) goto check_flag1;
+        c.V0 = mem.ReadU32(c.A0 + 20u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.A0 + 20u, c.V0);
+        bool __clear0 = c.V0 == 0u;
+        c.V0 = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
+        c.V0 = mem.ReadU32(c.V0 - 11392u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.V0 - 11392u, c.V0);
+        // This is a read-modify-write of offset 426. The other bits are kept, so the four flag
+        // sections can run in any combination without undoing one another.
+        c.V1 = mem.ReadU16(c.V0 + 426u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(3, c.V0 + 426u, c.V1);
+        uint __rt42 = c.V1;
+        if (!__clear0) goto flag4_set;
+        // The value 65531 clears only bit 4 of the 16-bit field.
+        c.V1 = c.V1 & 65531u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(3, 3, 65531, c.V1, __rt42);
+        goto flag4_store;
+        flag4_set: ;
+        c.V1 = c.V1 | 4u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(3, 3, (ushort)4, c.V1, __rt42);
+        flag4_store: ;
+        mem.WriteU16(c.V0 + 426u, (ushort)c.V1);
+        if (Pgxp.CpuTracking) PgxpCpu.Sh(3, c.V0 + 426u, c.V1);
+        check_flag1: ;
+        uint __rt43 = c.T1;
+        c.V0 = c.T1 & 512u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 9, 512, c.V0, __rt43);
+        if (c.T2 == 0u && c.V0 == 0u) goto check_flag8;
+        c.V0 = mem.ReadU32(c.A0 + 24u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.A0 + 24u, c.V0);
+        bool __clear1 = c.V0 == 0u;
+        c.V0 = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
+        c.V0 = mem.ReadU32(c.V0 - 11392u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.V0 - 11392u, c.V0);
+        c.V1 = mem.ReadU16(c.V0 + 426u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(3, c.V0 + 426u, c.V1);
+        uint __rt44 = c.V1;
+        if (!__clear1) goto flag1_set;
+        // The value 65534 clears only bit 1.
+        c.V1 = c.V1 & 65534u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(3, 3, 65534, c.V1, __rt44);
+        goto flag1_store;
+        flag1_set: ;
+        c.V1 = c.V1 | 1u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(3, 3, (ushort)1, c.V1, __rt44);
+        flag1_store: ;
+        mem.WriteU16(c.V0 + 426u, (ushort)c.V1);
+        if (Pgxp.CpuTracking) PgxpCpu.Sh(3, c.V0 + 426u, c.V1);
+        check_flag8: ;
+        uint __rt45 = c.T1;
+        c.V0 = c.T1 & 4096u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 9, 4096, c.V0, __rt45);
+        if (c.T2 == 0u && c.V0 == 0u) goto check_flag2;
+        c.V0 = mem.ReadU32(c.A0 + 32u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.A0 + 32u, c.V0);
+        bool __clear2 = c.V0 == 0u;
+        c.V0 = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
+        c.V0 = mem.ReadU32(c.V0 - 11392u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.V0 - 11392u, c.V0);
+        c.V1 = mem.ReadU16(c.V0 + 426u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(3, c.V0 + 426u, c.V1);
+        uint __rt46 = c.V1;
+        if (!__clear2) goto flag8_set;
+        // The value 65527 clears only bit 8.
+        c.V1 = c.V1 & 65527u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(3, 3, 65527, c.V1, __rt46);
+        goto flag8_store;
+        flag8_set: ;
+        c.V1 = c.V1 | 8u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(3, 3, (ushort)8, c.V1, __rt46);
+        flag8_store: ;
+        mem.WriteU16(c.V0 + 426u, (ushort)c.V1);
+        if (Pgxp.CpuTracking) PgxpCpu.Sh(3, c.V0 + 426u, c.V1);
+        check_flag2: ;
+        uint __rt47 = c.T1;
+        c.V0 = c.T1 & 8192u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 9, 8192, c.V0, __rt47);
+        if (c.T2 == 0u && c.V0 == 0u) goto small_epilogue;
+        c.V0 = mem.ReadU32(c.A0 + 36u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.A0 + 36u, c.V0);
+        bool __clear3 = c.V0 == 0u;
+        c.V0 = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
+        c.V0 = mem.ReadU32(c.V0 - 11392u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.V0 - 11392u, c.V0);
+        c.V1 = mem.ReadU16(c.V0 + 426u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(3, c.V0 + 426u, c.V1);
+        uint __rt48 = c.V1;
+        if (!__clear3) goto flag2_set;
+        // The value 65533 clears only bit 2.
+        c.V1 = c.V1 & 65533u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(3, 3, 65533, c.V1, __rt48);
+        goto flag2_store;
+        flag2_set: ;
+        c.V1 = c.V1 | 2u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(3, 3, (ushort)2, c.V1, __rt48);
+        flag2_store: ;
+        mem.WriteU16(c.V0 + 426u, (ushort)c.V1);
+        if (Pgxp.CpuTracking) PgxpCpu.Sh(3, c.V0 + 426u, c.V1);
+        small_epilogue: ;
+        uint __sp49 = c.SP;
+        // This releases exactly the 16 bytes taken at entry. Paths that leave through
+        // Dispatcher.Call skip this step.
+        c.SP = c.SP + 16u;
+        if (Pgxp.CpuTracking) PgxpCpu.Addi(29, 29, 16, c.SP, __sp49);
+        return;
+        // The per-voice loop. It expects the callee-saved registers to be set up as follows. S0 is
+        // the parameter block, and its first word is a voice bit mask. S1 holds the setting flags.
+        // S2 is nonzero to force all settings. S4 is the current voice and S7 is the voice count.
+        // FP is nonzero to act on every voice. An 80-byte frame holds the saved registers at
+        // SP+40..76 and a flag at SP+16.
+        voice_loop: ;
+        // Interrupts are polled once per voice, so that pending events can run during a long loop.
+        RecompOne.Runtime.Interrupts.Poll(c, m);
+        c.V0 = 1u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(2, c.V0);
+        if (c.FP != 0u) goto voice_active;
+        c.V1 = mem.ReadU32(c.S0);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(3, c.S0, c.V1);
+        uint __rs50 = c.S4;
+        uint __rt51 = c.V0;
+        // When FP is zero, only voices whose bit is set in the mask at S0 are processed. For
+        // example, S4 = 3 tests bit value 8. Only the low 5 bits of S4 are used as the shift.
+        c.V0 = __rt51 << ((int)__rs50 & 31);
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 2, (int)__rs50 & 31, c.V0, __rt51);
+        uint __rs52 = c.V1;
+        uint __rt53 = c.V0;
+        c.V1 = __rs52 & __rt53;
+        if (Pgxp.CpuTracking) PgxpCpu.Bitwise(3, 3, 2, c.V1, __rs52, __rt53);
+        if (c.V1 == 0u) goto voice_next;
+        voice_active: ;
+        uint __rt54 = c.S4;
+        // S3 = voice × 8. Doubled, this gives the 16-byte stride of a voice's register block. For
+        // example, voice 3 lands at offset 48 from the shared base.
+        c.S3 = c.S4 << 3;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(19, 20, 3, c.S3, __rt54);
+        if (c.S2 != 0u) goto voice_bit16_body;
+        uint __rt55 = c.S1;
+        c.V0 = c.S1 & 16u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 17, 16, c.V0, __rt55);
+        if (c.V0 == 0u) goto voice_bit64;
+        voice_bit16_body: ;
+        uint __rt56 = c.S4;
+        // Bit 16 copies S0+20 into offset 4 of this voice's 16-byte block.
+        c.V0 = c.S4 << 4;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 20, 4, c.V0, __rt56);
+        c.V1 = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
+        c.V1 = mem.ReadU32(c.V1 - 11392u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(3, c.V1 - 11392u, c.V1);
+        c.A0 = mem.ReadU16(c.S0 + 20u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(4, c.S0 + 20u, c.A0);
+        uint __rs57 = c.V0;
+        uint __rt58 = c.V1;
+        c.V0 = __rs57 + __rt58;
+        if (Pgxp.CpuTracking) PgxpCpu.Add(2, 2, 3, c.V0, __rs57, __rt58);
+        mem.WriteU16(c.V0 + 4u, (ushort)c.A0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sh(4, c.V0 + 4u, c.A0);
+        voice_bit64: ;
+        uint __rt59 = c.S1;
+        c.V0 = c.S1 & 64u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 17, 64, c.V0, __rt59);
+        if (c.S2 == 0u && c.V0 == 0u) goto voice_bit32;
+        c.V1 = mem.ReadU16(c.S0 + 24u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(3, c.S0 + 24u, c.V1);
+        uint __rt60 = c.S4;
+        // Bit 64 stores S0+24 into a table of halfwords indexed by voice × 2. The pitch code below
+        // reads its note value from that same slot, so this step must come first.
+        c.V0 = c.S4 << 1;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 20, 1, c.V0, __rt60);
+        c.At = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
+        uint __rs61 = c.At;
+        uint __rt62 = c.V0;
+        c.At = __rs61 + __rt62;
+        if (Pgxp.CpuTracking) PgxpCpu.Add(1, 1, 2, c.At, __rs61, __rt62);
+        mem.WriteU16(c.At - 12472u, (ushort)c.V1);
+        if (Pgxp.CpuTracking) PgxpCpu.Sh(3, c.At - 12472u, c.V1);
+        voice_bit32: ;
+        uint __rt63 = c.S4;
+        c.V0 = c.S4 << 1;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 20, 1, c.V0, __rt63);
+        if (c.S2 != 0u) goto voice_pitch_body;
+        uint __rt64 = c.S1;
+        c.V0 = c.S1 & 32u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 17, 32, c.V0, __rt64);
+        bool __skip2 = c.V0 == 0u;
+        uint __rt65 = c.S4;
+        c.V0 = c.S4 << 1;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 20, 1, c.V0, __rt65);
+        if (__skip2) goto voice_bit20000;
+        voice_pitch_body: ;
+        c.At = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
+        uint __rs66 = c.At;
+        uint __rt67 = c.V0;
+        c.At = __rs66 + __rt67;
+        if (Pgxp.CpuTracking) PgxpCpu.Add(1, 1, 2, c.At, __rs66, __rt67);
+        // The two halfwords are split into high and low bytes. A0/A1 come from the stored slot and
+        // A2/A3 from S0+22, and all four are passed to _spu_note2pitch_spyro. For example, 15370
+        // splits into 60 and 10.
+        c.A1 = mem.ReadU16(c.At - 12472u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(5, c.At - 12472u, c.A1);
+        c.A3 = mem.ReadU16(c.S0 + 22u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(7, c.S0 + 22u, c.A3);
+        uint __rt68 = c.A1;
+        c.A0 = c.A1 >> 8;
+        if (Pgxp.CpuTracking) PgxpCpu.Srl(4, 5, 8, c.A0, __rt68);
+        uint __rt69 = c.A1;
+        c.A1 = c.A1 & 255u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(5, 5, 255, c.A1, __rt69);
+        uint __rt70 = c.A3;
+        c.A2 = c.A3 >> 8;
+        if (Pgxp.CpuTracking) PgxpCpu.Srl(6, 7, 8, c.A2, __rt70);
+        uint __rt71 = c.A3;
+        c.A3 = c.A3 & 255u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(7, 7, 255, c.A3, __rt71);
+        // RA is set to the address the original call would return to, because callees and the
+        // dispatcher may rely on it.
+        c.RA = 2147848936u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
+        _spu_note2pitch_spyro(c, m);
+        c.A0 = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(4, c.A0);
+        c.A0 = mem.ReadU32(c.A0 - 11392u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(4, c.A0 - 11392u, c.A0);
+        uint __rt72 = c.S3;
+        c.V1 = c.S3 << 1;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(3, 19, 1, c.V1, __rt72);
+        uint __rs73 = c.V1;
+        uint __rt74 = c.A0;
+        c.V1 = __rs73 + __rt74;
+        if (Pgxp.CpuTracking) PgxpCpu.Add(3, 3, 4, c.V1, __rs73, __rt74);
+        // The pitch returned in V0 is written to offset 4 of this voice's register block.
+        mem.WriteU16(c.V1 + 4u, (ushort)c.V0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sh(2, c.V1 + 4u, c.V0);
+        voice_bit20000: ;
+        uint __rt75 = c.S3;
+        c.V0 = c.S3 << 1;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 19, 1, c.V0, __rt75);
+        if (c.S2 != 0u) goto voice_bit20000_body;
+        // Bit 131072 copies S0+58 to offset 8 and bit 262144 copies S0+60 to offset 10. Attack and
+        // release code later does read-modify-writes on those same halfwords, so the order
+        // matters.
+        c.V0 = 131072u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
+        uint __rs76 = c.S1;
+        uint __rt77 = c.V0;
+        c.V0 = __rs76 & __rt77;
+        if (Pgxp.CpuTracking) PgxpCpu.Bitwise(2, 17, 2, c.V0, __rs76, __rt77);
+        bool __skip3 = c.V0 == 0u;
+        uint __rt78 = c.S3;
+        c.V0 = c.S3 << 1;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 19, 1, c.V0, __rt78);
+        if (__skip3) goto voice_bit40000;
+        voice_bit20000_body: ;
+        c.V1 = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
+        c.V1 = mem.ReadU32(c.V1 - 11392u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(3, c.V1 - 11392u, c.V1);
+        c.A0 = mem.ReadU16(c.S0 + 58u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(4, c.S0 + 58u, c.A0);
+        uint __rs79 = c.V0;
+        uint __rt80 = c.V1;
+        c.V0 = __rs79 + __rt80;
+        if (Pgxp.CpuTracking) PgxpCpu.Add(2, 2, 3, c.V0, __rs79, __rt80);
+        mem.WriteU16(c.V0 + 8u, (ushort)c.A0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sh(4, c.V0 + 8u, c.A0);
+        voice_bit40000: ;
+        uint __rt81 = c.S3;
+        c.V0 = c.S3 << 1;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 19, 1, c.V0, __rt81);
+        if (c.S2 != 0u) goto voice_bit40000_body;
+        c.V0 = 262144u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
+        uint __rs82 = c.S1;
+        uint __rt83 = c.V0;
+        c.V0 = __rs82 & __rt83;
+        if (Pgxp.CpuTracking) PgxpCpu.Bitwise(2, 17, 2, c.V0, __rs82, __rt83);
+        bool __skip4 = c.V0 == 0u;
+        uint __rt84 = c.S3;
+        c.V0 = c.S3 << 1;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 19, 1, c.V0, __rt84);
+        if (__skip4) goto voice_lvol;
+        voice_bit40000_body: ;
+        c.V1 = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
+        c.V1 = mem.ReadU32(c.V1 - 11392u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(3, c.V1 - 11392u, c.V1);
+        c.A0 = mem.ReadU16(c.S0 + 60u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(4, c.S0 + 60u, c.A0);
+        uint __rs85 = c.V0;
+        uint __rt86 = c.V1;
+        c.V0 = __rs85 + __rt86;
+        if (Pgxp.CpuTracking) PgxpCpu.Add(2, 2, 3, c.V0, __rs85, __rt86);
+        mem.WriteU16(c.V0 + 10u, (ushort)c.A0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sh(4, c.V0 + 10u, c.A0);
+        voice_lvol: ;
+        uint __rt87 = c.S1;
+        // Voice volumes follow the same rules as the block-level ones. Bit 1 and bit 4 work as
+        // before, and the index comes from S0+12 and the level from S0+8. The store goes to offset
+        // 0 (left) and offset 2 (right) of the voice's block.
+        c.V0 = c.S1 & 1u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 17, 1, c.V0, __rt87);
+        if (c.S2 != 0u) goto voice_lvol_read;
+        bool __skip5 = c.V0 == 0u;
+        uint __rt88 = c.S1;
+        c.V0 = c.S1 & 4u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 17, 4, c.V0, __rt88);
+        if (__skip5) goto voice_rvol;
+        if (c.V0 == 0u) goto voice_lvol_plain;
+        voice_lvol_read: ;
+        // Indices that are negative or ≥ 8 fall back to the plain level.
+        c.V1 = (uint)(short)mem.ReadU16(c.S0 + 12u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(3, c.S0 + 12u, c.V1);
+        uint __rt89 = c.V1;
+        c.V0 = (uint)(c.V1 < 8u ? 1 : 0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sltiu(2, 3, 8, c.V0, __rt89);
+        bool __inRange2 = c.V0 != 0u;
+        uint __rt90 = c.V1;
+        c.V0 = c.V1 << 2;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 3, 2, c.V0, __rt90);
+        if (!__inRange2) goto voice_lvol_plain;
+        c.At = 2147549184u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
+        uint __rs91 = c.At;
+        uint __rt92 = c.V0;
+        c.At = __rs91 + __rt92;
+        if (Pgxp.CpuTracking) PgxpCpu.Add(1, 1, 2, c.At, __rs91, __rt92);
+        // These tables sit at +5308 for left and +5340 for right. Each has eight entries.
+        c.V0 = mem.ReadU32(c.At + 5308u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.At + 5308u, c.V0);
+        if (c.V0 == 2147849112u) goto voice_lvol_mode0;
+        if (c.V0 == 2147849120u) goto voice_lvol_mode1;
+        if (c.V0 == 2147849128u) goto voice_lvol_mode2;
+        if (c.V0 == 2147849136u) goto voice_lvol_mode3;
+        if (c.V0 == 2147849144u) goto voice_lvol_mode4;
+        if (c.V0 == 2147849152u) goto voice_lvol_mode5;
+        if (c.V0 == 2147849160u) goto voice_lvol_mode6;
+        if (c.V0 == 2147849168u) goto voice_lvol_plain;
+        if (c.V0 == 2147849320u) goto voice_rvol_mode0;
+        if (c.V0 == 2147849328u) goto voice_rvol_mode1;
+        if (c.V0 == 2147849336u) goto voice_rvol_mode2;
+        if (c.V0 == 2147849344u) goto voice_rvol_mode3;
+        if (c.V0 == 2147849352u) goto voice_rvol_mode4;
+        if (c.V0 == 2147849360u) goto voice_rvol_mode5;
+        if (c.V0 == 2147849368u) goto voice_rvol_mode6;
+        if (c.V0 == 2147849376u) goto voice_rvol_plain;
+        Dispatcher.Call(c, m, c.V0);
+        return;
+        voice_lvol_mode0: ;
+        uint __imm93 = 0u;
+        c.A1 = 32768u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)32768, c.A1, __imm93);
+        goto voice_lvol_apply;
+        voice_lvol_mode1: ;
+        uint __imm94 = 0u;
+        c.A1 = 36864u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)36864, c.A1, __imm94);
+        goto voice_lvol_apply;
+        voice_lvol_mode2: ;
+        uint __imm95 = 0u;
+        c.A1 = 40960u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)40960, c.A1, __imm95);
+        goto voice_lvol_apply;
+        voice_lvol_mode3: ;
+        uint __imm96 = 0u;
+        c.A1 = 45056u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)45056, c.A1, __imm96);
+        goto voice_lvol_apply;
+        voice_lvol_mode4: ;
+        uint __imm97 = 0u;
+        c.A1 = 49152u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)49152, c.A1, __imm97);
+        goto voice_lvol_apply;
+        voice_lvol_mode5: ;
+        uint __imm98 = 0u;
+        c.A1 = 53248u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)53248, c.A1, __imm98);
+        goto voice_lvol_apply;
+        voice_lvol_mode6: ;
+        uint __imm99 = 0u;
+        c.A1 = 57344u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)57344, c.A1, __imm99);
+        goto voice_lvol_apply;
+        voice_lvol_plain: ;
+        // The plain level is kept in S6 (left) and S5 (right). Those registers carry the value
+        // into the apply step and are not reloaded.
+        c.S6 = mem.ReadU16(c.S0 + 8u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(22, c.S0 + 8u, c.S6);
+        c.A1 = 0u;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(5, 0, c.A1);
+        voice_lvol_apply: ;
+        uint __rt100 = c.S6;
+        c.V0 = c.S6 & 32767u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 22, (ushort)32767, c.V0, __rt100);
+        if (c.A1 == 0u) goto voice_lvol_store;
+        // In mode form the level is re-read signed and clamped to 0..127 before the mode bits are
+        // ORed in.
+        c.A0 = (uint)(short)mem.ReadU16(c.S0 + 8u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(4, c.S0 + 8u, c.A0);
+        uint __rt101 = c.A0;
+        c.V0 = (uint)((int)c.A0 < 128 ? 1 : 0);
+        if (Pgxp.CpuTracking) PgxpCpu.Slti(2, 4, 128, c.V0, __rt101);
+        c.V1 = c.A0;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(3, 4, c.V1);
+        if (c.V0 != 0u) goto voice_lvol_low;
+        c.S6 = 127u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(22, c.S6);
+        goto voice_lvol_clamped;
+        voice_lvol_low: ;
+        c.S6 = c.V1;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(22, 3, c.S6);
+        if ((int)c.A0 >= 0) goto voice_lvol_clamped;
+        c.S6 = 0u;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(22, 0, c.S6);
+        voice_lvol_clamped: ;
+        uint __rt102 = c.S6;
+        c.V0 = c.S6 & 32767u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 22, (ushort)32767, c.V0, __rt102);
+        voice_lvol_store: ;
+        uint __rt103 = c.S3;
+        c.V1 = c.S3 << 1;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(3, 19, 1, c.V1, __rt103);
+        c.A0 = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(4, c.A0);
+        c.A0 = mem.ReadU32(c.A0 - 11392u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(4, c.A0 - 11392u, c.A0);
+        uint __rs104 = c.V0;
+        uint __rt105 = c.A1;
+        c.V0 = __rs104 | __rt105;
+        if (Pgxp.CpuTracking) PgxpCpu.Bitwise(2, 2, 5, c.V0, __rs104, __rt105);
+        uint __rs106 = c.V1;
+        uint __rt107 = c.A0;
+        c.V1 = __rs106 + __rt107;
+        if (Pgxp.CpuTracking) PgxpCpu.Add(3, 3, 4, c.V1, __rs106, __rt107);
+        mem.WriteU16(c.V1, (ushort)c.V0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sh(2, c.V1, c.V0);
+        voice_rvol: ;
+        uint __rt108 = c.S1;
+        c.V0 = c.S1 & 2u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 17, 2, c.V0, __rt108);
+        if (c.S2 != 0u) goto voice_rvol_read;
+        bool __skip6 = c.V0 == 0u;
+        uint __rt109 = c.S1;
+        c.V0 = c.S1 & 8u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 17, 8, c.V0, __rt109);
+        if (__skip6) goto voice_bit10000;
+        if (c.V0 == 0u) goto voice_rvol_plain;
+        voice_rvol_read: ;
+        // The right voice volume reads its index from S0+14 and its level from S0+10.
+        c.V1 = (uint)(short)mem.ReadU16(c.S0 + 14u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(3, c.S0 + 14u, c.V1);
+        uint __rt110 = c.V1;
+        c.V0 = (uint)(c.V1 < 8u ? 1 : 0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sltiu(2, 3, 8, c.V0, __rt110);
+        bool __inRange3 = c.V0 != 0u;
+        uint __rt111 = c.V1;
+        c.V0 = c.V1 << 2;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 3, 2, c.V0, __rt111);
+        if (!__inRange3) goto voice_rvol_plain;
+        c.At = 2147549184u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
+        uint __rs112 = c.At;
+        uint __rt113 = c.V0;
+        c.At = __rs112 + __rt113;
+        if (Pgxp.CpuTracking) PgxpCpu.Add(1, 1, 2, c.At, __rs112, __rt113);
+        c.V0 = mem.ReadU32(c.At + 5340u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.At + 5340u, c.V0);
+        if (c.V0 == 2147849320u) goto voice_rvol_mode0;
+        if (c.V0 == 2147849328u) goto voice_rvol_mode1;
+        if (c.V0 == 2147849336u) goto voice_rvol_mode2;
+        if (c.V0 == 2147849344u) goto voice_rvol_mode3;
+        if (c.V0 == 2147849352u) goto voice_rvol_mode4;
+        if (c.V0 == 2147849360u) goto voice_rvol_mode5;
+        if (c.V0 == 2147849368u) goto voice_rvol_mode6;
+        if (c.V0 == 2147849376u) goto voice_rvol_plain;
+        Dispatcher.Call(c, m, c.V0);
+        return;
+        voice_rvol_mode0: ;
+        uint __imm114 = 0u;
+        c.A1 = 32768u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)32768, c.A1, __imm114);
+        goto voice_rvol_apply;
+        voice_rvol_mode1: ;
+        uint __imm115 = 0u;
+        c.A1 = 36864u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)36864, c.A1, __imm115);
+        goto voice_rvol_apply;
+        voice_rvol_mode2: ;
+        uint __imm116 = 0u;
+        c.A1 = 40960u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)40960, c.A1, __imm116);
+        goto voice_rvol_apply;
+        voice_rvol_mode3: ;
+        uint __imm117 = 0u;
+        c.A1 = 45056u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)45056, c.A1, __imm117);
+        goto voice_rvol_apply;
+        voice_rvol_mode4: ;
+        uint __imm118 = 0u;
+        c.A1 = 49152u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)49152, c.A1, __imm118);
+        goto voice_rvol_apply;
+        voice_rvol_mode5: ;
+        uint __imm119 = 0u;
+        c.A1 = 53248u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)53248, c.A1, __imm119);
+        goto voice_rvol_apply;
+        voice_rvol_mode6: ;
+        uint __imm120 = 0u;
+        c.A1 = 57344u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(5, 0, (ushort)57344, c.A1, __imm120);
+        goto voice_rvol_apply;
+        voice_rvol_plain: ;
+        c.S5 = mem.ReadU16(c.S0 + 10u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(21, c.S0 + 10u, c.S5);
+        c.A1 = 0u;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(5, 0, c.A1);
+        voice_rvol_apply: ;
+        uint __rt121 = c.S5;
+        c.V0 = c.S5 & 32767u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 21, (ushort)32767, c.V0, __rt121);
+        if (c.A1 == 0u) goto voice_rvol_store;
+        c.A0 = (uint)(short)mem.ReadU16(c.S0 + 10u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(4, c.S0 + 10u, c.A0);
+        uint __rt122 = c.A0;
+        c.V0 = (uint)((int)c.A0 < 128 ? 1 : 0);
+        if (Pgxp.CpuTracking) PgxpCpu.Slti(2, 4, 128, c.V0, __rt122);
+        c.V1 = c.A0;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(3, 4, c.V1);
+        if (c.V0 != 0u) goto voice_rvol_low;
+        c.S5 = 127u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(21, c.S5);
+        goto voice_rvol_clamped;
+        voice_rvol_low: ;
+        c.S5 = c.V1;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(21, 3, c.S5);
+        if ((int)c.A0 >= 0) goto voice_rvol_clamped;
+        c.S5 = 0u;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(21, 0, c.S5);
+        voice_rvol_clamped: ;
+        uint __rt123 = c.S5;
+        c.V0 = c.S5 & 32767u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 21, (ushort)32767, c.V0, __rt123);
+        voice_rvol_store: ;
+        uint __rt124 = c.S3;
+        c.V1 = c.S3 << 1;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(3, 19, 1, c.V1, __rt124);
+        c.A0 = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(4, c.A0);
+        c.A0 = mem.ReadU32(c.A0 - 11392u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(4, c.A0 - 11392u, c.A0);
+        uint __rs125 = c.V0;
+        uint __rt126 = c.A1;
+        c.V0 = __rs125 | __rt126;
+        if (Pgxp.CpuTracking) PgxpCpu.Bitwise(2, 2, 5, c.V0, __rs125, __rt126);
+        uint __rs127 = c.V1;
+        uint __rt128 = c.A0;
+        c.V1 = __rs127 + __rt128;
+        if (Pgxp.CpuTracking) PgxpCpu.Add(3, 3, 4, c.V1, __rs127, __rt128);
+        mem.WriteU16(c.V1 + 2u, (ushort)c.V0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sh(2, c.V1 + 2u, c.V0);
+        voice_bit10000: ;
+        // Bit 65536 calls _spu_FsetRXXa_spyro with the word at S0+32 and the argument S3|7. For
+        // example, voice 3 gives 24|7 = 31. Bit 128 makes the same call with S0+28 and S3|3, which
+        // gives 27 for voice 3.
+        c.V0 = 65536u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
+        if (c.S2 != 0u) goto voice_bit10000_body;
+        uint __rs129 = c.S1;
+        uint __rt130 = c.V0;
+        c.V0 = __rs129 & __rt130;
+        if (Pgxp.CpuTracking) PgxpCpu.Bitwise(2, 17, 2, c.V0, __rs129, __rt130);
+        if (c.V0 == 0u) goto voice_bit128;
+        voice_bit10000_body: ;
+        c.A1 = mem.ReadU32(c.S0 + 32u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(5, c.S0 + 32u, c.A1);
+        uint __rt131 = c.S3;
+        c.A0 = c.S3 | 7u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(4, 19, (ushort)7, c.A0, __rt131);
+        c.RA = 2147849492u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
+        _spu_FsetRXXa_spyro(c, m);
+        voice_bit128: ;
+        uint __rt132 = c.S1;
+        c.V0 = c.S1 & 128u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 17, 128, c.V0, __rt132);
+        if (c.S2 == 0u && c.V0 == 0u) goto voice_bit2048;
+        c.A1 = mem.ReadU32(c.S0 + 28u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(5, c.S0 + 28u, c.A1);
+        uint __rt133 = c.S3;
+        c.A0 = c.S3 | 3u;
+        if (Pgxp.CpuTracking) PgxpCpu.Ori(4, 19, (ushort)3, c.A0, __rt133);
+        c.RA = 2147849520u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
+        _spu_FsetRXXa_spyro(c, m);
+        voice_bit2048: ;
+        uint __rt134 = c.S1;
+        c.V0 = c.S1 & 2048u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 17, 2048, c.V0, __rt134);
+        // Bit 2048 sets the attack rate. If bit 256 is also set, the mode word at S0+36 is
+        // consulted. A mode of 5 adds 128, and any other mode adds nothing. Without bit 256 the
+        // extra value stays 0.
+        if (c.S2 != 0u) goto voice_bit2048_body;
+        bool __skip7 = c.V0 == 0u;
+        uint __rt135 = c.S1;
+        c.V0 = c.S1 & 256u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 17, 256, c.V0, __rt135);
+        if (__skip7) goto voice_bit4096;
+        c.A2 = 0u;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(6, 0, c.A2);
+        if (c.V0 == 0u) goto voice_attack_store;
+        voice_bit2048_body: ;
+        c.V1 = mem.ReadU32(c.S0 + 36u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(3, c.S0 + 36u, c.V1);
+        c.V0 = 1u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(2, c.V0);
+        bool __isOne0 = c.V1 == c.V0;
+        c.V0 = 5u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(2, c.V0);
+        c.A2 = 0u;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(6, 0, c.A2);
+        if (__isOne0) goto voice_attack_store;
+        if (c.V1 != c.V0) goto voice_attack_store;
+        c.A2 = 128u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(6, c.A2);
+        voice_attack_store: ;
+        c.V0 = mem.ReadU16(c.S0 + 48u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(2, c.S0 + 48u, c.V0);
+        c.A1 = c.V0;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(5, 2, c.A1);
+        uint __rt136 = c.A1;
+        // The attack rate is capped at 127.
+        c.V0 = (uint)(c.A1 < 128u ? 1 : 0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sltiu(2, 5, 128, c.V0, __rt136);
+        if (c.V0 != 0u) goto voice_attack_ready;
+        c.A1 = 127u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(5, c.A1);
+        voice_attack_ready: ;
+        c.V0 = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
+        c.V0 = mem.ReadU32(c.V0 - 11392u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.V0 - 11392u, c.V0);
+        uint __rt137 = c.S3;
+        c.V1 = c.S3 << 1;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(3, 19, 1, c.V1, __rt137);
+        uint __rs138 = c.V1;
+        uint __rt139 = c.V0;
+        c.V1 = __rs138 + __rt139;
+        if (Pgxp.CpuTracking) PgxpCpu.Add(3, 3, 2, c.V1, __rs138, __rt139);
+        c.V0 = mem.ReadU16(c.V1 + 8u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(2, c.V1 + 8u, c.V0);
+        uint __rt140 = c.V0;
+        c.A0 = c.V0 & 255u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(4, 2, 255, c.A0, __rt140);
+        uint __rs141 = c.A1;
+        uint __rt142 = c.A2;
+        // The rate and mode bits are shifted into the high byte, and the low byte of offset 8 is
+        // kept. For example, rate 127 with mode 5 and an old low byte of 10 gives 255×256+10 =
+        // 65290.
+        c.V0 = __rs141 | __rt142;
+        if (Pgxp.CpuTracking) PgxpCpu.Bitwise(2, 5, 6, c.V0, __rs141, __rt142);
+        uint __rt143 = c.V0;
+        c.V0 = c.V0 << 8;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 2, 8, c.V0, __rt143);
+        uint __rs144 = c.A0;
+        uint __rt145 = c.V0;
+        c.V0 = __rs144 | __rt145;
+        if (Pgxp.CpuTracking) PgxpCpu.Bitwise(2, 4, 2, c.V0, __rs144, __rt145);
+        mem.WriteU16(c.V1 + 8u, (ushort)c.V0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sh(2, c.V1 + 8u, c.V0);
+        voice_bit4096: ;
+        uint __rt146 = c.S1;
+        c.V0 = c.S1 & 4096u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 17, 4096, c.V0, __rt146);
+        if (c.S2 == 0u && c.V0 == 0u) goto voice_bit32768;
+        c.V0 = mem.ReadU16(c.S0 + 50u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(2, c.S0 + 50u, c.V0);
+        c.A1 = c.V0;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(5, 2, c.A1);
+        uint __rt147 = c.A1;
+        // The decay from S0+50 is capped at 15.
+        c.V0 = (uint)(c.A1 < 16u ? 1 : 0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sltiu(2, 5, 16, c.V0, __rt147);
+        if (c.V0 != 0u) goto voice_decay_ready;
+        c.A1 = 15u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(5, c.A1);
+        voice_decay_ready: ;
+        c.V0 = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
+        c.V0 = mem.ReadU32(c.V0 - 11392u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.V0 - 11392u, c.V0);
+        uint __rt148 = c.S3;
+        c.V1 = c.S3 << 1;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(3, 19, 1, c.V1, __rt148);
+        uint __rs149 = c.V1;
+        uint __rt150 = c.V0;
+        c.V1 = __rs149 + __rt150;
+        if (Pgxp.CpuTracking) PgxpCpu.Add(3, 3, 2, c.V1, __rs149, __rt150);
+        c.V0 = mem.ReadU16(c.V1 + 8u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(2, c.V1 + 8u, c.V0);
+        uint __rt151 = c.V0;
+        // The mask 65295 clears bits 4..7 of offset 8. The decay is then placed there, so decay 9
+        // contributes 144.
+        c.A0 = c.V0 & 65295u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(4, 2, 65295, c.A0, __rt151);
+        uint __rt152 = c.A1;
+        c.V0 = c.A1 << 4;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 5, 4, c.V0, __rt152);
+        uint __rs153 = c.A0;
+        uint __rt154 = c.V0;
+        c.V0 = __rs153 | __rt154;
+        if (Pgxp.CpuTracking) PgxpCpu.Bitwise(2, 4, 2, c.V0, __rs153, __rt154);
+        mem.WriteU16(c.V1 + 8u, (ushort)c.V0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sh(2, c.V1 + 8u, c.V0);
+        voice_bit32768: ;
+        uint __rt155 = c.S1;
+        c.V0 = c.S1 & 32768u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 17, (ushort)32768, c.V0, __rt155);
+        if (c.S2 == 0u && c.V0 == 0u) goto voice_bit8192;
+        c.V0 = mem.ReadU16(c.S0 + 56u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(2, c.S0 + 56u, c.V0);
+        c.A1 = c.V0;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(5, 2, c.A1);
+        uint __rt156 = c.A1;
+        // The sustain level from S0+56 is capped at 15 and replaces bits 0..3 of offset 8.
+        c.V0 = (uint)(c.A1 < 16u ? 1 : 0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sltiu(2, 5, 16, c.V0, __rt156);
+        if (c.V0 != 0u) goto voice_level_ready;
+        c.A1 = 15u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(5, c.A1);
+        voice_level_ready: ;
+        c.V0 = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
+        c.V0 = mem.ReadU32(c.V0 - 11392u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.V0 - 11392u, c.V0);
+        uint __rt157 = c.S3;
+        c.V1 = c.S3 << 1;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(3, 19, 1, c.V1, __rt157);
+        uint __rs158 = c.V1;
+        uint __rt159 = c.V0;
+        c.V1 = __rs158 + __rt159;
+        if (Pgxp.CpuTracking) PgxpCpu.Add(3, 3, 2, c.V1, __rs158, __rt159);
+        c.V0 = mem.ReadU16(c.V1 + 8u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(2, c.V1 + 8u, c.V0);
+        uint __rt160 = c.V0;
+        c.V0 = c.V0 & 65520u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 2, 65520, c.V0, __rt160);
+        uint __rs161 = c.A1;
+        uint __rt162 = c.V0;
+        c.V0 = __rs161 | __rt162;
+        if (Pgxp.CpuTracking) PgxpCpu.Bitwise(2, 5, 2, c.V0, __rs161, __rt162);
+        mem.WriteU16(c.V1 + 8u, (ushort)c.V0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sh(2, c.V1 + 8u, c.V0);
+        voice_bit8192: ;
+        uint __rt163 = c.S1;
+        c.V0 = c.S1 & 8192u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 17, 8192, c.V0, __rt163);
+        // Bit 8192 sets the sustain rate. If bit 512 is also set, the mode at S0+40 picks the
+        // extra bits. A mode of 1 gives 0, 5 gives 512, 7 gives 768, and 3 or any other value
+        // gives 256.
+        if (c.S2 != 0u) goto voice_bit8192_body;
+        bool __skip8 = c.V0 == 0u;
+        uint __rt164 = c.S1;
+        c.V0 = c.S1 & 512u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 17, 512, c.V0, __rt164);
+        if (__skip8) goto voice_bit16384;
+        c.A2 = 0u;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(6, 0, c.A2);
+        if (c.V0 == 0u) goto voice_sustain_store;
+        voice_bit8192_body: ;
+        c.V1 = mem.ReadU32(c.S0 + 40u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(3, c.S0 + 40u, c.V1);
+        c.V0 = 3u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(2, c.V0);
+        bool __isThree0 = c.V1 == c.V0;
+        uint __rt165 = c.V1;
+        // The comparison is signed, so negative modes take the `< 4` side and then get 256 unless
+        // they equal 1.
+        c.V0 = (uint)((int)c.V1 < 4 ? 1 : 0);
+        if (Pgxp.CpuTracking) PgxpCpu.Slti(2, 3, 4, c.V0, __rt165);
+        if (__isThree0) goto voice_sustain_256;
+        bool __below0 = c.V0 != 0u;
+        c.V0 = 1u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(2, c.V0);
+        if (!__below0) goto voice_sustain_high;
+        c.A2 = 0u;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(6, 0, c.A2);
+        if (c.V1 == c.V0) goto voice_sustain_store;
+        goto voice_sustain_256;
+        voice_sustain_high: ;
+        c.V0 = 5u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(2, c.V0);
+        bool __isFive0 = c.V1 == c.V0;
+        c.V0 = 7u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(2, c.V0);
+        if (__isFive0) goto voice_sustain_512;
+        c.A2 = 768u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(6, c.A2);
+        if (c.V1 == c.V0) goto voice_sustain_store;
+        goto voice_sustain_256;
+        voice_sustain_512: ;
+        c.A2 = 512u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(6, c.A2);
+        goto voice_sustain_store;
+        voice_sustain_256: ;
+        c.A2 = 256u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(6, c.A2);
+        voice_sustain_store: ;
+        c.V0 = mem.ReadU16(c.S0 + 52u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(2, c.S0 + 52u, c.V0);
+        c.A1 = c.V0;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(5, 2, c.A1);
+        uint __rt166 = c.A1;
+        // The rate is capped at 127, ORed with the mode bits and shifted left by 6. The low 6 bits
+        // of offset 10 are kept. For example, rate 100 with 512 gives 612×64 = 39168, which is
+        // truncated to 16 bits at the store.
+        c.V0 = (uint)(c.A1 < 128u ? 1 : 0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sltiu(2, 5, 128, c.V0, __rt166);
+        if (c.V0 != 0u) goto voice_sustain_ready;
+        c.A1 = 127u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(5, c.A1);
+        voice_sustain_ready: ;
+        c.V0 = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
+        c.V0 = mem.ReadU32(c.V0 - 11392u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.V0 - 11392u, c.V0);
+        uint __rt167 = c.S3;
+        c.V1 = c.S3 << 1;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(3, 19, 1, c.V1, __rt167);
+        uint __rs168 = c.V1;
+        uint __rt169 = c.V0;
+        c.V1 = __rs168 + __rt169;
+        if (Pgxp.CpuTracking) PgxpCpu.Add(3, 3, 2, c.V1, __rs168, __rt169);
+        c.V0 = mem.ReadU16(c.V1 + 10u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(2, c.V1 + 10u, c.V0);
+        uint __rt170 = c.V0;
+        c.A0 = c.V0 & 63u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(4, 2, 63, c.A0, __rt170);
+        uint __rs171 = c.A1;
+        uint __rt172 = c.A2;
+        c.V0 = __rs171 | __rt172;
+        if (Pgxp.CpuTracking) PgxpCpu.Bitwise(2, 5, 6, c.V0, __rs171, __rt172);
+        uint __rt173 = c.V0;
+        c.V0 = c.V0 << 6;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 2, 6, c.V0, __rt173);
+        uint __rs174 = c.A0;
+        uint __rt175 = c.V0;
+        c.V0 = __rs174 | __rt175;
+        if (Pgxp.CpuTracking) PgxpCpu.Bitwise(2, 4, 2, c.V0, __rs174, __rt175);
+        mem.WriteU16(c.V1 + 10u, (ushort)c.V0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sh(2, c.V1 + 10u, c.V0);
+        voice_bit16384: ;
+        uint __rt176 = c.S1;
+        c.V0 = c.S1 & 16384u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 17, 16384, c.V0, __rt176);
+        // Bit 16384 sets the release. If bit 1024 is also set, the mode at S0+44 equal to 7 adds
+        // 32, and any other value adds 0.
+        if (c.S2 != 0u) goto voice_bit16384_body;
+        bool __skip9 = c.V0 == 0u;
+        uint __rt177 = c.S1;
+        c.V0 = c.S1 & 1024u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 17, 1024, c.V0, __rt177);
+        if (__skip9) goto voice_next;
+        c.A2 = 0u;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(6, 0, c.A2);
+        if (c.V0 == 0u) goto voice_release_store;
+        voice_bit16384_body: ;
+        c.V1 = mem.ReadU32(c.S0 + 44u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(3, c.S0 + 44u, c.V1);
+        c.V0 = 3u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(2, c.V0);
+        bool __isThree1 = c.V1 == c.V0;
+        c.V0 = 7u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(2, c.V0);
+        c.A2 = 0u;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(6, 0, c.A2);
+        if (__isThree1) goto voice_release_store;
+        if (c.V1 != c.V0) goto voice_release_store;
+        c.A2 = 32u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(6, c.A2);
+        voice_release_store: ;
+        c.V0 = mem.ReadU16(c.S0 + 54u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(2, c.S0 + 54u, c.V0);
+        c.A1 = c.V0;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(5, 2, c.A1);
+        uint __rt178 = c.A1;
+        // The release is capped at 31. With the mode bit it fills bits 0..5 of offset 10, and the
+        // mask 65472 keeps the rest.
+        c.V0 = (uint)(c.A1 < 32u ? 1 : 0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sltiu(2, 5, 32, c.V0, __rt178);
+        if (c.V0 != 0u) goto voice_release_ready;
+        c.A1 = 31u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(5, c.A1);
+        voice_release_ready: ;
+        c.V0 = 2147942400u;
+        if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
+        c.V0 = mem.ReadU32(c.V0 - 11392u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.V0 - 11392u, c.V0);
+        uint __rt179 = c.S3;
+        c.V1 = c.S3 << 1;
+        if (Pgxp.CpuTracking) PgxpCpu.Sll(3, 19, 1, c.V1, __rt179);
+        uint __rs180 = c.V1;
+        uint __rt181 = c.V0;
+        c.V1 = __rs180 + __rt181;
+        if (Pgxp.CpuTracking) PgxpCpu.Add(3, 3, 2, c.V1, __rs180, __rt181);
+        c.V0 = mem.ReadU16(c.V1 + 10u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lh(2, c.V1 + 10u, c.V0);
+        uint __rt182 = c.V0;
+        c.A0 = c.V0 & 65472u;
+        if (Pgxp.CpuTracking) PgxpCpu.Andi(4, 2, 65472, c.A0, __rt182);
+        uint __rs183 = c.A1;
+        uint __rt184 = c.A2;
+        c.V0 = __rs183 | __rt184;
+        if (Pgxp.CpuTracking) PgxpCpu.Bitwise(2, 5, 6, c.V0, __rs183, __rt184);
+        uint __rs185 = c.A0;
+        uint __rt186 = c.V0;
+        c.V0 = __rs185 | __rt186;
+        if (Pgxp.CpuTracking) PgxpCpu.Bitwise(2, 4, 2, c.V0, __rs185, __rt186);
+        mem.WriteU16(c.V1 + 10u, (ushort)c.V0);
+        if (Pgxp.CpuTracking) PgxpCpu.Sh(2, c.V1 + 10u, c.V0);
+        voice_next: ;
+        uint __rt187 = c.S4;
+        c.S4 = c.S4 + 1u;
+        if (Pgxp.CpuTracking) PgxpCpu.Addi(20, 20, 1, c.S4, __rt187);
+        uint __rs188 = c.S4;
+        uint __rt189 = c.S7;
+        // The voice count is compared signed. If S7 ≤ 0, the loop body runs only the one pass it
+        // has already done.
+        c.V0 = (uint)((int)__rs188 < (int)__rt189 ? 1 : 0);
+        if (Pgxp.CpuTracking) PgxpCpu.Slt(2, 20, 23, c.V0, __rs188, __rt189);
+        if (c.V0 != 0u) goto voice_loop;
+        // A zero at SP+16 triggers a final call to _spu_Fw1ts_spyro. Whether or not it runs, V0 is
+        // 0 on return.
+        c.T0 = mem.ReadU32(c.SP + 16u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(8, c.SP + 16u, c.T0);
+        c.V0 = 0u;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(2, 0, c.V0);
+        if (c.T0 != 0u) goto restore_regs;
+        c.RA = 2147850160u;
+        if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
+        _spu_Fw1ts_spyro(c, m);
+        c.V0 = 0u;
+        if (Pgxp.CpuTracking) PgxpCpu.Move(2, 0, c.V0);
+        restore_regs: ;
+        // The callee-saved registers come back from the 80-byte frame in the reverse of the usual
+        // save layout. The frame is then released.
+        c.RA = mem.ReadU32(c.SP + 76u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(31, c.SP + 76u, c.RA);
+        c.FP = mem.ReadU32(c.SP + 72u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(30, c.SP + 72u, c.FP);
+        c.S7 = mem.ReadU32(c.SP + 68u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(23, c.SP + 68u, c.S7);
+        c.S6 = mem.ReadU32(c.SP + 64u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(22, c.SP + 64u, c.S6);
+        c.S5 = mem.ReadU32(c.SP + 60u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(21, c.SP + 60u, c.S5);
+        c.S4 = mem.ReadU32(c.SP + 56u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(20, c.SP + 56u, c.S4);
+        c.S3 = mem.ReadU32(c.SP + 52u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(19, c.SP + 52u, c.S3);
+        c.S2 = mem.ReadU32(c.SP + 48u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(18, c.SP + 48u, c.S2);
+        c.S1 = mem.ReadU32(c.SP + 44u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(17, c.SP + 44u, c.S1);
+        c.S0 = mem.ReadU32(c.SP + 40u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(16, c.SP + 40u, c.S0);
+        uint __sp190 = c.SP;
+        c.SP = c.SP + 80u;
+        if (Pgxp.CpuTracking) PgxpCpu.Addi(29, 29, 80, c.SP, __sp190);
+    }
+}

@@ -11,7 +11,7 @@ namespace Recompiled;
 /// Each method stands for one routine at the address in its name and works only through the
 /// register file in c and the memory in m.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     // func_8003BD18 @ 0x8003BD18
 

@@ -12,7 +12,7 @@ using System.Runtime.CompilerServices;
 /// mirrored to PgxpCpu when CPU tracking is on, so a change to a register must keep its tracking
 /// call in step.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main {
+public static partial class Crash_Bandicoot_3_Warped_main {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80014BC8(CpuContext c, IMemory m) {
         PSMemory memory = (PSMemory) m;

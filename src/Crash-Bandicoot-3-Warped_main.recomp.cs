@@ -11,7 +11,7 @@ namespace Recompiled;
 /// are formed with unchecked subtraction, so a base below the offset wraps around instead of
 /// throwing.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     /// <summary>
     /// This routine has no body. Calling it leaves the registers and memory unchanged.

@@ -5,7 +5,6 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Gte;
 
 namespace Recompiled;
 public static unsafe partial class Crash_Bandicoot_3_Warped_main {

@@ -1,10 +1,8 @@
 using System.Runtime;
 using System.Runtime.CompilerServices;
+using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Cop;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Execution;
-using RecompOne.Runtime.Logging;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 

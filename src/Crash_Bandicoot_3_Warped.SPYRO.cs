@@ -10,7 +10,7 @@ using RecompOne.Runtime.Pgxp;
 /// Both routines take their argument in A0 and return in V0. Every register update is mirrored to
 /// PgxpCpu when CpuTracking is on, so the tracked values stay in step with the CPU.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_spyro {
+public static partial class Crash_Bandicoot_3_Warped_spyro {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_800162AC(CpuContext c, IMemory m) {
         PSMemory memory = (PSMemory) m;

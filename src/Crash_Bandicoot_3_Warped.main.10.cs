@@ -3,13 +3,11 @@ using RecompOne.Runtime.Memory;
 using static RecompOne.Runtime.Gte;
 using RecompOne.Runtime.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
-using static RecompOne.Runtime.Intrinsics.Intrinsics;
-using static RecompOne.Runtime.Floating.Floating;
 using static RecompOne.Runtime.Interrupts;
 
 namespace Recompiled 
 {
-    public static class Crash_Bandicoot_3_Warped_main
+    public static partial class Crash_Bandicoot_3_Warped_main
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_80044908(CpuContext c, IMemory m)

@@ -1,12 +1,11 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Hle;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_main {
+public static partial class Crash_Bandicoot_3_Warped_main {
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8004A9D8(CpuContext c, IMemory m) {

@@ -9,7 +9,7 @@ namespace Recompiled;
 /// Static class holding translated routines; each reads and writes the emulated processor state
 /// through CpuContext and memory through IMemory.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     /// <summary>
     /// Entry takes A0 as the state record, A1 as an index, A2 as a signed word count and A3 as a

@@ -8,7 +8,7 @@ using static RecompOne.Runtime.Pgxp.Pgxp;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     /// <summary>
     /// Looks up a keyed entry in a chain of tables and resolves a frame within it. In mode 2 the
@@ -398,7 +398,7 @@ public static class Crash_Bandicoot_3_Warped_main
                                         if (CpuTracking) PgxpCpu.Move(4, 0, c.A0);
                                         uint _pa1 = c.T6, _pa2 = c.T1; long _pa3 = (long)(int)_pa1 * (long)(int)_pa2;
                                         c.LO = (uint)_pa3; c.HI = (uint)(_pa3 >> 32);
-                                        if (CpuTracking) PgxpCpu.Mult(14, 9, c.HI, c.LO, _pa1, _pa2, signed: true);
+                                        if (CpuTracking) PgxpCpu.Mult(14, 9, c.HI, c.LO, _pa1, _pa2, true);
                                         c.V1 = c.LO;
                                         if (CpuTracking) PgxpCpu.Mflo(3, c.V1, c.LO);
                                         uint _pa4 = c.V1, _pa5 = c.A3; c.V1 = _pa4 + _pa5;
@@ -445,7 +445,7 @@ public static class Crash_Bandicoot_3_Warped_main
                                     if (CpuTracking) PgxpCpu.Invalidate(2);
                                     uint _byl = c.V1, _bym = c.V0; long _byn = (long)(int)_byl * (long)(int)_bym;
                                     c.LO = (uint)_byn; c.HI = (uint)(_byn >> 32);
-                                    if (CpuTracking) PgxpCpu.Mult(3, 2, c.HI, c.LO, _byl, _bym, signed: true);
+                                    if (CpuTracking) PgxpCpu.Mult(3, 2, c.HI, c.LO, _byl, _bym, true);
                                     c.S0 = c.LO;
                                     if (CpuTracking) PgxpCpu.Mflo(16, c.S0, c.LO);
                                     uint _byo = c.T2, _byp = c.S0; c.T2 = _byo + _byp;
@@ -490,7 +490,7 @@ public static class Crash_Bandicoot_3_Warped_main
                                         if (CpuTracking) PgxpCpu.Invalidate(2);
                                         uint _byr = c.T6, _bys = c.V0; long _byt = (long)(int)_byr * (long)(int)_bys;
                                         c.LO = (uint)_byt; c.HI = (uint)(_byt >> 32);
-                                        if (CpuTracking) PgxpCpu.Mult(14, 2, c.HI, c.LO, _byr, _bys, signed: true);
+                                        if (CpuTracking) PgxpCpu.Mult(14, 2, c.HI, c.LO, _byr, _bys, true);
                                         uint _byu = c.T1; c.V0 = c.T1 << 1;
                                         if (CpuTracking) PgxpCpu.Sll(2, 9, 1, c.V0, _byu);
                                         uint _byv = c.V0, _byw = c.T4; c.V0 = _byv + _byw;
@@ -545,7 +545,7 @@ public static class Crash_Bandicoot_3_Warped_main
                                                 if (_bzi == 2147483648U && _bzj == uint.MaxValue) { c.LO = 2147483648U; c.HI = 0U; }
                                                 else { c.LO = (uint)((int)_bzi / (int)_bzj); c.HI = (uint)((int)_bzi % (int)_bzj); }
                                             }
-                                            if (CpuTracking) PgxpCpu.Div(2, 12, c.HI, c.LO, _bzi, _bzj, signed: true);
+                                            if (CpuTracking) PgxpCpu.Div(2, 12, c.HI, c.LO, _bzi, _bzj, true);
                                             // The divide-by-zero trap is raised only after LO and
                                             // HI have been settled, so Bios.Break sees the same
                                             // register state the hardware would leave. A zero
@@ -646,7 +646,7 @@ public static class Crash_Bandicoot_3_Warped_main
                                                             }
                                                             uint _bzx = c.V0, _bzy = c.T4; long _bzz = (long)(int)_bzx * (long)(int)_bzy;
                                                             c.LO = (uint)_bzz; c.HI = (uint)(_bzz >> 32);
-                                                            if (CpuTracking) PgxpCpu.Mult(2, 12, c.HI, c.LO, _bzx, _bzy, signed: true);
+                                                            if (CpuTracking) PgxpCpu.Mult(2, 12, c.HI, c.LO, _bzx, _bzy, true);
                                                             uint _caa = c.T2; c.T2 = c.T2 + 1U;
                                                             if (CpuTracking) PgxpCpu.Addi(10, 10, 1, c.T2, _caa);
                                                             uint _cab = c.A2; c.A2 = c.A2 + 1U;
@@ -728,7 +728,7 @@ public static class Crash_Bandicoot_3_Warped_main
                                                             }
                                                             uint _caq = c.V0, _car = c.T4; long _cas = (long)(int)_caq * (long)(int)_car;
                                                             c.LO = (uint)_cas; c.HI = (uint)(_cas >> 32);
-                                                            if (CpuTracking) PgxpCpu.Mult(2, 12, c.HI, c.LO, _caq, _car, signed: true);
+                                                            if (CpuTracking) PgxpCpu.Mult(2, 12, c.HI, c.LO, _caq, _car, true);
                                                             uint _cat = c.T2; c.T2 = c.T2 + 2U;
                                                             if (CpuTracking) PgxpCpu.Addi(10, 10, 2, c.T2, _cat);
                                                             uint _cau = c.A2; c.A2 = c.A2 + 2U;
@@ -786,7 +786,7 @@ public static class Crash_Bandicoot_3_Warped_main
                                                             if (CpuTracking) PgxpCpu.Sub(2, 2, 4, c.V0, _cbf, _cbg);
                                                             uint _cbh = c.V0, _cbi = c.T4; long _cbj = (long)(int)_cbh * (long)(int)_cbi;
                                                             c.LO = (uint)_cbj; c.HI = (uint)(_cbj >> 32);
-                                                            if (CpuTracking) PgxpCpu.Mult(2, 12, c.HI, c.LO, _cbh, _cbi, signed: true);
+                                                            if (CpuTracking) PgxpCpu.Mult(2, 12, c.HI, c.LO, _cbh, _cbi, true);
                                                             uint _cbk = c.T2; c.T2 = c.T2 + 4U;
                                                             if (CpuTracking) PgxpCpu.Addi(10, 10, 4, c.T2, _cbk);
                                                             uint _cbl = c.A2; c.A2 = c.A2 + 4U;
@@ -853,7 +853,7 @@ public static class Crash_Bandicoot_3_Warped_main
                                                             if (CpuTracking) PgxpCpu.Sub(2, 2, 4, c.V0, _cbz, _cca);
                                                             uint _ccb = c.V0, _ccc = c.T4; long _ccd = (long)(int)_ccb * (long)(int)_ccc;
                                                             c.LO = (uint)_ccd; c.HI = (uint)(_ccd >> 32);
-                                                            if (CpuTracking) PgxpCpu.Mult(2, 12, c.HI, c.LO, _ccb, _ccc, signed: true);
+                                                            if (CpuTracking) PgxpCpu.Mult(2, 12, c.HI, c.LO, _ccb, _ccc, true);
                                                             c.S0 = c.LO;
                                                             if (CpuTracking) PgxpCpu.Mflo(16, c.S0, c.LO);
                                                             uint _cce = c.S0; c.V0 = (uint)((int)c.S0 >> 7);
@@ -878,7 +878,7 @@ public static class Crash_Bandicoot_3_Warped_main
                                                             if (CpuTracking) PgxpCpu.Sub(2, 2, 4, c.V0, _ccj, _cck);
                                                             uint _ccl = c.V0, _ccm = c.T4; long _ccn = (long)(int)_ccl * (long)(int)_ccm;
                                                             c.LO = (uint)_ccn; c.HI = (uint)(_ccn >> 32);
-                                                            if (CpuTracking) PgxpCpu.Mult(2, 12, c.HI, c.LO, _ccl, _ccm, signed: true);
+                                                            if (CpuTracking) PgxpCpu.Mult(2, 12, c.HI, c.LO, _ccl, _ccm, true);
                                                             c.S0 = c.LO;
                                                             if (CpuTracking) PgxpCpu.Mflo(16, c.S0, c.LO);
                                                             uint _cco = c.S0; c.V0 = (uint)((int)c.S0 >> 7);
@@ -899,7 +899,7 @@ public static class Crash_Bandicoot_3_Warped_main
                                                             if (CpuTracking) PgxpCpu.Sub(2, 2, 4, c.V0, _cct, _ccu);
                                                             uint _ccv = c.V0, _ccw = c.T4; long _ccx = (long)(int)_ccv * (long)(int)_ccw;
                                                             c.LO = (uint)_ccx; c.HI = (uint)(_ccx >> 32);
-                                                            if (CpuTracking) PgxpCpu.Mult(2, 12, c.HI, c.LO, _ccv, _ccw, signed: true);
+                                                            if (CpuTracking) PgxpCpu.Mult(2, 12, c.HI, c.LO, _ccv, _ccw, true);
                                                             uint _ccy = c.T2; c.T2 = c.T2 + 6U;
                                                             if (CpuTracking) PgxpCpu.Addi(10, 10, 6, c.T2, _ccy);
                                                             uint _ccz = c.A2; c.A2 = c.A2 + 6U;
@@ -970,7 +970,7 @@ public static class Crash_Bandicoot_3_Warped_main
                                                             if (CpuTracking) PgxpCpu.Sub(2, 2, 4, c.V0, _cdq, _cdr);
                                                             uint _cds = c.V0, _cdt = c.T4; long _cdu = (long)(int)_cds * (long)(int)_cdt;
                                                             c.LO = (uint)_cdu; c.HI = (uint)(_cdu >> 32);
-                                                            if (CpuTracking) PgxpCpu.Mult(2, 12, c.HI, c.LO, _cds, _cdt, signed: true);
+                                                            if (CpuTracking) PgxpCpu.Mult(2, 12, c.HI, c.LO, _cds, _cdt, true);
                                                             c.S0 = c.LO;
                                                             if (CpuTracking) PgxpCpu.Mflo(16, c.S0, c.LO);
                                                             uint _cdv = c.S0; c.V0 = (uint)((int)c.S0 >> 7);
@@ -991,7 +991,7 @@ public static class Crash_Bandicoot_3_Warped_main
                                                             if (CpuTracking) PgxpCpu.Sub(2, 2, 4, c.V0, _cea, _ceb);
                                                             uint _cec = c.V0, _ced = c.T4; long _cee = (long)(int)_cec * (long)(int)_ced;
                                                             c.LO = (uint)_cee; c.HI = (uint)(_cee >> 32);
-                                                            if (CpuTracking) PgxpCpu.Mult(2, 12, c.HI, c.LO, _cec, _ced, signed: true);
+                                                            if (CpuTracking) PgxpCpu.Mult(2, 12, c.HI, c.LO, _cec, _ced, true);
                                                             c.S0 = c.LO;
                                                             if (CpuTracking) PgxpCpu.Mflo(16, c.S0, c.LO);
                                                             uint _cef = c.S0; c.V0 = (uint)((int)c.S0 >> 7);
@@ -1012,7 +1012,7 @@ public static class Crash_Bandicoot_3_Warped_main
                                                             if (CpuTracking) PgxpCpu.Sub(2, 2, 4, c.V0, _cek, _cel);
                                                             uint _cem = c.V0, _cen = c.T4; long _ceo = (long)(int)_cem * (long)(int)_cen;
                                                             c.LO = (uint)_ceo; c.HI = (uint)(_ceo >> 32);
-                                                            if (CpuTracking) PgxpCpu.Mult(2, 12, c.HI, c.LO, _cem, _cen, signed: true);
+                                                            if (CpuTracking) PgxpCpu.Mult(2, 12, c.HI, c.LO, _cem, _cen, true);
                                                             uint _cep = c.T2; c.T2 = c.T2 + 12U;
                                                             if (CpuTracking) PgxpCpu.Addi(10, 10, 12, c.T2, _cep);
                                                             uint _ceq = c.A2; c.A2 = c.A2 + 12U;
@@ -1071,7 +1071,7 @@ public static class Crash_Bandicoot_3_Warped_main
                                     if (CpuTracking) PgxpCpu.Invalidate(2);
                                     uint _cfc = c.A1, _cfd = c.V0; long _cfe = (long)(int)_cfc * (long)(int)_cfd;
                                     c.LO = (uint)_cfe; c.HI = (uint)(_cfe >> 32);
-                                    if (CpuTracking) PgxpCpu.Mult(5, 2, c.HI, c.LO, _cfc, _cfd, signed: true);
+                                    if (CpuTracking) PgxpCpu.Mult(5, 2, c.HI, c.LO, _cfc, _cfd, true);
                                     c.A0 = c.LO;
                                     if (CpuTracking) PgxpCpu.Mflo(4, c.A0, c.LO);
                                     c.V0 = c.A0;
@@ -1206,7 +1206,7 @@ public static class Crash_Bandicoot_3_Warped_main
                                 if (CpuTracking) PgxpCpu.Move(4, 0, c.A0);
                                 uint _pb1 = c.T6, _pb2 = c.T1; long _pb3 = (long)(int)_pb1 * (long)(int)_pb2;
                                 c.LO = (uint)_pb3; c.HI = (uint)(_pb3 >> 32);
-                                if (CpuTracking) PgxpCpu.Mult(14, 9, c.HI, c.LO, _pb1, _pb2, signed: true);
+                                if (CpuTracking) PgxpCpu.Mult(14, 9, c.HI, c.LO, _pb1, _pb2, true);
                                 c.V1 = c.LO;
                                 if (CpuTracking) PgxpCpu.Mflo(3, c.V1, c.LO);
                                 uint _pb4 = c.V1, _pb5 = c.A3; c.V1 = _pb4 + _pb5;
@@ -1248,7 +1248,7 @@ public static class Crash_Bandicoot_3_Warped_main
                             if (CpuTracking) PgxpCpu.Invalidate(2);
                             uint _cga = c.V1, _cgb = c.V0; long _cgc = (long)(int)_cga * (long)(int)_cgb;
                             c.LO = (uint)_cgc; c.HI = (uint)(_cgc >> 32);
-                            if (CpuTracking) PgxpCpu.Mult(3, 2, c.HI, c.LO, _cga, _cgb, signed: true);
+                            if (CpuTracking) PgxpCpu.Mult(3, 2, c.HI, c.LO, _cga, _cgb, true);
                             c.S0 = c.LO;
                             if (CpuTracking) PgxpCpu.Mflo(16, c.S0, c.LO);
                             uint _cgd = c.T2, _cge = c.S0; c.T2 = _cgd + _cge;

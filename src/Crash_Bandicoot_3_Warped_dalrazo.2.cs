@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled;
 
-public static partial class Crash_Bandicoot_3_Warped_dalrazo
+public static partial class Crash_Bandicoot_3_Warped_spyro
 {
     // Label: func_800479E4
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -6,7 +6,7 @@ using Recompiled;
 
 namespace Recompiled;
 
-public static partial class Crash_Bandicoot_3_Warped_dalrazo {
+public static partial class Crash_Bandicoot_3_Warped_spyro {
     /// <summary>
     /// NoInlining keeps this routine as its own frame, so each stack-frame step below acts on its
     /// own CpuContext state.

@@ -1,5 +1,5 @@
 namespace Recompiled {
-    public static class Crash_Bandicoot_3_Warped_main {
+    public static partial class Crash_Bandicoot_3_Warped_main {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_80024330(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m) {
             // Every memory access goes through the concrete PSMemory, so any other IMemory passed

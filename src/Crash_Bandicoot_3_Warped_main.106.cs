@@ -1,11 +1,10 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Context.Ext;
 using static RecompOne.Runtime.Pgxp.Ext;
 
 
 namespace Recompiled;
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80024590(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m)

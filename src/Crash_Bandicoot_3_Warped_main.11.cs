@@ -5,7 +5,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 
-public static class Crash_Bandicoot_3_Warped_main {
+public static partial class Crash_Bandicoot_3_Warped_main {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80012B00(CpuContext c, IMemory m) {
         // The runtime hands over a generic memory interface, but this routine needs the concrete

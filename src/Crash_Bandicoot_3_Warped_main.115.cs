@@ -10,7 +10,7 @@ namespace Recompiled
     /// becomes a C# statement, followed by a matching call on the precision-tracking layer when CPU
     /// tracking is on.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_main
+    public static partial class Crash_Bandicoot_3_Warped_main
     {
         /// <summary>
         /// Kept out of line so this routine keeps its own frame. It always saves and restores RA

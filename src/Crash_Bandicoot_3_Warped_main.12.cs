@@ -5,7 +5,7 @@ using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled
 {
-    public static class Crash_Bandicoot_3_Warped_main
+    public static partial class Crash_Bandicoot_3_Warped_main
     {
         /// <summary>
         /// The routine keeps a 56-byte frame. RA and S0 to S3 are saved at offsets 48 down to 32

@@ -2,8 +2,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Frontend;
-using RecompOne.Runtime.Helpers;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 

@@ -2,7 +2,6 @@ using System.Numerics;
 using System.Runtime.CompilerServices;
 using System.Runtime.Intrinsics;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.FuncTable;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 

@@ -1,4 +1,4 @@
-using static RecompOne.Runtime.Recomp.RecompCalls;
+using RecompOne.Runtime;
 using CpuContextType = RecompOne.Runtime.Context.CpuContext;
 using MemoryType = RecompOne.Runtime.Memory.PSMemory;
 
@@ -8,7 +8,7 @@ namespace Recompiled;
 /// The class holds recompiled routines that work on the emulated CPU context and memory. Each
 /// register field mirrors the machine register of the same name.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     /// <summary>
     /// NoInlining keeps each recompiled routine a separate frame. This routine calls itself, so

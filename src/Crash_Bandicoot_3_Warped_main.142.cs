@@ -2,11 +2,10 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using static Recompiled.Crash_Bandicoot_3_Warped;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_main {
+public static partial class Crash_Bandicoot_3_Warped_main {
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8002A97C(CpuContext c, IMemory m) {

@@ -1,6 +1,6 @@
+using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Kernel;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled

@@ -1,9 +1,9 @@
 using System.Runtime.CompilerServices;
-using ZalriVel.Runtime;
-using ZalriVel.Runtime.Context;
-using ZalriVel.Runtime.Dispatch;
-using ZalriVel.Runtime.Memory;
-using ZalriVel.Runtime.Pgxp;
+using RecompOne.Runtime;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Dispatch;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled
 {
@@ -12,7 +12,7 @@ namespace Recompiled
     /// RAM; register moves mirror the game's code, and every Pgxp call only shadows the value just
     /// computed.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_main
+    public static partial class Crash_Bandicoot_3_Warped_main
     {
         /// <summary>
         /// Kept out of line so each routine stays a separate frame that Dispatcher can reach by its

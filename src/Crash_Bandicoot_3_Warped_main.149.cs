@@ -6,7 +6,7 @@ using static RecompOne.Runtime.Pgxp.Pgxp;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_main {
+public static partial class Crash_Bandicoot_3_Warped_main {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8002C230(CpuContext c, IMemory m) {
         // The memory interface is cast to the concrete PlayStation memory type, so any other

@@ -12,7 +12,7 @@ namespace Recompiled
     /// Recompiled routines that share one state block at 2147942400 - 29032. The stack pointer is
     /// kept at +88, the entry count at +92 and the entry pointer array at +912.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_main
+    public static partial class Crash_Bandicoot_3_Warped_main
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8002D85C(CpuContext c, IMemory m)

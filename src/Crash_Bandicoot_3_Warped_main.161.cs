@@ -1,3 +1,4 @@
+using RecompOne.Runtime;
 namespace Recompiled {
     public static partial class Crash_Bandicoot_3_Warped_main {
         /// <summary>

@@ -7,7 +7,7 @@ using Recompiled;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     // VRAM: 0x8002f678
     [MethodImpl(MethodImplOptions.NoInlining)]

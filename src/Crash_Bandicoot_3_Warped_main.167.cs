@@ -10,7 +10,7 @@ namespace Recompiled;
 /// store goes through the emulated memory, so offsets and addresses below are guest addresses, not
 /// host ones.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void func_8002FF3C(CpuContext c, IMemory m)

@@ -1,5 +1,4 @@
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Dispatcher;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
@@ -12,7 +11,7 @@ namespace Recompiled
     /// may be changed by any call. The Pgxp calls take standard MIPS register numbers: 1 At, 2 V0,
     /// 3 V1, 4 to 7 A0 to A3, 8 and 9 T0 and T1, 16 S0, 29 SP, 31 RA.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_main
+    public static partial class Crash_Bandicoot_3_Warped_main
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80030780(CpuContext c, IMemory m)

@@ -10,7 +10,7 @@ namespace Recompiled
     /// Holds routines translated one-to-one from the console's processor code. Each method works on
     /// the shared register context and emulated memory.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_main
+    public static partial class Crash_Bandicoot_3_Warped_main
     {
         /// <summary>
         /// The key arrives in A0 and is kept in T8, and the table base arrives in A2. Each table

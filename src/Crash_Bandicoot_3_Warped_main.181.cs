@@ -3,8 +3,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
 using static RecompOne.Runtime.Runtime;
-using static RecompOne.Runtime.Memory.Memory;
-using static Bios;
+using static RecompOne.Runtime.Bios;
 
 namespace Recompiled;
 

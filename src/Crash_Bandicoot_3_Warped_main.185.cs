@@ -5,7 +5,7 @@ using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 namespace Recompiled {
-	public static class Crash_Bandicoot_3_Warped_main {
+	public static partial class Crash_Bandicoot_3_Warped_main {
 		/// <summary>
 		/// function @ 0x80033000
 		/// Stack frame: 0 bytes

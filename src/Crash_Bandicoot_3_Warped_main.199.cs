@@ -2,11 +2,8 @@ namespace Recompiled
 {
     using System.Runtime.CompilerServices;
     using RecompOne.Runtime.Context;
-    using RecompOne.Runtime.CPU;
-    using RecompOne.Runtime.Exec;
     using RecompOne.Runtime.Memory;
     using RecompOne.Runtime.Pgxp;
-    using RecompOne.Runtime.Vm;
     public static partial class Crash_Bandicoot_3_Warped_main
     {
         /// <summary>

@@ -9,7 +9,7 @@ namespace Recompiled;
 /// Heap routines operating on emulated memory through CpuContext registers; results return in V0,
 /// and every register write is mirrored to PgxpCpu when CPU tracking is on.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     /// <summary>
     /// Reserves A1 bytes from the block whose data starts at A0, growing it by absorbing following

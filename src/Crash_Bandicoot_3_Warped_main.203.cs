@@ -1,8 +1,8 @@
 using System.Runtime.CompilerServices;
-using ZalriVel.Runtime.Context;
-using ZalriVel.Runtime.Dispatch;
-using ZalriVel.Runtime.Memory;
-using ZalriVel.Runtime.Pgxp;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Dispatch;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
 

@@ -1,6 +1,7 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Pgxp;
+using static RecompOne.Runtime.Pgxp.PgxpCpu;
 using RecompOne.Runtime.Memory;
 using static RecompOne.Runtime.Interrupts;
 

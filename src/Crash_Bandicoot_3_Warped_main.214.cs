@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Exceptions;
 using RecompOne.Runtime.Memory;
 #pragma warning disable CS0675
 
@@ -8,7 +7,7 @@ namespace Recompiled;
 
 #pragma warning disable CS0162
 
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80038B40(CpuContext c, IMemory m)

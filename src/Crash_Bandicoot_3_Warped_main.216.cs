@@ -1,14 +1,14 @@
-using ZalriVel.Runtime.Pgxp;
+using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
 
 public static partial class Crash_Bandicoot_3_Warped_main
 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static void func_80038EAC(ZalriVel.Runtime.Context.CpuContext c, ZalriVel.Runtime.Memory.IMemory m) {
+    public static void func_80038EAC(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m) {
         // The stores below use the S0 that is still live on entry, so they have to stay ahead of
         // the reload of S0 from SP+16.
-        ZalriVel.Runtime.Memory.PSMemory mem = (ZalriVel.Runtime.Memory.PSMemory)m;
+        RecompOne.Runtime.Memory.PSMemory mem = (RecompOne.Runtime.Memory.PSMemory)m;
 
         // S5, S6 and S7 are written into the S0 block before the same registers are reloaded from
         // the stack. Swapping the order would store the caller's saved values instead of the
@@ -63,8 +63,8 @@ public static partial class Crash_Bandicoot_3_Warped_main
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static void func_80039494(ZalriVel.Runtime.Context.CpuContext c, ZalriVel.Runtime.Memory.IMemory m) {
-        ZalriVel.Runtime.Memory.PSMemory mem = (ZalriVel.Runtime.Memory.PSMemory)m;
+    public static void func_80039494(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m) {
+        RecompOne.Runtime.Memory.PSMemory mem = (RecompOne.Runtime.Memory.PSMemory)m;
 
         // RA is copied to At because the calls below overwrite RA with their return addresses.
         c.At = c.RA;
@@ -208,8 +208,8 @@ public static partial class Crash_Bandicoot_3_Warped_main
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static void func_8003952C(ZalriVel.Runtime.Context.CpuContext c, ZalriVel.Runtime.Memory.IMemory m) {
-        ZalriVel.Runtime.Memory.PSMemory mem = (ZalriVel.Runtime.Memory.PSMemory)m;
+    public static void func_8003952C(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m) {
+        RecompOne.Runtime.Memory.PSMemory mem = (RecompOne.Runtime.Memory.PSMemory)m;
 
         c.At = c.RA;
         if (Pgxp.CpuTracking) { PgxpCpu.Move(1, 31, c.At); }

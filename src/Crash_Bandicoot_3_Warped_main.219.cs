@@ -6,7 +6,7 @@ namespace Recompiled
 	using RecompOne.Runtime.Memory;
 	using RecompOne.Runtime.Pgxp;
 
-	public static class Crash_Bandicoot_3_Warped_main
+	public static partial class Crash_Bandicoot_3_Warped_main
 	{
 		/// <summary>
 		/// Entry point for the guest routine at this address. A0 is a header of 16-bit counts, A1

@@ -1,10 +1,10 @@
 using System;
 using System.Runtime.CompilerServices;
-using ZalriVel.Runtime;
-using ZalriVel.Runtime.Context;
-using ZalriVel.Runtime.Dispatch;
-using ZalriVel.Runtime.Memory;
-using ZalriVel.Runtime.Pgxp;
+using RecompOne.Runtime;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Dispatch;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Pgxp;
 
 
 namespace Recompiled
@@ -12,7 +12,7 @@ namespace Recompiled
     public static partial class Crash_Bandicoot_3_Warped_main
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void func_8003A928(CpuContext c, ZalriVel.Runtime.Memory.IMemory m)
+        public static void func_8003A928(CpuContext c, RecompOne.Runtime.Memory.IMemory m)
         {
             PSMemory mem = (PSMemory)m;
 
@@ -115,7 +115,7 @@ namespace Recompiled
 
             // Starts a block: false when fewer than four halfwords remain.
             // Otherwise $at tells whether fewer than nine remain and $v1 holds the count modulo 4.
-            static bool BeginBlock(CpuContext c, ZalriVel.Runtime.Memory.IMemory m)
+            static bool BeginBlock(CpuContext c, RecompOne.Runtime.Memory.IMemory m)
             {
                 // Interrupts are polled once per block, so a long copy still lets pending
                 // interrupts run between blocks.
@@ -258,7 +258,7 @@ namespace Recompiled
             }
 
             // Source and destination word aligned: four words per block.
-            static bool CopyAligned(CpuContext c, ZalriVel.Runtime.Memory.IMemory m, PSMemory mem)
+            static bool CopyAligned(CpuContext c, RecompOne.Runtime.Memory.IMemory m, PSMemory mem)
             {
                 while (BeginBlock(c, m))
                 {
@@ -334,7 +334,7 @@ namespace Recompiled
             }
 
             // Source word aligned, destination halfword aligned.
-            static bool CopyToUnaligned(CpuContext c, ZalriVel.Runtime.Memory.IMemory m, PSMemory mem)
+            static bool CopyToUnaligned(CpuContext c, RecompOne.Runtime.Memory.IMemory m, PSMemory mem)
             {
                 while (BeginBlock(c, m))
                 {
@@ -421,7 +421,7 @@ namespace Recompiled
             }
 
             // Source halfword aligned, destination word aligned.
-            static bool CopyFromUnaligned(CpuContext c, ZalriVel.Runtime.Memory.IMemory m, PSMemory mem)
+            static bool CopyFromUnaligned(CpuContext c, RecompOne.Runtime.Memory.IMemory m, PSMemory mem)
             {
                 while (BeginBlock(c, m))
                 {

@@ -10,7 +10,7 @@ namespace Recompiled {
     /// tracked. The final value at A0 is stored. The function then returns the count-weighted
     /// average, the nearest value, or a word from the caller's stack.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_main {
+    public static partial class Crash_Bandicoot_3_Warped_main {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8003C04C(CpuContext c, IMemory m) {
 PSMemory psm = (PSMemory)m;

@@ -1,6 +1,6 @@
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     /// <summary>
     /// Builds a matrix in the geometry coprocessor from the caller's registers and memory. It

@@ -6,7 +6,7 @@ using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_main {
+public static partial class Crash_Bandicoot_3_Warped_main {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8003C990(CpuContext c, IMemory m) {
         // The five saved registers go to the fixed scratchpad words at 0x1F800000 to 0x1F800010,

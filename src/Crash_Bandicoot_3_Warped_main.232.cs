@@ -1,12 +1,12 @@
 using System.Runtime.CompilerServices;
-using ZalriVel.Runtime;
-using ZalriVel.Runtime.Context;
-using ZalriVel.Runtime.Memory;
-using ZalriVel.Runtime.Dispatch;
-using ZalriVel.Runtime.Pgxp;
+using RecompOne.Runtime;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Dispatch;
+using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled {
-    public static class Crash_Bandicoot_3_Warped_main {
+    public static partial class Crash_Bandicoot_3_Warped_main {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8003CC88(CpuContext c, IMemory m) {
             PSMemory ps = (PSMemory) m;

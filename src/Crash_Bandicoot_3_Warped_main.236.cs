@@ -12,7 +12,7 @@ namespace Recompiled;
 /// IMemory, and calls to other guest routines become direct C# calls, so the guest call order must
 /// be kept exactly.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     /// <summary>
     /// NoInlining keeps every guest routine a separate frame, so tail jumps written as calls

@@ -7,7 +7,7 @@ using Pgxp = RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
 namespace Recompiled
 {
-    public static class Crash_Bandicoot_3_Warped_main
+    public static partial class Crash_Bandicoot_3_Warped_main
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8003D80C(CpuContext c, IMemory m)

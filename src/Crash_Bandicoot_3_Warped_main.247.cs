@@ -2,7 +2,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Dispatch;
-using static RecompOne.Runtime.VFPU;
 using System.Runtime.CompilerServices;
 using static RecompOne.Runtime.Gte;
 

@@ -10,7 +10,7 @@ namespace Recompiled;
 /// Finishes a routine whose prologue lives in a caller. It expects a 20-byte stack frame already
 /// holding S0–S3 at SP+0..12 and RA at SP+16, and it pops that frame on either return path.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main {
+public static partial class Crash_Bandicoot_3_Warped_main {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8003E7D4(CpuContext c, IMemory m) {
         PSMemory cs = (PSMemory)m;

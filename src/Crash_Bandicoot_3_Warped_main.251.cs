@@ -1,13 +1,11 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Control;
-using RecompOne.Runtime.Cpu;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled
 {
-    public static class Crash_Bandicoot_3_Warped_main
+    public static partial class Crash_Bandicoot_3_Warped_main
     {
         /// <summary>
         /// NoInlining keeps each translated routine as its own JIT method.

@@ -8,7 +8,7 @@ using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_main {
+public static partial class Crash_Bandicoot_3_Warped_main {
 	
 	// 0x800410EC
 	[MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,6 +1,5 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Runner;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
@@ -8,7 +7,7 @@ namespace Recompiled {
     /// <summary>
     /// Each routine ends by calling the next one directly rather than returning a value.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_main {
+    public static partial class Crash_Bandicoot_3_Warped_main {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_800415A4(CpuContext c, IMemory m) {
             var mem = (PSMemory)m;

@@ -10,7 +10,7 @@ namespace Recompiled;
 /// record's key goes into a scratch table on the stack unless the entry is skipped. The count of
 /// kept keys is returned in V0.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
   /// <summary>
   /// Takes A0 as the base of an array of entry pointers and A1 as their count. Only S0 to S5, RA

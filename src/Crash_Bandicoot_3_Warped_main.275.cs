@@ -5,7 +5,7 @@ using static RecompOne.Runtime.Gte;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     /// <summary>
     /// Translated routine. It optionally nudges the position held in T5, T6 and T7 by scaled

@@ -13,7 +13,7 @@ namespace Recompiled;
 /// selected vertex goes through func_80041B7C, and the result in T9 is stored at V1+400, +404 or
 /// +408. It then hands over to func_80041648.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main {
+public static partial class Crash_Bandicoot_3_Warped_main {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_800428D0(CpuContext c, IMemory m) {
         PSMemory _ms = (PSMemory)m;

@@ -11,7 +11,7 @@ namespace Recompiled;
 /// entry. The entry's key is at offset 4. The table holds 256 bucket head pointers, and each
 /// bucket's entries lie one after another.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80014B04(CpuContext c, IMemory m)

@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled
 {
-    public static class Crash_Bandicoot_3_Warped_main
+    public static partial class Crash_Bandicoot_3_Warped_main
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80043050(CpuContext c, IMemory m)

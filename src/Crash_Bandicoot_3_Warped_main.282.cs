@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Logging;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
@@ -11,7 +10,7 @@ namespace Recompiled;
 /// Recompiled routine that scatters random dots for a star field into a display list and links each
 /// dot into an ordering table.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     /// <summary>
     /// Each routine runs as its own separate frame of the recompiled program, so it must not be

@@ -14,7 +14,7 @@ namespace Recompiled;
 /// Holds natively translated routines that share one CpuContext and one emulated memory. Every
 /// value passes through registers, so the side effects are the register and memory writes.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main {
+public static partial class Crash_Bandicoot_3_Warped_main {
 
 /// <summary>
 /// Appends drawing packets at S7 and links each one into the list whose head word is at V0+32. V1

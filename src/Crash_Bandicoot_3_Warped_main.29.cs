@@ -6,8 +6,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using static RecompOne.Runtime.Dispatch.Dispatcher;
-using static RecompOne.Runtime.VRender;
-using static RecompOne.Runtime.Cop0;
 
 public static partial class Crash_Bandicoot_3_Warped_main
 {

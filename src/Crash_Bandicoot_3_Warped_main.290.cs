@@ -11,7 +11,7 @@ namespace Recompiled;
 /// commands and advances past everything written here. V0 ends up holding the address of the depth
 /// slot that was linked.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80043DA0(CpuContext c, IMemory m)

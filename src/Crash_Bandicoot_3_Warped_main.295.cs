@@ -7,7 +7,7 @@ using RecompOne.Runtime.Dispatch;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8004420C(CpuContext c, IMemory m)

@@ -10,7 +10,7 @@ namespace Recompiled;
 /// Each routine takes the emulated CPU registers and memory and mirrors every register write to
 /// Pgxp when tracking is on. Keep each value update and its Pgxp call together.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_800448BC(CpuContext c, IMemory m)

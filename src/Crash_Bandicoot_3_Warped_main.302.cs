@@ -11,7 +11,7 @@ namespace Recompiled;
 /// IMemory its address space. Every step is followed by a PgxpCpu call when Pgxp.CpuTracking is on,
 /// so precision tracking sees the same register writes.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main {
+public static partial class Crash_Bandicoot_3_Warped_main {
     // region func_80044960
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80044960(CpuContext c, IMemory m) {

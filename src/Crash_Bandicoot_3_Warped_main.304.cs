@@ -10,7 +10,7 @@ namespace Recompiled;
 /// Static holder for one translated routine; each register step is followed by an optional
 /// precision-tracking call that mirrors it.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
 	
 	/// <summary>

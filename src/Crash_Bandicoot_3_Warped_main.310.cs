@@ -4,7 +4,7 @@ using RecompOne.Runtime.Context;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	public static void CdIntToPos_main(CpuContext c, IMemory m)

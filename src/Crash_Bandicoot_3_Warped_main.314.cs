@@ -10,7 +10,7 @@ namespace Recompiled
     /// Each step writes a guest register field and then, when Pgxp.CpuTracking is on, records the
     /// same operation so the tracking state follows the register and memory values.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_main
+    public static partial class Crash_Bandicoot_3_Warped_main
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void CD_vol_main(CpuContext c, IMemory m)

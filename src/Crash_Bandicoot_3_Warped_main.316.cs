@@ -1,13 +1,9 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Abi;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Floats;
-using RecompOne.Runtime.Helpers;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Tlb;
 
 namespace Recompiled;
 

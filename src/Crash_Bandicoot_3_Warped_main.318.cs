@@ -4,7 +4,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Extern;
 
 
 namespace Recompiled {
@@ -12,7 +11,7 @@ namespace Recompiled {
     /// Each slot is addressed as 0x80060000 minus an offset. For example, 0x80060000 - 7824 =
     /// 0x8005E170. Changing the base or an offset moves every access.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_main {
+    public static partial class Crash_Bandicoot_3_Warped_main {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80047A94(CpuContext c, IMemory m){
             PSMemory M = (PSMemory)m;

@@ -9,7 +9,7 @@ namespace Recompiled {
     /// Translated routines that run against the emulated CPU context and memory; each one mirrors a
     /// register or memory effect into Pgxp only when CpuTracking is on.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_main {
+    public static partial class Crash_Bandicoot_3_Warped_main {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80015658(CpuContext c, IMemory m) {
             var mem = (PSMemory)m;

@@ -1,11 +1,12 @@
 namespace Recompiled
 {
+    using RecompOne.Runtime;
     using RecompOne.Runtime.Context;
     using RecompOne.Runtime.Memory;
     using System.Runtime.CompilerServices;
     using RecompOne.Runtime.Dispatch;
 
-    public static class Crash_Bandicoot_3_Warped_main
+    public static partial class Crash_Bandicoot_3_Warped_main
     {
         /// <summary>
         /// Gateway stub: T2 holds the target address, 10 &lt;&lt; 4 = 160, and T1 holds the routine

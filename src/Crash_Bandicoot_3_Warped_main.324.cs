@@ -10,7 +10,7 @@ namespace Recompiled;
 /// Each method mirrors one routine of the game: arguments and results pass through CpuContext
 /// registers, and every step is repeated to the Pgxp tracker only when CPU tracking is on.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void StopRCnt(CpuContext c, IMemory m)

@@ -1,6 +1,5 @@
 namespace Recompiled;
 
-using RecompOne.Runtime.Cp0;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime;
@@ -8,7 +7,7 @@ using RecompOne.Runtime.Pgxp;
 
 using System.Runtime.CompilerServices;
 
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80016048(CpuContext c, IMemory m)

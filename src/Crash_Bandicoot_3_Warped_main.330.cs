@@ -5,7 +5,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 namespace Recompiled
 {
-	public static class Crash_Bandicoot_3_Warped_main
+	public static partial class Crash_Bandicoot_3_Warped_main
 	{
 		/// <summary>
 		/// Steps the load state byte at +70 of the record passed in A0. State 2 reads the header,

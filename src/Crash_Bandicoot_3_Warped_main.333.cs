@@ -12,7 +12,7 @@ namespace Recompiled
     /// guest memory, and every register or memory change is also reported to PgxpCpu when
     /// Pgxp.CpuTracking is set, so edits must keep both in step.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_main
+    public static partial class Crash_Bandicoot_3_Warped_main
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void _padSetActAlign_main(CpuContext c, IMemory m)

@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled
 {
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     /// <summary>
     /// Takes an object pointer in A0 and a byte value in A1. It bumps the word counter at +76 and

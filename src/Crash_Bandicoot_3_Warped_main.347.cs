@@ -7,7 +7,7 @@ using RecompOne.Runtime.Sdk;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     
     [MethodImpl(MethodImplOptions.NoInlining)]

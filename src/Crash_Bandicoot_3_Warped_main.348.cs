@@ -11,7 +11,7 @@ namespace Recompiled {
 /// Each method mirrors one console routine. CPU registers live in CpuContext and the stack frame
 /// lives in emulated memory, so every step acts on those and not on C# locals.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main {
+public static partial class Crash_Bandicoot_3_Warped_main {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void ClearOTag_main(CpuContext c, IMemory m) {
         PSMemory ps = (PSMemory)m;

@@ -4,7 +4,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Pgxp;
 using P = RecompOne.Runtime.Pgxp.PgxpCpu;
-using RecompOne.Runtime.CodeRegistry;
 
 namespace Recompiled;
 

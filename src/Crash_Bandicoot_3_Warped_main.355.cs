@@ -3,7 +3,6 @@ using RecompOne.Runtime.Pgxp;
 using Unsafe = System.Runtime.CompilerServices.Unsafe;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using static Recompiled.Crash_Bandicoot_3_Warped_symbols;
 using static Recompiled.Crash_Bandicoot_3_Warped_main;
 
 namespace Recompiled;

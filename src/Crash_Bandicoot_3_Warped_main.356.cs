@@ -1,8 +1,8 @@
 using System.Runtime.CompilerServices;
-using ZalriVel.Runtime;
-using ZalriVel.Runtime.Context;
-using ZalriVel.Runtime.Memory;
-using ZalriVel.Runtime.Pgxp;
+using RecompOne.Runtime;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
 

@@ -1,12 +1,9 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Native;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
 using static RecompOne.Runtime.Pgxp.Pgxp;
-using static RecompOne.Runtime.Pgxp.PgxpCop2;
-using static RecompOne.Runtime.Native.RC0;
 
 namespace Recompiled;
 public static partial class Crash_Bandicoot_3_Warped_main {

@@ -104,7 +104,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
                 { uint _lhs = c.A0; uint _rhs = c.V0; if (_rhs != 0) { if (_lhs == 0x80000000u && _rhs == 0xFFFFFFFFu) { c.LO = 0x80000000u; c.HI = 0u; } else { c.LO = (uint)((int)_lhs / (int)_rhs); c.HI = (uint)((int)_lhs % (int)_rhs); } } if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Div(4, 2, c.HI, c.LO, _lhs, _rhs, true); };
                 // These Break calls reproduce the divide-by-zero and 0x80000000 / -1 traps that
                 // surround each divide. The division result itself is not changed by them.
-                if (c.V0 == 0) global::Recompiled.Bios.Break(c, m);
+                if (c.V0 == 0) global::RecompOne.Runtime.Bios.Break(c, m);
                 c.At = 4294967295u;
                 if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Const(1, c.At);
                 if (c.V0 != c.At)
@@ -116,7 +116,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
                 {
                     c.At = 2147483648u;
                     if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(1, c.At);
-                    if (c.A0 == c.At) global::Recompiled.Bios.Break(c, m);
+                    if (c.A0 == c.At) global::RecompOne.Runtime.Bios.Break(c, m);
                 }
                 c.A0 = c.LO;
                 if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Mflo(4, c.A0, c.LO);
@@ -125,7 +125,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
             }
             { uint _lhs = c.A0; c.V0 = c.A0 << 10; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Sll(2, 4, 10, c.V0, _lhs); };
             { uint _lhs = c.V0; uint _rhs = c.A1; if (_rhs != 0) { if (_lhs == 0x80000000u && _rhs == 0xFFFFFFFFu) { c.LO = 0x80000000u; c.HI = 0u; } else { c.LO = (uint)((int)_lhs / (int)_rhs); c.HI = (uint)((int)_lhs % (int)_rhs); } } if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Div(2, 5, c.HI, c.LO, _lhs, _rhs, true); };
-            if (c.A1 == 0) global::Recompiled.Bios.Break(c, m);
+            if (c.A1 == 0) global::RecompOne.Runtime.Bios.Break(c, m);
             c.At = 4294967295u;
             if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Const(1, c.At);
             if (c.A1 != c.At)
@@ -137,7 +137,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
             {
                 c.At = 2147483648u;
                 if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(1, c.At);
-                if (c.V0 == c.At) global::Recompiled.Bios.Break(c, m);
+                if (c.V0 == c.At) global::RecompOne.Runtime.Bios.Break(c, m);
             }
             c.A0 = c.LO;
             if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Mflo(4, c.A0, c.LO);
@@ -158,7 +158,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
         {
             { uint _lhs = c.A0; c.V0 = (uint)((int)c.A0 >> 10); if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Sra(2, 4, 10, c.V0, _lhs); };
             { uint _lhs = c.A1; uint _rhs = c.V0; if (_rhs != 0) { if (_lhs == 0x80000000u && _rhs == 0xFFFFFFFFu) { c.LO = 0x80000000u; c.HI = 0u; } else { c.LO = (uint)((int)_lhs / (int)_rhs); c.HI = (uint)((int)_lhs % (int)_rhs); } } if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Div(5, 2, c.HI, c.LO, _lhs, _rhs, true); };
-            if (c.V0 == 0) global::Recompiled.Bios.Break(c, m);
+            if (c.V0 == 0) global::RecompOne.Runtime.Bios.Break(c, m);
             c.At = 4294967295u;
             if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Const(1, c.At);
             if (c.V0 != c.At)
@@ -170,7 +170,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
             {
                 c.At = 2147483648u;
                 if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(1, c.At);
-                if (c.A1 == c.At) global::Recompiled.Bios.Break(c, m);
+                if (c.A1 == c.At) global::RecompOne.Runtime.Bios.Break(c, m);
             }
             c.A0 = c.LO;
             if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Mflo(4, c.A0, c.LO);
@@ -179,7 +179,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
         }
         { uint _lhs = c.A1; c.V0 = c.A1 << 10; if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Sll(2, 5, 10, c.V0, _lhs); };
         { uint _lhs = c.V0; uint _rhs = c.A0; if (_rhs != 0) { if (_lhs == 0x80000000u && _rhs == 0xFFFFFFFFu) { c.LO = 0x80000000u; c.HI = 0u; } else { c.LO = (uint)((int)_lhs / (int)_rhs); c.HI = (uint)((int)_lhs % (int)_rhs); } } if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Div(2, 4, c.HI, c.LO, _lhs, _rhs, true); };
-        if (c.A0 == 0) global::Recompiled.Bios.Break(c, m);
+        if (c.A0 == 0) global::RecompOne.Runtime.Bios.Break(c, m);
         c.At = 4294967295u;
         if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Const(1, c.At);
         if (c.A0 != c.At)
@@ -191,7 +191,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
         {
             c.At = 2147483648u;
             if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(1, c.At);
-            if (c.V0 == c.At) global::Recompiled.Bios.Break(c, m);
+            if (c.V0 == c.At) global::RecompOne.Runtime.Bios.Break(c, m);
         }
         c.A0 = c.LO;
         if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Mflo(4, c.A0, c.LO);

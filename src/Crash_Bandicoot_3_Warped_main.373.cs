@@ -1,7 +1,6 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using static RecompOne.Runtime.CommonOps;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled

@@ -5,10 +5,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Pgxp.Types.R3000A;
-using RecompOne.Runtime.Pgxp.Types.R3000A.Cp0;
-using RecompOne.Runtime.Pgxp.Types.R3000A.Cp2;
-using RecompOne.Runtime.Pgxp.Types.R3000A.Fpu;
 
 using Pgxp = RecompOne.Runtime.Pgxp.Pgxp;
 
@@ -34,7 +30,7 @@ public static partial class Crash_Bandicoot_3_Warped_main {
         c.LO = lo = (uint)(mlt >> 0);
         c.HI = hi = (uint)(mlt >> 32);
         if (Pgxp.CpuTracking) {
-            PgxpCpu.Mult(4, 3, c.HI, c.LO, in2, in1, S: true);
+            PgxpCpu.Mult(4, 3, c.HI, c.LO, in2, in1, true);
         }
         mr2out = c.SP;
         c.SP = c.SP - 8;
@@ -89,7 +85,7 @@ public static partial class Crash_Bandicoot_3_Warped_main {
             c.LO = lo = (uint)(mlt >> 0);
             c.HI = hi = (uint)(mlt >> 32);
             if (Pgxp.CpuTracking) {
-                PgxpCpu.Mult(4, 3, c.HI, c.LO, in1, in2, S: true);
+                PgxpCpu.Mult(4, 3, c.HI, c.LO, in1, in2, true);
             }
             while (true) {
                 // The loop runs A3 times, so interrupts are polled on each pass to keep long loops
@@ -147,7 +143,7 @@ public static partial class Crash_Bandicoot_3_Warped_main {
                 c.LO = lo = (uint)(mlt >> 0);
                 c.HI = hi = (uint)(mlt >> 32);
                 if (Pgxp.CpuTracking) {
-                    PgxpCpu.Mult(4, 3, c.HI, c.LO, in2, in0, S: true);
+                    PgxpCpu.Mult(4, 3, c.HI, c.LO, in2, in0, true);
                 }
                 mr4out = c.A2;
                 c.A2 = c.A2 + 1;
@@ -203,7 +199,7 @@ public static partial class Crash_Bandicoot_3_Warped_main {
         c.LO = lo = (uint)(mlt >> 0);
         c.HI = hi = (uint)(mlt >> 32);
         if (Pgxp.CpuTracking) {
-            PgxpCpu.Mult(2, 5, c.HI, c.LO, in1, in2, S: true);
+            PgxpCpu.Mult(2, 5, c.HI, c.LO, in1, in2, true);
         }
         c.T1 = c.LO;
         if (Pgxp.CpuTracking) {

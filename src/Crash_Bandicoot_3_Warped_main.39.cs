@@ -1,6 +1,7 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
+using static RecompOne.Runtime.Pgxp.PgxpCpu;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled;

@@ -1,10 +1,11 @@
+using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled {
-    public static class Crash_Bandicoot_3_Warped_main {
+    public static partial class Crash_Bandicoot_3_Warped_main {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void _SsSndSetVolData(CpuContext c, IMemory m) {
             // The first argument becomes a signed 16-bit index times 4, and it selects a 32-bit

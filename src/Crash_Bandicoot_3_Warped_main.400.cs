@@ -1,9 +1,7 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Function;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Intrinsics.Intrinsics;
 
 namespace Recompiled;
 

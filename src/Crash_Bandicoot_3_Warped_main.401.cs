@@ -1,4 +1,3 @@
-using RecompOne.Runtime.Code;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;

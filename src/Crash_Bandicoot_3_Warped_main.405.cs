@@ -1,11 +1,10 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Interop;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 namespace Recompiled;
-public static class Crash_Bandicoot_3_Warped_main {
+public static partial class Crash_Bandicoot_3_Warped_main {
     // func _SsReadDeltaValue @ 0x80013654 (s0..s7 callee-saved, ra sret)
 
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,11 +1,11 @@
 using System.Runtime.CompilerServices;
-using ZalriVel.Runtime.Memory;
-using ZalriVel.Runtime.Pgxp;
-using Ctx = ZalriVel.Runtime.Context.CpuContext;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Pgxp;
+using Ctx = RecompOne.Runtime.Context.CpuContext;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_800176A0(Ctx c, IMemory m)
@@ -200,7 +200,7 @@ public static class Crash_Bandicoot_3_Warped_main
                 // serviced.
                 do
                 {
-                    ZalriVel.Runtime.Interrupts.Poll(c, m);
+                    RecompOne.Runtime.Interrupts.Poll(c, m);
                     c.V0 = ram0.ReadU32(c.S1);
                     if (Pgxp.CpuTracking)
                     {

@@ -3,7 +3,7 @@ using RecompOne.Runtime.Context;
 using static RecompOne.Runtime.Interrupts;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using static Recompiled.Bios;
+using static RecompOne.Runtime.Bios;
 
 namespace Recompiled {
     public static partial class Crash_Bandicoot_3_Warped_main {

@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Syscalls;
 namespace Recompiled;
 public static partial class Crash_Bandicoot_3_Warped_main
 {

@@ -8,7 +8,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Worlds;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 
 namespace Recompiled;

@@ -1,10 +1,7 @@
-using RecompOne.Runtime.Cop0;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Gte;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
-using static RecompOne.Runtime.Pcsx.PcsxRuntime;
 
 namespace Recompiled;
 

@@ -1,12 +1,11 @@
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Function;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled
 {
-    public static class Crash_Bandicoot_3_Warped_main
+    public static partial class Crash_Bandicoot_3_Warped_main
     {
         /// <summary>
         /// Reads three bytes from emulated memory (A1, V0 and V1) and returns a 16-bit pitch in V0.

@@ -11,7 +11,7 @@ namespace Recompiled;
 /// V0 on a match and 0 otherwise. A0 is the voice index, A1/A2/A3 are the three keys compared, and
 /// the bend arrives in the first stack-argument slot.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_800597D4(CpuContext c, IMemory m)

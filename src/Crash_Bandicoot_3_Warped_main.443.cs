@@ -1,8 +1,8 @@
 using System;
 using Recompiled;
-using ZalriVel.Runtime.Context;
-using ZalriVel.Runtime.Memory;
-using ZalriVel.Runtime.Pgxp;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Pgxp;
 namespace Recompiled
 {
     public static partial class Crash_Bandicoot_3_Warped_main
@@ -18,7 +18,7 @@ namespace Recompiled
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_8005A3D4 (CpuContext c, IMemory m)
         {
-            var memory = (ZalriVel.Runtime.Memory.PSMemory)m;
+            var memory = (RecompOne.Runtime.Memory.PSMemory)m;
             uint __pm_sp = c.SP;
             // The frame is 48 bytes. S0–S6 and RA are saved at SP+16..SP+44, and the restore at
             // the end reads the same slots, so both sides must change together.
@@ -389,7 +389,7 @@ namespace Recompiled
                 {
                     // Pending interrupts are polled once per voice. That lets handlers run during
                     // a long scan, as they would on the console.
-                    ZalriVel.Runtime.Interrupts.Poll(c, m);
+                    RecompOne.Runtime.Interrupts.Poll(c, m);
                     uint __pm_val29 = c.V1;
                     c.V1 = unchecked ((uint)((int)c.V1 >> 16));
                     if (Pgxp.CpuTracking)

@@ -6,7 +6,7 @@ using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled
 {
-    public static class Crash_Bandicoot_3_Warped_main
+    public static partial class Crash_Bandicoot_3_Warped_main
     {
         [MethodImpl(MethodImplOptions.NoInlining)] public static void SpuFree(CpuContext c, IMemory m) { var ps=(PSMemory)m; uint b0=c.SP; c.SP=c.SP-24; if(Pgxp.CpuTracking) PgxpCpu.Addi(Ra.sp,Ra.sp,(short)(-24),c.SP,b0);
     c.V1=0x80060000u; if(Pgxp.CpuTracking) PgxpCpu.Lui(Ra.v1,c.V1); c.V1=ps.ReadU32(c.V1-228u); if(Pgxp.CpuTracking) PgxpCpu.Lw(Ra.v1,c.V1-228u,c.V1); c.A2=0u; if(Pgxp.CpuTracking) PgxpCpu.Move(Ra.a2,Ra.zero,c.A2);

@@ -10,7 +10,7 @@ namespace Recompiled;
 /// Holds routines for one executable; each takes the CPU register context and guest memory and
 /// works on registers and memory directly.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main {
+public static partial class Crash_Bandicoot_3_Warped_main {
   [MethodImpl(MethodImplOptions.NoInlining)]
   // _spu_gcSPU
   public static void _spu_gcSPU(CpuContext c, IMemory m) {

@@ -7,7 +7,7 @@ using RecompOne.Runtime.Pgxp;
 using System.Runtime;
 using System.Runtime.CompilerServices;
 
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_800185C8(CpuContext c, IMemory m)

@@ -19,14 +19,14 @@ namespace Recompiled
             // way.
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Addi(rt: 29, rs: 29, imm: -80,
+                PgxpCpu.Addi(29, 29, -80,
                              c.SP, sp);
             }
             mem.WriteU32(c.SP + 64, c.S4);
             // sw          $s4, 0x40($sp)
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Sw(lsb_index: 20,
+                PgxpCpu.Sw(20,
                            c.SP + 64, c.S4);
             }
             // The table pointer is moved to S4 because A0 is overwritten by the helper calls, and
@@ -35,26 +35,26 @@ namespace Recompiled
             // or          $s4, $a0, $zero
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Move(rd: 20, rs: 4,
+                PgxpCpu.Move(20, 4,
                              c.S4);
             }
             c.A1 = 639;
             // ori         $a1, $zero, 0x27F
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Const(rt: 5, c.A1);
+                PgxpCpu.Const(5, c.A1);
             }
             c.V0 = 2147876864;
             // lui         $v0, 0x8008
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Lui(rt: 2, c.V0);
+                PgxpCpu.Lui(2, c.V0);
             }
             mem.WriteU32(c.SP + 48, c.S0);
             // sw          $s0, 0x30($sp)
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Sw(lsb_index: 16,
+                PgxpCpu.Sw(16,
                            c.SP + 48, c.S0);
             }
             var lhuStore0x8 = c.V0;
@@ -64,41 +64,41 @@ namespace Recompiled
             // addiu       $s0, $v0, 0x5C90
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Addi(rt: 16, rs: 2, imm: unchecked((short)23696), c.S0, lhuStore0x8);
+                PgxpCpu.Addi(16, 2, unchecked((short)23696), c.S0, lhuStore0x8);
             }
             mem.WriteU32(c.SP + 72, c.RA);
             // sw          $ra, 0x48($sp)
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Sw(lsb_index: 31,
+                PgxpCpu.Sw(31,
                            c.SP + 72, c.RA);
             }
             mem.WriteU32(c.SP + 68, c.S5);
             // sw          $s5, 0x44($sp)
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Sw(lsb_index: 21,
+                PgxpCpu.Sw(21,
                            c.SP + 68, c.S5);
             }
             mem.WriteU32(c.SP + 60, c.S3);
             // sw          $s3, 0x3C($sp)
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Sw(lsb_index: 19,
+                PgxpCpu.Sw(19,
                            c.SP + 60, c.S3);
             }
             mem.WriteU32(c.SP + 56, c.S2);
             // sw          $s2, 0x38($sp)
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Sw(lsb_index: 18,
+                PgxpCpu.Sw(18,
                            c.SP + 56, c.S2);
             }
             mem.WriteU32(c.SP + 52, c.S1);
             // sw          $s1, 0x34($sp)
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Sw(lsb_index: 17,
+                PgxpCpu.Sw(17,
                            c.SP + 52, c.S1);
             }
             // The arguments for the mask helper are set here. A0 and A3 are taken from the
@@ -109,45 +109,45 @@ namespace Recompiled
             // lw          $a0, 0xD4($s0)
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Lw(rt: 4, c.S0 + 212, c.A0);
+                PgxpCpu.Lw(4, c.S0 + 212, c.A0);
             }
             c.A2 = 4294967295;
             // addiu       $a2, $zero, -0x1
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Const(rt: 6, c.A2);
+                PgxpCpu.Const(6, c.A2);
             }
             mem.WriteU32(c.SP + 16, 0);
             // sw          $zero, 0x10($sp)
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Sw(lsb_index: 0,
+                PgxpCpu.Sw(0,
                            c.SP + 16, 0);
             }
             c.A3 = mem.ReadU32(c.S0 + 232);
             // lw          $a3, 0xE8($s0)
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Lw(rt: 7, c.S0 + 232, c.A3);
+                PgxpCpu.Lw(7, c.S0 + 232, c.A3);
             }
             c.V0 = 2;
             // ori         $v0, $zero, 0x2
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Const(rt: 2, c.V0);
+                PgxpCpu.Const(2, c.V0);
             }
             mem.WriteU32(c.SP + 20, c.V0);
             // sw          $v0, 0x14($sp)
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Sw(lsb_index: 2,
+                PgxpCpu.Sw(2,
                            c.SP + 20, c.V0);
             }
             mem.WriteU32(c.SP + 24, 0);
             // sw          $zero, 0x18($sp)
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Sw(lsb_index: 0,
+                PgxpCpu.Sw(0,
                            c.SP + 24, 0);
             }
             // RA is set to the address just past the call and its delay slot. This matches what a
@@ -155,14 +155,14 @@ namespace Recompiled
             c.RA = 2147585804;
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Const(rt: 31, c.RA);
+                PgxpCpu.Const(31, c.RA);
             }
             func_80032DF8(c, m);
             // jal         D_80032DF8
             c.S3 = c.V0;
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Move(rd: 19, rs: 2,
+                PgxpCpu.Move(19, 2,
                              c.S3);
             }
             var lwBase3C14 = c.S3;
@@ -172,7 +172,7 @@ namespace Recompiled
             // andi        $v0, $s3, 0xFF
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Andi(rt: 2, rs: 19, imm: 255,
+                PgxpCpu.Andi(2, 19, 255,
                              c.V0, lwBase3C14);
             }
             // The mask is stored at offset 0x144 of the block that S0 points to, before any slot
@@ -181,14 +181,14 @@ namespace Recompiled
             // sw          $v0, 0x144($s0)
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Sw(lsb_index: 2,
+                PgxpCpu.Sw(2,
                            c.S0 + 324, c.V0);
             }
             c.V0 = mem.ReadU32(c.S4);
             // lw          $v0, 0x0($s4)
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Lw(rt: 2, c.S4, c.V0);
+                PgxpCpu.Lw(2, c.S4, c.V0);
             }
             // The first word of the table at A0 is the slot count, read as signed; zero or a
             // negative count skips the loop, so no slot is touched and no helper is called.
@@ -198,7 +198,7 @@ namespace Recompiled
                 // addu        $s1, $zero, $zero
                 if (Pgxp.CpuTracking)
                 {
-                    PgxpCpu.Move(rd: 17, rs: 0,
+                    PgxpCpu.Move(17, 0,
                                  c.S1);
                 }
                 var addInt0x64 = c.S0;
@@ -206,13 +206,13 @@ namespace Recompiled
                 // addiu       $s5, $s0, 0x60
                 if (Pgxp.CpuTracking)
                 {
-                    PgxpCpu.Addi(rt: 21, rs: 16, imm: unchecked((short)96), c.S5, addInt0x64);
+                    PgxpCpu.Addi(21, 16, unchecked((short)96), c.S5, addInt0x64);
                 }
                 c.S0 = c.S4;
                 // or          $s0, $s4, $zero
                 if (Pgxp.CpuTracking)
                 {
-                    PgxpCpu.Move(rd: 16, rs: 20,
+                    PgxpCpu.Move(16, 20,
                                  c.S0);
                 }
                 // S2 is the byte offset passed to the helper, starting at 4 and growing by 48 for
@@ -222,7 +222,7 @@ namespace Recompiled
                 // ori         $s2, $zero, 0x4
                 if (Pgxp.CpuTracking)
                 {
-                    PgxpCpu.Const(rt: 18, c.S2);
+                    PgxpCpu.Const(18, c.S2);
                 }
                 // This loop runs at least once because the count was already found positive. The
                 // count is read again at the bottom of every pass, so a count changed by the
@@ -237,7 +237,7 @@ namespace Recompiled
                     // andi        $v0, $s3, 0xFF
                     if (Pgxp.CpuTracking)
                     {
-                        PgxpCpu.Andi(rt: 2, rs: 19, imm: 255,
+                        PgxpCpu.Andi(2, 19, 255,
                                      c.V0, lwBase3C40);
                     }
                     var srlRt3C44 = c.S1;
@@ -250,7 +250,7 @@ namespace Recompiled
                     // srav        $v0, $v0, $s1
                     if (Pgxp.CpuTracking)
                     {
-                        PgxpCpu.Sra(rd: 2, rs: 2, sa: unchecked((int)(srlRt3C44)) & 31,
+                        PgxpCpu.Sra(2, 2, unchecked((int)(srlRt3C44)) & 31,
                                     c.V0, srlSa3C44);
                     }
                     var addInt0x50 = c.V0;
@@ -258,7 +258,7 @@ namespace Recompiled
                     // andi        $v0, $v0, 0x1
                     if (Pgxp.CpuTracking)
                     {
-                        PgxpCpu.Andi(rt: 2, rs: 2, imm: 1,
+                        PgxpCpu.Andi(2, 2, 1,
                                      c.V0, addInt0x50);
                     }
                     // In an inactive slot only A0 is set, to that slot's address, and nothing is
@@ -271,7 +271,7 @@ namespace Recompiled
                         // addu        $a0, $s4, $s2
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Add(rd: 4, rs: 20, rt: 18, c.A0, addInt0x54, addInt0x18);
+                            PgxpCpu.Add(4, 20, 18, c.A0, addInt0x54, addInt0x18);
                         }
                     }
                     else
@@ -282,25 +282,25 @@ namespace Recompiled
                         // addu        $a0, $s4, $s2
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Add(rd: 4, rs: 20, rt: 18, c.A0, addInt0x54, addInt0x18);
+                            PgxpCpu.Add(4, 20, 18, c.A0, addInt0x54, addInt0x18);
                         }
                         c.A1 = 1;
                         // ori         $a1, $zero, 0x1
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Const(rt: 5, c.A1);
+                            PgxpCpu.Const(5, c.A1);
                         }
                         c.A2 = 0;
                         // or          $a2, $zero, $zero
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Move(rd: 6, rs: 0,
+                            PgxpCpu.Move(6, 0,
                                          c.A2);
                         }
                         c.RA = 2147585876;
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Const(rt: 31, c.RA);
+                            PgxpCpu.Const(31, c.RA);
                         }
                         // The helper takes the slot address in A0, 1 in A1 and 0 in A2. It returns
                         // an object whose +0x10 word points to the position record read below. Its
@@ -310,26 +310,26 @@ namespace Recompiled
                         c.A2 = c.V0;
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Move(rd: 6, rs: 2,
+                            PgxpCpu.Move(6, 2,
                                          c.A2);
                         }
                         c.A1 = mem.ReadU32(c.A2 + 16);
                         // lw          $a1, 0x10($a2)
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Lw(rt: 5, c.A2 + 16, c.A1);
+                            PgxpCpu.Lw(5, c.A2 + 16, c.A1);
                         }
                         c.V1 = mem.ReadU32(c.A1 + 12);
                         // lw          $v1, 0xC($a1)
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Lw(rt: 3, c.A1 + 12, c.V1);
+                            PgxpCpu.Lw(3, c.A1 + 12, c.V1);
                         }
                         c.V0 = 1;
                         // ori         $v0, $zero, 0x1
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Const(rt: 2, c.V0);
+                            PgxpCpu.Const(2, c.V0);
                         }
                         // Position handling depends on the record's word at +12. When that word is
                         // 1, the three coordinates are only scaled. For any other value, a
@@ -341,19 +341,19 @@ namespace Recompiled
                             // addiu       $v1, $s0, 0x8
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Addi(rt: 3, rs: 16, imm: unchecked((short)8), c.V1, slotBase);
+                                PgxpCpu.Addi(3, 16, unchecked((short)8), c.V1, slotBase);
                             }
                             c.V0 = 2147876864;
                             // lui         $v0, 0x8008
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Lui(rt: 2, c.V0);
+                                PgxpCpu.Lui(2, c.V0);
                             }
                             c.A0 = mem.ReadU32(c.A1);
                             // lw          $a0, 0x0($a1)
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Lw(rt: 4, c.A1, c.A0);
+                                PgxpCpu.Lw(4, c.A1, c.A0);
                             }
                             // The X reference comes from a fixed global. Y and Z come from +4 and
                             // +8 of the block at S5, which is the table-info block plus 0x60. Keep
@@ -362,7 +362,7 @@ namespace Recompiled
                             // lw          $v0, 0x5D30($v0)
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Lw(rt: 2, c.V0 + 23792, c.V0);
+                                PgxpCpu.Lw(2, c.V0 + 23792, c.V0);
                             }
                             // Each record coordinate is shifted right by 2 and each reference
                             // coordinate is shifted right by 10, both as arithmetic shifts, so
@@ -373,7 +373,7 @@ namespace Recompiled
                             // sra         $a0, $a0, 2
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Sra(rd: 4, rs: 4, sa: 2,
+                                PgxpCpu.Sra(4, 4, 2,
                                             c.A0, srlRt0xBC);
                             }
                             var srlRt0xC4 = c.V0;
@@ -381,7 +381,7 @@ namespace Recompiled
                             // sra         $v0, $v0, 10
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Sra(rd: 2, rs: 2, sa: 10,
+                                PgxpCpu.Sra(2, 2, 10,
                                             c.V0, srlRt0xC4);
                             }
                             var subOp0x30 = c.A0;
@@ -390,7 +390,7 @@ namespace Recompiled
                             // subu        $a0, $a0, $v0
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Sub(rd: 4, rs: 4, rt: 2, c.A0, subOp0x30, subOp0x34);
+                                PgxpCpu.Sub(4, 4, 2, c.A0, subOp0x30, subOp0x34);
                             }
                             // The relative X goes straight into the slot. Y and Z go through stack
                             // scratch at SP+0x24 and SP+0x28 first, and are stored from there. The
@@ -399,27 +399,27 @@ namespace Recompiled
                             // sw          $a0, 0x20($sp)
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Sw(lsb_index: 4,
+                                PgxpCpu.Sw(4,
                                            c.SP + 32, c.A0);
                             }
                             c.V1 = mem.ReadU32(c.A1 + 4);
                             // lw          $v1, 0x4($a1)
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Lw(rt: 3, c.A1 + 4, c.V1);
+                                PgxpCpu.Lw(3, c.A1 + 4, c.V1);
                             }
                             c.V0 = mem.ReadU32(c.S5 + 4);
                             // lw          $v0, 0x4($s5)
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Lw(rt: 2, c.S5 + 4, c.V0);
+                                PgxpCpu.Lw(2, c.S5 + 4, c.V0);
                             }
                             var srlRt0xCC = c.V1;
                             c.V1 = (uint)((int)c.V1 >> 2);
                             // sra         $v1, $v1, 2
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Sra(rd: 3, rs: 3, sa: 2,
+                                PgxpCpu.Sra(3, 3, 2,
                                             c.V1, srlRt0xCC);
                             }
                             var srlRt0xD4 = c.V0;
@@ -427,7 +427,7 @@ namespace Recompiled
                             // sra         $v0, $v0, 10
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Sra(rd: 2, rs: 2, sa: 10,
+                                PgxpCpu.Sra(2, 2, 10,
                                             c.V0, srlRt0xD4);
                             }
                             var subOp0x38 = c.V1;
@@ -436,33 +436,33 @@ namespace Recompiled
                             // subu        $v1, $v1, $v0
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Sub(rd: 3, rs: 3, rt: 2, c.V1, subOp0x38, subOp0x3C);
+                                PgxpCpu.Sub(3, 3, 2, c.V1, subOp0x38, subOp0x3C);
                             }
                             mem.WriteU32(c.SP + 36, c.V1);
                             // sw          $v1, 0x24($sp)
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Sw(lsb_index: 3,
+                                PgxpCpu.Sw(3,
                                            c.SP + 36, c.V1);
                             }
                             c.V1 = mem.ReadU32(c.A1 + 8);
                             // lw          $v1, 0x8($a1)
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Lw(rt: 3, c.A1 + 8, c.V1);
+                                PgxpCpu.Lw(3, c.A1 + 8, c.V1);
                             }
                             c.V0 = mem.ReadU32(c.S5 + 8);
                             // lw          $v0, 0x8($s5)
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Lw(rt: 2, c.S5 + 8, c.V0);
+                                PgxpCpu.Lw(2, c.S5 + 8, c.V0);
                             }
                             var srlRt0xDC = c.V1;
                             c.V1 = (uint)((int)c.V1 >> 2);
                             // sra         $v1, $v1, 2
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Sra(rd: 3, rs: 3, sa: 2,
+                                PgxpCpu.Sra(3, 3, 2,
                                             c.V1, srlRt0xDC);
                             }
                             var srlRt0xE4 = c.V0;
@@ -470,7 +470,7 @@ namespace Recompiled
                             // sra         $v0, $v0, 10
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Sra(rd: 2, rs: 2, sa: 10,
+                                PgxpCpu.Sra(2, 2, 10,
                                             c.V0, srlRt0xE4);
                             }
                             var subOp0x40 = c.V1;
@@ -479,47 +479,47 @@ namespace Recompiled
                             // subu        $v1, $v1, $v0
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Sub(rd: 3, rs: 3, rt: 2, c.V1, subOp0x40, subOp0x44);
+                                PgxpCpu.Sub(3, 3, 2, c.V1, subOp0x40, subOp0x44);
                             }
                             mem.WriteU32(c.SP + 40, c.V1);
                             // sw          $v1, 0x28($sp)
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Sw(lsb_index: 3,
+                                PgxpCpu.Sw(3,
                                            c.SP + 40, c.V1);
                             }
                             mem.WriteU32(c.S0 + 8, c.A0);
                             // sw          $a0, 0x8($s0)
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Sw(lsb_index: 4,
+                                PgxpCpu.Sw(4,
                                            c.S0 + 8, c.A0);
                             }
                             c.V0 = mem.ReadU32(c.SP + 36);
                             // lw          $v0, 0x24($sp)
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Lw(rt: 2, c.SP + 36, c.V0);
+                                PgxpCpu.Lw(2, c.SP + 36, c.V0);
                             }
                             var addInt0x48 = c.S0;
                             c.V1 = c.S0 + 8;
                             // addiu       $v1, $s0, 0x8
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Addi(rt: 3, rs: 16, imm: unchecked((short)8), c.V1, addInt0x48);
+                                PgxpCpu.Addi(3, 16, unchecked((short)8), c.V1, addInt0x48);
                             }
                             mem.WriteU32(c.V1 + 4, c.V0);
                             // sw          $v0, 0x4($v1)
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Sw(lsb_index: 2,
+                                PgxpCpu.Sw(2,
                                            c.V1 + 4, c.V0);
                             }
                             c.V0 = mem.ReadU32(c.SP + 40);
                             // lw          $v0, 0x28($sp)
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Lw(rt: 2, c.SP + 40, c.V0);
+                                PgxpCpu.Lw(2, c.SP + 40, c.V0);
                             }
                         }
                         else
@@ -532,62 +532,62 @@ namespace Recompiled
                             // addiu       $v1, $s0, 0x8
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Addi(rt: 3, rs: 16, imm: unchecked((short)8), c.V1, slotBase);
+                                PgxpCpu.Addi(3, 16, unchecked((short)8), c.V1, slotBase);
                             }
                             c.V0 = mem.ReadU32(c.A1);
                             // lw          $v0, 0x0($a1)
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Lw(rt: 2, c.A1, c.V0);
+                                PgxpCpu.Lw(2, c.A1, c.V0);
                             }
                             var rawX = c.V0;
                             c.V0 = (uint)((int)c.V0 >> 2);
                             // sra         $v0, $v0, 2
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Sra(rd: 2, rs: 2, sa: 2,
+                                PgxpCpu.Sra(2, 2, 2,
                                             c.V0, rawX);
                             }
                             mem.WriteU32(c.S0 + 8, c.V0);
                             // sw          $v0, 0x8($s0)
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Sw(lsb_index: 2,
+                                PgxpCpu.Sw(2,
                                            c.S0 + 8, c.V0);
                             }
                             c.V0 = mem.ReadU32(c.A1 + 4);
                             // lw          $v0, 0x4($a1)
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Lw(rt: 2, c.A1 + 4, c.V0);
+                                PgxpCpu.Lw(2, c.A1 + 4, c.V0);
                             }
                             var rawY = c.V0;
                             c.V0 = (uint)((int)c.V0 >> 2);
                             // sra         $v0, $v0, 2
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Sra(rd: 2, rs: 2, sa: 2,
+                                PgxpCpu.Sra(2, 2, 2,
                                             c.V0, rawY);
                             }
                             mem.WriteU32(c.V1 + 4, c.V0);
                             // sw          $v0, 0x4($v1)
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Sw(lsb_index: 2,
+                                PgxpCpu.Sw(2,
                                            c.V1 + 4, c.V0);
                             }
                             c.V0 = mem.ReadU32(c.A1 + 8);
                             // lw          $v0, 0x8($a1)
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Lw(rt: 2, c.A1 + 8, c.V0);
+                                PgxpCpu.Lw(2, c.A1 + 8, c.V0);
                             }
                             var rawZ = c.V0;
                             c.V0 = (uint)((int)c.V0 >> 2);
                             // sra         $v0, $v0, 2
                             if (Pgxp.CpuTracking)
                             {
-                                PgxpCpu.Sra(rd: 2, rs: 2, sa: 2,
+                                PgxpCpu.Sra(2, 2, 2,
                                             c.V0, rawZ);
                             }
                         }
@@ -598,7 +598,7 @@ namespace Recompiled
                         // sw          $v0, 0x8($v1)
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Sw(lsb_index: 2,
+                            PgxpCpu.Sw(2,
                                        c.V1 + 8, c.V0);
                         }
                         // The slot keeps a pointer to the record itself at +0x14, and a pointer to
@@ -607,7 +607,7 @@ namespace Recompiled
                         // sw          $a1, 0x14($s0)
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Sw(lsb_index: 5,
+                            PgxpCpu.Sw(5,
                                        c.S0 + 20, c.A1);
                         }
                         // The object's words at +0x14 through +0x28 are copied into the slot in an
@@ -617,65 +617,65 @@ namespace Recompiled
                         // lw          $v0, 0x14($a2)
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Lw(rt: 2, c.A2 + 20, c.V0);
+                            PgxpCpu.Lw(2, c.A2 + 20, c.V0);
                         }
                         mem.WriteU32(c.S0 + 32, c.V0);
                         // sw          $v0, 0x20($s0)
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Sw(lsb_index: 2,
+                            PgxpCpu.Sw(2,
                                        c.S0 + 32, c.V0);
                         }
                         c.V0 = mem.ReadU32(c.A2 + 24);
                         // lw          $v0, 0x18($a2)
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Lw(rt: 2, c.A2 + 24, c.V0);
+                            PgxpCpu.Lw(2, c.A2 + 24, c.V0);
                         }
                         mem.WriteU32(c.S0 + 24, c.V0);
                         // sw          $v0, 0x18($s0)
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Sw(lsb_index: 2,
+                            PgxpCpu.Sw(2,
                                        c.S0 + 24, c.V0);
                         }
                         c.V0 = mem.ReadU32(c.A2 + 28);
                         // lw          $v0, 0x1C($a2)
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Lw(rt: 2, c.A2 + 28, c.V0);
+                            PgxpCpu.Lw(2, c.A2 + 28, c.V0);
                         }
                         mem.WriteU32(c.S0 + 28, c.V0);
                         // sw          $v0, 0x1C($s0)
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Sw(lsb_index: 2,
+                            PgxpCpu.Sw(2,
                                        c.S0 + 28, c.V0);
                         }
                         c.V0 = mem.ReadU32(c.A2 + 32);
                         // lw          $v0, 0x20($a2)
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Lw(rt: 2, c.A2 + 32, c.V0);
+                            PgxpCpu.Lw(2, c.A2 + 32, c.V0);
                         }
                         mem.WriteU32(c.S0 + 44, c.V0);
                         // sw          $v0, 0x2C($s0)
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Sw(lsb_index: 2,
+                            PgxpCpu.Sw(2,
                                        c.S0 + 44, c.V0);
                         }
                         c.V0 = mem.ReadU32(c.A2 + 36);
                         // lw          $v0, 0x24($a2)
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Lw(rt: 2, c.A2 + 36, c.V0);
+                            PgxpCpu.Lw(2, c.A2 + 36, c.V0);
                         }
                         mem.WriteU32(c.S0 + 36, c.V0);
                         // sw          $v0, 0x24($s0)
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Sw(lsb_index: 2,
+                            PgxpCpu.Sw(2,
                                        c.S0 + 36, c.V0);
                         }
                         // This value is loaded into V1 before the +0x30 pointer is written, and it
@@ -684,27 +684,27 @@ namespace Recompiled
                         // lw          $v1, 0x28($a2)
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Lw(rt: 3, c.A2 + 40, c.V1);
+                            PgxpCpu.Lw(3, c.A2 + 40, c.V1);
                         }
                         var astore72 = c.A1;
                         c.V0 = c.A1 + 44;
                         // addiu       $v0, $a1, 0x2C
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Addi(rt: 2, rs: 5, imm: unchecked((short)44), c.V0, astore72);
+                            PgxpCpu.Addi(2, 5, unchecked((short)44), c.V0, astore72);
                         }
                         mem.WriteU32(c.S0 + 48, c.V0);
                         // sw          $v0, 0x30($s0)
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Sw(lsb_index: 2,
+                            PgxpCpu.Sw(2,
                                        c.S0 + 48, c.V0);
                         }
                         mem.WriteU32(c.S0 + 40, c.V1);
                         // sw          $v1, 0x28($s0)
                         if (Pgxp.CpuTracking)
                         {
-                            PgxpCpu.Sw(lsb_index: 3,
+                            PgxpCpu.Sw(3,
                                        c.S0 + 40, c.V1);
                         }
                     }
@@ -715,20 +715,20 @@ namespace Recompiled
                     // addiu       $s0, $s0, 0x30
                     if (Pgxp.CpuTracking)
                     {
-                        PgxpCpu.Addi(rt: 16, rs: 16, imm: unchecked((short)48), c.S0, addInt0x7C);
+                        PgxpCpu.Addi(16, 16, unchecked((short)48), c.S0, addInt0x7C);
                     }
                     c.V0 = mem.ReadU32(c.S4);
                     // lw          $v0, 0x0($s4)
                     if (Pgxp.CpuTracking)
                     {
-                        PgxpCpu.Lw(rt: 2, c.S4, c.V0);
+                        PgxpCpu.Lw(2, c.S4, c.V0);
                     }
                     var addInt0xA8 = c.S1;
                     c.S1 = c.S1 + 1;
                     // addiu       $s1, $s1, 0x1
                     if (Pgxp.CpuTracking)
                     {
-                        PgxpCpu.Addi(rt: 17, rs: 17, imm: unchecked((short)1), c.S1, addInt0xA8);
+                        PgxpCpu.Addi(17, 17, unchecked((short)1), c.S1, addInt0xA8);
                     }
                     var slt0x70 = c.S1;
                     var slt0x74 = c.V0;
@@ -736,7 +736,7 @@ namespace Recompiled
                     // slt         $v0, $s1, $v0
                     if (Pgxp.CpuTracking)
                     {
-                        PgxpCpu.Slt(rd: 2, rs: 17, rt: 2, c.V0, slt0x70, slt0x74);
+                        PgxpCpu.Slt(2, 17, 2, c.V0, slt0x70, slt0x74);
                     }
                     if (c.V0 == 0)
                     {
@@ -747,7 +747,7 @@ namespace Recompiled
                     // addiu       $s2, $s2, 0x30
                     if (Pgxp.CpuTracking)
                     {
-                        PgxpCpu.Addi(rt: 18, rs: 18, imm: unchecked((short)48), c.S2, addInt0x84);
+                        PgxpCpu.Addi(18, 18, unchecked((short)48), c.S2, addInt0x84);
                     }
                 }
                 var addInt0x88 = c.S2;
@@ -755,7 +755,7 @@ namespace Recompiled
                 // addiu       $s2, $s2, 0x30
                 if (Pgxp.CpuTracking)
                 {
-                    PgxpCpu.Addi(rt: 18, rs: 18, imm: unchecked((short)48), c.S2, addInt0x88);
+                    PgxpCpu.Addi(18, 18, unchecked((short)48), c.S2, addInt0x88);
                 }
             }
             else
@@ -764,7 +764,7 @@ namespace Recompiled
                 // addu        $s1, $zero, $zero
                 if (Pgxp.CpuTracking)
                 {
-                    PgxpCpu.Move(rd: 17, rs: 0,
+                    PgxpCpu.Move(17, 0,
                                  c.S1);
                 }
             }
@@ -774,50 +774,50 @@ namespace Recompiled
             // lw          $ra, 0x48($sp)
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Lw(rt: 31, c.SP + 72, c.RA);
+                PgxpCpu.Lw(31, c.SP + 72, c.RA);
             }
             c.S5 = mem.ReadU32(c.SP + 68);
             // lw          $s5, 0x44($sp)
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Lw(rt: 21, c.SP + 68, c.S5);
+                PgxpCpu.Lw(21, c.SP + 68, c.S5);
             }
             c.S4 = mem.ReadU32(c.SP + 64);
             // lw          $s4, 0x40($sp)
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Lw(rt: 20, c.SP + 64, c.S4);
+                PgxpCpu.Lw(20, c.SP + 64, c.S4);
             }
             c.S3 = mem.ReadU32(c.SP + 60);
             // lw          $s3, 0x3C($sp)
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Lw(rt: 19, c.SP + 60, c.S3);
+                PgxpCpu.Lw(19, c.SP + 60, c.S3);
             }
             c.S2 = mem.ReadU32(c.SP + 56);
             // lw          $s2, 0x38($sp)
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Lw(rt: 18, c.SP + 56, c.S2);
+                PgxpCpu.Lw(18, c.SP + 56, c.S2);
             }
             c.S1 = mem.ReadU32(c.SP + 52);
             // lw          $s1, 0x34($sp)
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Lw(rt: 17, c.SP + 52, c.S1);
+                PgxpCpu.Lw(17, c.SP + 52, c.S1);
             }
             c.S0 = mem.ReadU32(c.SP + 48);
             // lw          $s0, 0x30($sp)
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Lw(rt: 16, c.SP + 48, c.S0);
+                PgxpCpu.Lw(16, c.SP + 48, c.S0);
             }
             var prevSp = c.SP;
             c.SP = c.SP + 80;
             // addiu       $sp, $sp, 0x50
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Addi(rt: 29, rs: 29, imm: unchecked((short)80), c.SP, prevSp);
+                PgxpCpu.Addi(29, 29, unchecked((short)80), c.SP, prevSp);
             }
             return;
         }

@@ -6,7 +6,7 @@ namespace Recompiled
     using RecompOne.Runtime.Context;
     using RecompOne.Runtime.Memory;
     using RecompOne.Runtime.Pgxp;
-    public static class Crash_Bandicoot_3_Warped_main
+    public static partial class Crash_Bandicoot_3_Warped_main
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8001AD68(CpuContext c, IMemory m)

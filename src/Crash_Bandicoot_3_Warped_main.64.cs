@@ -6,7 +6,7 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-public static class Crash_Bandicoot_3_Warped_main {
+public static partial class Crash_Bandicoot_3_Warped_main {
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_8001AE64(CpuContext c, IMemory m) {
     PSMemory psm = (PSMemory)m;

@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;

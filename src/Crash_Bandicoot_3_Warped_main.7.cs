@@ -12,7 +12,7 @@ namespace Recompiled;
 /// Kinds 0, 1, 3, 4 and 5, and 256 read a slot from the table at A0+16. Kind 1 returns 65536. Kind
 /// 2 and any other kind return 0xFFFFFFF2 (-14).
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main {
+public static partial class Crash_Bandicoot_3_Warped_main {
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_8001235C(CpuContext c, IMemory m) {
 var p = (PSMemory)m;

@@ -7,7 +7,7 @@ using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_main {
+public static partial class Crash_Bandicoot_3_Warped_main {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8001C824(CpuContext ctx, IMemory mem) {
         // The frame is 264 bytes. Saved registers sit at SP+232..260, the text buffer starts at

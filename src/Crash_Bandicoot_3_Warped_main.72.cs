@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.CodeCache;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Interpreter;
 using RecompOne.Runtime.Memory;
@@ -7,7 +6,7 @@ using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     /* 0x8001CA60 */ public static void func_8001CA60(CpuContext c, IMemory m)

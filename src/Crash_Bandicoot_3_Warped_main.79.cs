@@ -2,7 +2,6 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Delegates;
 using System.Runtime.CompilerServices;
 namespace Recompiled;
 /// <summary>
@@ -10,7 +9,7 @@ namespace Recompiled;
 /// each register or memory change is mirrored to PgxpCpu only while Pgxp.CpuTracking is set, so the
 /// tracked state stays in step with the real one.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     /// <summary>
     /// Takes the sender in A0, the target object in A1, the event word in S3's source A2, an

@@ -11,7 +11,7 @@ namespace Recompiled;
 /// registers go into that frame, and SP moves back by the same amount before returning, so callers
 /// see SP, S0, S1 and RA as they were.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8001E34C(CpuContext c, IMemory m)

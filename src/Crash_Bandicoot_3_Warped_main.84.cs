@@ -2,7 +2,6 @@ using System.Numerics;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Psx;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled
@@ -12,7 +11,7 @@ namespace Recompiled
     /// the result is left in V0, and every step is mirrored to PgxpCpu when Pgxp.CpuTracking is on,
     /// so the tracked state matches the registers.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_main
+    public static partial class Crash_Bandicoot_3_Warped_main
     {
 /// <summary>
 /// Moves the 12-bit value A0 by a scaled step towards A1 and returns it in V0. The step is A2 *

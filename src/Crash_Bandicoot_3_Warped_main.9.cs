@@ -6,7 +6,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
-public static class Crash_Bandicoot_3_Warped_main {
+public static partial class Crash_Bandicoot_3_Warped_main {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80012588(CpuContext c, IMemory m) {
         // Registers follow the MIPS calling convention: A0 is the block base on entry and V0 holds

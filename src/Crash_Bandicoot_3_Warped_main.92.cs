@@ -2,10 +2,7 @@ using System.Runtime;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Function;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Os;
-using RecompOne.Runtime.Trace;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;

@@ -10,7 +10,7 @@ namespace Recompiled;
 /// Static holder for the translated routines. Each routine works directly on the emulated CPU
 /// context and memory.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main {
+public static partial class Crash_Bandicoot_3_Warped_main {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80022DA0(CpuContext c, IMemory m) {
         PSMemory ps = (PSMemory)m;

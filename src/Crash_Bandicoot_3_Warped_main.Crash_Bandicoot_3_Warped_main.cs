@@ -3,7 +3,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime;
 namespace Recompiled;
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     // PS1 0x80020F04
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

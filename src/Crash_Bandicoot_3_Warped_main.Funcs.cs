@@ -6,11 +6,9 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Bit.BitUtils;
-using static RecompSupport.Ps1BiosSyscalls;
 
 
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     /// <summary>
     /// Takes a0 and a1 as two indices, a2 as a requested volume and a3 passed through to

@@ -131,7 +131,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
                     // Depth 151 gives d 1, factor 181 and IR0 5792.
                     Gte.Write(8, (uint)(c.T8));
                     if (Pgxp.CpuTracking) PgxpCpu.Mtc2(8, 24, (uint)(c.T8));
-                    Gte.Dpcs(12 /* 0xC */, shift12: false);
+                    Gte.Dpcs(12 /* 0xC */, false);
                     {
                         // The faded colour is read back from RGB2 (register 22), the last entry of
                         // the colour FIFO.
@@ -188,7 +188,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
                     }
                     Gte.Write(8, (uint)(c.T8));
                     if (Pgxp.CpuTracking) PgxpCpu.Mtc2(8, 24, (uint)(c.T8));
-                    Gte.Dpcs(12 /* 0xC */, shift12: false);
+                    Gte.Dpcs(12 /* 0xC */, false);
                     {
                         var _x = (uint)(Gte.Read(22 /* 0x16 */)); c.T6 = _x;
                         if (Pgxp.CpuTracking) PgxpCpu.Mfc2(14, 22, (uint)(c.T6));
@@ -241,7 +241,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
                     }
                     Gte.Write(8, (uint)(c.T8));
                     if (Pgxp.CpuTracking) PgxpCpu.Mtc2(8, 24, (uint)(c.T8));
-                    Gte.Dpcs(12 /* 0xC */, shift12: false);
+                    Gte.Dpcs(12 /* 0xC */, false);
                     {
                         var _x = (uint)(Gte.Read(22 /* 0x16 */)); c.T7 = _x;
                         if (Pgxp.CpuTracking) PgxpCpu.Mfc2(15, 22, (uint)(c.T7));
@@ -290,7 +290,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
                     }
                     Gte.Write(8, (uint)(c.T8));
                     if (Pgxp.CpuTracking) PgxpCpu.Mtc2(8, 24, (uint)(c.T8));
-                    Gte.Dpcs(12 /* 0xC */, shift12: false);
+                    Gte.Dpcs(12 /* 0xC */, false);
                     {
                         var _x = (uint)(Gte.Read(22 /* 0x16 */)); c.A1 = _x;
                         if (Pgxp.CpuTracking) PgxpCpu.Mfc2(5, 22, (uint)(c.A1));
@@ -357,7 +357,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
                 var _x = (uint)((int)(_s) << (int)13); c.A3 = _x;
                 if (Pgxp.CpuTracking) PgxpCpu.Sll(7, 7, (int)13, c.A3, _s);
             }
-            Gte.Dpcs(12 /* 0xC */, shift12: false);
+            Gte.Dpcs(12 /* 0xC */, false);
             {
                 var _x = (uint)(Gte.Read(22 /* 0x16 */)); c.T5 = _x;
                 if (Pgxp.CpuTracking) PgxpCpu.Mfc2(13, 22, (uint)(c.T5));
@@ -381,7 +381,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
                 var _x = (uint)((int)(_s) << (int)13); c.T0 = _x;
                 if (Pgxp.CpuTracking) PgxpCpu.Sll(8, 8, (int)13, c.T0, _s);
             }
-            Gte.Dpcs(12 /* 0xC */, shift12: false);
+            Gte.Dpcs(12 /* 0xC */, false);
             {
                 var _x = (uint)(Gte.Read(22 /* 0x16 */)); c.T6 = _x;
                 if (Pgxp.CpuTracking) PgxpCpu.Mfc2(14, 22, (uint)(c.T6));
@@ -405,7 +405,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
                 var _x = (uint)((int)(_s) << (int)13); c.A0 = _x;
                 if (Pgxp.CpuTracking) PgxpCpu.Sll(4, 4, (int)13, c.A0, _s);
             }
-            Gte.Dpcs(12 /* 0xC */, shift12: false);
+            Gte.Dpcs(12 /* 0xC */, false);
             {
                 var _x = (uint)(Gte.Read(22 /* 0x16 */)); c.T7 = _x;
                 if (Pgxp.CpuTracking) PgxpCpu.Mfc2(15, 22, (uint)(c.T7));
@@ -420,7 +420,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
             func_80041A3C(c, m);
             return;
         }
-        Gte.Dpcs(12 /* 0xC */, shift12: false);
+        Gte.Dpcs(12 /* 0xC */, false);
         {
             var _x = (uint)(Gte.Read(22 /* 0x16 */)); c.A1 = _x;
             if (Pgxp.CpuTracking) PgxpCpu.Mfc2(5, 22, (uint)(c.A1));

@@ -1,10 +1,8 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.CpuException;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Utility;
 namespace Recompiled
 {
     public static partial class Crash_Bandicoot_3_Warped_main

@@ -1,14 +1,8 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.MemoryMapIO;
-using RecompOne.Runtime.Cop0;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Bootstrap;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Texture;
-using RecompOne.Runtime.Cop2;
-using RecompOne.Runtime.PatchData;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;

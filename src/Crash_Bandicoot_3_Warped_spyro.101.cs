@@ -10,7 +10,7 @@ namespace Recompiled;
 /// and memory through PSMemory, and mirrors every register write to PgxpCpu when Pgxp.CpuTracking
 /// is on, so that tracking stays in step with the values.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_spyro
+public static partial class Crash_Bandicoot_3_Warped_spyro
 {
     /// <summary>
     /// Builds two vectors into a 64-byte frame, combines them into the object in A0 and then calls

@@ -13,7 +13,7 @@ namespace Recompiled {
     /// PSMemory. Every register or memory change is also reported to PgxpCpu when tracking is on,
     /// so the tracker's view stays in step with the registers.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_spyro {
+    public static partial class Crash_Bandicoot_3_Warped_spyro {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80038528(CpuContext c, IMemory m) {
             PSMemory memory = (PSMemory) m;

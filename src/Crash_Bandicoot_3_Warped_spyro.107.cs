@@ -1,8 +1,6 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Interrupts;
-using RecompOne.Runtime.Intrinsics;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
 

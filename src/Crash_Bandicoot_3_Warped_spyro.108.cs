@@ -3,27 +3,6 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Pgxp;
 using static Recompiled.Crash_Bandicoot_3_Warped_spyro;
-using RecompOne.Runtime.OverlayRuntime;
-using Recompiled.Overlays.LEVEL1A;
-using Recompiled.Overlays.LEVEL1B;
-using Recompiled.Overlays.LEVEL1C;
-using Recompiled.Overlays.LEVEL1D;
-using Recompiled.Overlays.LEVEL2A;
-using Recompiled.Overlays.LEVEL2B;
-using Recompiled.Overlays.LEVEL2C;
-using Recompiled.Overlays.LEVEL2D;
-using Recompiled.Overlays.LEVEL3;
-using Recompiled.Overlays.LEVEL4A;
-using Recompiled.Overlays.LEVEL4B;
-using Recompiled.Overlays.LEVEL4C;
-using Recompiled.Overlays.LEVEL4D;
-using Recompiled.Overlays.LEVEL5;
-using Recompiled.Overlays.LEVEL6;
-using Recompiled.Overlays.NETLGC;
-using Recompiled.Overlays.NSTIT;
-using Recompiled.Overlays.RC3DAT;
-using Recompiled.Overlays.TEST;
-using Recompiled.Overlays.TEST2;
 using System.Runtime.CompilerServices;
 
 

@@ -5,7 +5,7 @@ using RecompOne.Runtime.Memory;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
 
-public static class Crash_Bandicoot_3_Warped_spyro {
+public static partial class Crash_Bandicoot_3_Warped_spyro {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void func_80038F84(CpuContext c, IMemory m) {
         PSMemory mem = (PSMemory)m; uint spBefore=0, baseA1=0, subLeft=0, subRight=0, baseS0=0, hiA2=0, baseObj=0, baseBuf=0, baseA0=0, baseA0Alt=0, hiA2Alt=0, baseObjAlt=0, maskX1=0, maskX2=0, maskY1=0, maskY2=0, spRestore=0;

@@ -1,6 +1,7 @@
 using Recompiled;
 using static Recompiled.Crash_Bandicoot_3_Warped_spyro;
 using System.Runtime.CompilerServices;
+using RecompOne.Runtime;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Pgxp;

@@ -9,7 +9,7 @@ using RecompOne.Runtime.Pgxp;
 /// Static holder for one recompiled routine. Each emulated instruction is followed by an optional
 /// PGXP trace call, and that call must stay right after the register or memory write it mirrors.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_spyro {
+public static partial class Crash_Bandicoot_3_Warped_spyro {
     /// <summary>
     /// NoInlining keeps this routine as its own method, as it was at its own address on the
     /// console.

@@ -3,11 +3,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Cop0;
-using RecompOne.Runtime.Cop2;
 using RecompOne.Runtime;
-using Vector128 = RecompOne.Runtime.Vector128;
-using static RecompOne.Runtime.Cop2.Gte;
 
 namespace Recompiled;
 

@@ -1,15 +1,15 @@
 using System.Numerics;
 using System.Runtime.CompilerServices;
-using ZalriVel.Runtime.Context;
-using ZalriVel.Runtime.Memory;
-using ZalriVel.Runtime.Dispatch;
-using ZalriVel.Runtime.Pgxp;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Dispatch;
+using RecompOne.Runtime.Pgxp;
 using Recompiled;
 
 namespace Recompiled {
     public static partial class Crash_Bandicoot_3_Warped_spyro {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void func_8003E150(CpuContext c, ZalriVel.Runtime.Memory.IMemory m) {
+        public static void func_8003E150(CpuContext c, RecompOne.Runtime.Memory.IMemory m) {
             // Entry point of this routine. The result is in V0 on exit: 0 when the two state words
             // differ, otherwise 0 or 1 depending on whether any flag was handled.
             var ps = (PSMemory)m;

@@ -2,11 +2,9 @@ namespace Recompiled;
 
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Colormap;
-using RecompOne.Runtime.Function;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
-public static class Crash_Bandicoot_3_Warped_spyro
+public static partial class Crash_Bandicoot_3_Warped_spyro
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_800467D0(CpuContext c, IMemory m)

@@ -5,7 +5,7 @@ using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_spyro
+public static partial class Crash_Bandicoot_3_Warped_spyro
 {
     // Generated from func_80046FF4 @ 0x80046FF4 (bank 0, ROM 0x00046FF4).
     [MethodImpl(MethodImplOptions.NoInlining)]

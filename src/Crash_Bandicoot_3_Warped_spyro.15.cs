@@ -10,7 +10,7 @@ namespace Recompiled;
 /// Vector helpers that run their math through the emulated geometry coprocessor. When
 /// Pgxp.CpuTracking is set, every register move is mirrored into the precision tracker.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_spyro {
+public static partial class Crash_Bandicoot_3_Warped_spyro {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80016784(CpuContext c, IMemory m) {
         PSMemory mem = (PSMemory)m;

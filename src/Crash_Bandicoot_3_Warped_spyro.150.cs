@@ -5,7 +5,7 @@ using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime;
 
 namespace Recompiled {
-    public static class Crash_Bandicoot_3_Warped_spyro {
+    public static partial class Crash_Bandicoot_3_Warped_spyro {
         /// <summary>
         /// Finds the highest ground surface at or below the point whose three 32-bit coordinates A0
         /// points to, with the vertical coordinate at A0+8. It returns the surface height in V0 and

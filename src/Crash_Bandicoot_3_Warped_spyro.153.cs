@@ -4,7 +4,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 namespace Recompiled {
-    public static class Crash_Bandicoot_3_Warped_spyro
+    public static partial class Crash_Bandicoot_3_Warped_spyro
     {
         // 0x8004BDB4
         // Callees: (none)

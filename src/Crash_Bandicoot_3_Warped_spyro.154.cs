@@ -1,12 +1,12 @@
-using ZalriVel.Runtime;
-using ZalriVel.Runtime.Context;
-using ZalriVel.Runtime.Memory;
-using ZalriVel.Runtime.Pgxp;
+using RecompOne.Runtime;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_spyro
+public static partial class Crash_Bandicoot_3_Warped_spyro
 {
 
 

@@ -12,7 +12,7 @@ namespace Recompiled;
 /// - 2132. Register values carry between steps as on the original processor, so the order of every
 /// load, store and move matters.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_spyro {
+public static partial class Crash_Bandicoot_3_Warped_spyro {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8004C9F4(CpuContext c, IMemory m) {
         PSMemory memory = (PSMemory)m;

@@ -7,7 +7,7 @@ using RecompOne.Runtime;
 
 namespace Recompiled
 {
-    public static class Crash_Bandicoot_3_Warped_spyro
+    public static partial class Crash_Bandicoot_3_Warped_spyro
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8004CFB8(CpuContext c, IMemory m)

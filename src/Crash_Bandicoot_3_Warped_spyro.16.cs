@@ -12,7 +12,7 @@ namespace Recompiled
     /// memory change is mirrored to PgxpCpu when CPU tracking is on, so each step keeps its
     /// matching tracking call.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_spyro
+    public static partial class Crash_Bandicoot_3_Warped_spyro
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_8001692C(CpuContext c, IMemory m)

@@ -8,7 +8,7 @@ namespace Recompiled
     /// Each method mirrors one routine at the address in its name, with every original instruction
     /// kept as a comment above its translation.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_spyro
+    public static partial class Crash_Bandicoot_3_Warped_spyro
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_8004D400(CpuContext c, IMemory m)

@@ -12,7 +12,7 @@ namespace Recompiled;
 /// model's colours and builds per-vertex clip codes. The third walks the polygon list and passes
 /// polygons that are not fully outside one edge to func_8004D818.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_spyro {
+public static partial class Crash_Bandicoot_3_Warped_spyro {
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static void func_8004D44C(CpuContext c, global::RecompOne.Runtime.Memory.IMemory m) {
 		PSMemory ms = (PSMemory)m;

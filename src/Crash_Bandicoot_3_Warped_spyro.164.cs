@@ -6,7 +6,7 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Pgxp;
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_spyro
+public static partial class Crash_Bandicoot_3_Warped_spyro
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8004D5A0(CpuContext c, IMemory m)

@@ -8,7 +8,7 @@ using static System.Math;
 
 namespace Recompiled
 {
-	public static class Crash_Bandicoot_3_Warped_spyro
+	public static partial class Crash_Bandicoot_3_Warped_spyro
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void func_8004F6D0(CpuContext c, IMemory m)

@@ -12,7 +12,7 @@ namespace Recompiled
     /// Reordering a step or its tracking call makes the tracked values drift from the real
     /// registers.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_spyro
+    public static partial class Crash_Bandicoot_3_Warped_spyro
     {
         /// <summary>
         /// Inlining is turned off so each recompiled routine stays its own frame. This routine is

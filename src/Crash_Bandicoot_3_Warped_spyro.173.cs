@@ -13,7 +13,7 @@ namespace Recompiled;
 /// Holds a single routine that a tool translated from the console's MIPS code. CpuContext registers
 /// and PSMemory stand in for the machine state.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_spyro
+public static partial class Crash_Bandicoot_3_Warped_spyro
 {
     /// <summary>
     /// Inlining is turned off so this routine stays as its own call target, as it is on the

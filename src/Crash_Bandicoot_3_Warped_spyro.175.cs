@@ -10,7 +10,7 @@ namespace Recompiled
     /// Holds one routine that rebuilds a position from a packed delta stream and writes x, y and z
     /// as three words to the record whose address arrives in A1.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_spyro
+    public static partial class Crash_Bandicoot_3_Warped_spyro
     {
 
 

@@ -9,7 +9,7 @@ using Recompiled;
 
 namespace Recompiled
 {
-    public static class Crash_Bandicoot_3_Warped_spyro
+    public static partial class Crash_Bandicoot_3_Warped_spyro
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80050B4C(CpuContext c, IMemory m)

@@ -6,7 +6,7 @@ using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled
 {
-    public static class Crash_Bandicoot_3_Warped_spyro
+    public static partial class Crash_Bandicoot_3_Warped_spyro
     {
         /// <summary>
         /// Writes the decimal digits of A2 into A1 consecutive 88-byte slots starting at slot A0.

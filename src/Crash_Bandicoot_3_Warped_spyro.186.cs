@@ -1,10 +1,12 @@
 using System;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
+using Context = RecompOne.Runtime.Context;
+using Pgxp = RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_spyro
+public static partial class Crash_Bandicoot_3_Warped_spyro
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80052B68(Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m)

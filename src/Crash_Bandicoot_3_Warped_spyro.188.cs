@@ -3,9 +3,7 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Interpreter;
-using RecompOne.Runtime.Recompiled;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Psx;
 
 namespace Recompiled;
 

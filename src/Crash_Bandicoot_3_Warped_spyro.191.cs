@@ -6,7 +6,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
-public static class Crash_Bandicoot_3_Warped_spyro
+public static partial class Crash_Bandicoot_3_Warped_spyro
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80053D34(CpuContext c, IMemory m)

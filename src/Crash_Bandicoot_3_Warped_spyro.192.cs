@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using RecompOne.Runtime;
 
 namespace Recompiled;
 
@@ -6,7 +7,7 @@ namespace Recompiled;
 /// Recompiled routines read their arguments from CpuContext registers and guest memory, not from C#
 /// parameters, so the register and offset layout below is the real interface.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_spyro {
+public static partial class Crash_Bandicoot_3_Warped_spyro {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80053E90(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m) {
         // The frame is reserved and released but never used for locals. Keep both SP adjustments,

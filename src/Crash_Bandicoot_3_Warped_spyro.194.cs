@@ -2,8 +2,6 @@ namespace Recompiled;
 
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
-using static RecompOne.Runtime.Calls;
-using static RecompOne.Runtime.Overlays;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;

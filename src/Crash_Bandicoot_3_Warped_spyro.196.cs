@@ -7,7 +7,7 @@ namespace Recompiled {
     /// <summary>
     /// Holds the recompiled routine as a static method over the shared CPU context and memory.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_spyro {
+    public static partial class Crash_Bandicoot_3_Warped_spyro {
         /// <summary>
         /// Projects each 32-byte record, culls it by depth and screen bounds, writes a drawing
         /// packet at FP and links it into the ordering table at SP. On running out of packet space

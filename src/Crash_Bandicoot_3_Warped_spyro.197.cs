@@ -10,7 +10,7 @@ using RecompOne.Runtime.Pgxp;
 /// Recompiled routine that projects up to sixteen linked shapes through the geometry coprocessor
 /// and appends line drawing commands to a depth-bucketed drawing list.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_spyro {
+public static partial class Crash_Bandicoot_3_Warped_spyro {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80055300(CpuContext c, IMemory m) {
         PSMemory M = (PSMemory)m;

@@ -9,7 +9,7 @@ namespace Recompiled;
 /// Static holder for translated routines; each method mirrors one native routine and works only
 /// through the shared CpuContext and memory.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_spyro {
+public static partial class Crash_Bandicoot_3_Warped_spyro {
     /// <summary>
     /// Kept out of line so each translated routine stays a separate frame, matching the
     /// one-call-per-routine layout the return addresses assume.

@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_spyro
+public static partial class Crash_Bandicoot_3_Warped_spyro
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80055A70(CpuContext c, IMemory m)

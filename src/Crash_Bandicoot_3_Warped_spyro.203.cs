@@ -11,7 +11,7 @@ namespace Recompiled;
 /// Static holder for one translated routine. Every emulated register lives in CpuContext and every
 /// load and store goes through PSMemory, so the routine keeps no state of its own between calls.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_spyro
+public static partial class Crash_Bandicoot_3_Warped_spyro
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80055F70(CpuContext c, IMemory m)

@@ -5,7 +5,7 @@ using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_spyro
+public static partial class Crash_Bandicoot_3_Warped_spyro
 {
     /// <summary>
     /// This routine touches the GTE (the geometry coprocessor) and the 0x1F800000 scratchpad

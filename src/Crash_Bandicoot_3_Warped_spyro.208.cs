@@ -12,7 +12,7 @@ namespace Recompiled {
         public static void func_80057680(CpuContext c, IMemory m) {
             /* lui        $v1, 0x800b */
             c.V1 = 0x800B0000u + 0u;
-            if(Pgxp.CpuTracking) PgxpCpu.Lui(rt: 3, value: c.V1);
+            if(Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
             /* lw         $v1, -0x684($v1) */
             c.V1 = m.ReadU32(c.V1 + 0xFFFFF97Cu + 0x0u);
             // Reports the load to PGXP after c.V1 has been overwritten, so the tracked value
@@ -29,7 +29,7 @@ namespace Recompiled {
                 c.V0 = ((int)c.V1 < 14) ? 1u : 0u;
                 // Mirrors the compare that sits in the branch slot. Its result is replaced by the
                 // next load before anything reads it.
-                if(Pgxp.CpuTracking) PgxpCpu.Slti(rt: 2, rs: 3, (short)14, c.V0, c.V1);
+                if(Pgxp.CpuTracking) PgxpCpu.Slti(2, 3, (short)14, c.V0, c.V1);
                 /* lui        $v0, 0x800b */
                 c.V0 = 0x800B0000u + 0u;
                 if(Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
@@ -147,7 +147,7 @@ namespace Recompiled {
                 c.V0 = ((int)c.V1 < 14) ? 1u : 0u;
                 // This is a signed compare, so a level word with the top bit set counts as
                 // negative and goes to the < 14 arm.
-                if(Pgxp.CpuTracking) PgxpCpu.Slti(rt: 2, rs: 3, (short)14, c.V0, c.V1);
+                if(Pgxp.CpuTracking) PgxpCpu.Slti(2, 3, (short)14, c.V0, c.V1);
                 // Values of 14 or more. Only 15 fills a table set here, and 14 or anything above
                 // 15 writes nothing.
                 if(c.V0 == 0)

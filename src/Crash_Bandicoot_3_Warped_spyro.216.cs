@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
@@ -10,7 +11,7 @@ namespace Recompiled;
 /// mirror call takes the result just computed, so it must stay directly after the operation it
 /// shadows.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_spyro
+public static partial class Crash_Bandicoot_3_Warped_spyro
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void _spu_Fw_spyro(CpuContext c, IMemory m)

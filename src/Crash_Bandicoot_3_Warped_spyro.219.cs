@@ -5,7 +5,7 @@ using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_spyro
+public static partial class Crash_Bandicoot_3_Warped_spyro
 {
     /// <summary>
     /// Scans voices 0 to 23 for the first bit set in A0 and returns a status code in V0. If no bit

@@ -1,11 +1,12 @@
 namespace Recompiled;
 
 using System.Runtime.CompilerServices;
-using ZalriVel.Runtime;
-using ZalriVel.Runtime.Context;
-using ZalriVel.Runtime.Dispatch;
-using ZalriVel.Runtime.Memory;
-using ZalriVel.Runtime.Pgxp;
+using RecompOne.Runtime;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Dispatch;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Pgxp;
+using static RecompOne.Runtime.Pgxp.PgxpCpu;
 
 public static partial class Crash_Bandicoot_3_Warped_spyro
 {

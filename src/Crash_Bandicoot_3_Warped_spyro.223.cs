@@ -14,7 +14,7 @@ namespace Recompiled;
 /// Each method takes its inputs and returns its outputs through the CPU context registers. It uses
 /// a 16-byte stack frame in emulated memory.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_spyro {
+public static partial class Crash_Bandicoot_3_Warped_spyro {
 
 
     [MethodImpl(MethodImplOptions.NoInlining)]

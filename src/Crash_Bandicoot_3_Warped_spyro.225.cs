@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_spyro
+public static partial class Crash_Bandicoot_3_Warped_spyro
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void _spu_pitch2note_spyro(CpuContext c, IMemory m)

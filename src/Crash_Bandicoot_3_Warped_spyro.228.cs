@@ -1,8 +1,8 @@
 using System.Runtime.CompilerServices;
-using ZalriVel.Runtime.Context;
-using ZalriVel.Runtime.Memory;
-using ZalriVel.Runtime.Pgxp;
-using M = ZalriVel.Runtime.Pgxp.PgxpCpu;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Pgxp;
+using M = RecompOne.Runtime.Pgxp.PgxpCpu;
 
 namespace Recompiled;
 

@@ -2,7 +2,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Gte;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled;
@@ -12,7 +11,7 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
     public unsafe static void func_8005A3A4(CpuContext c, IMemory m)
     {
         var mem = (PSMemory)m;
-        /* 8005A3A4 27BDFFD8 */    uint ot0 = c.SP; c.SP = unchecked(c.SP + -40u); if (CpuTracking) PgxpCpu.Addi(29, 29, unchecked((short)-40), c.SP, ot0);
+        /* 8005A3A4 27BDFFD8 */    uint ot0 = c.SP; c.SP = unchecked(c.SP - 40u); if (CpuTracking) PgxpCpu.Addi(29, 29, unchecked((short)-40), c.SP, ot0);
         mem.WriteU32(c.SP + 20u, c.S1); if (CpuTracking) PgxpCpu.Sw(17, c.SP + 20u, c.S1);
         c.S1 = c.A0; if (CpuTracking) PgxpCpu.Move(17, 4, c.S1);
         mem.WriteU32(c.SP + 24u, c.S2); if (CpuTracking) PgxpCpu.Sw(18, c.SP + 24u, c.S2);
@@ -184,7 +183,7 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
     public unsafe static void func_8005A4F8(CpuContext c, IMemory m)
     {
         var mem = (PSMemory)m;
-        /* 8005A4F8 27BDFFE8 */    uint pe0 = c.SP; c.SP = unchecked(c.SP + -24u); if (CpuTracking) PgxpCpu.Addi(29, 29, unchecked((short)-24), c.SP, pe0);
+        /* 8005A4F8 27BDFFE8 */    uint pe0 = c.SP; c.SP = unchecked(c.SP - 24u); if (CpuTracking) PgxpCpu.Addi(29, 29, unchecked((short)-24), c.SP, pe0);
         mem.WriteU32(c.SP + 16u, c.S0); if (CpuTracking) PgxpCpu.Sw(16, c.SP + 16u, c.S0);
         c.S0 = 2147942400u; if (CpuTracking) PgxpCpu.Lui(16, 2147942400u);
         uint pf0 = c.S0; c.S0 = unchecked(c.S0+ unchecked((uint)-10416)); if (CpuTracking) PgxpCpu.Addi(16, 16, unchecked((short)-10416), c.S0, pf0);

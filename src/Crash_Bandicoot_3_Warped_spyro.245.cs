@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_spyro
+public static partial class Crash_Bandicoot_3_Warped_spyro
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8005CA80(RecompOne.Runtime.Context.CpuContext c, IMemory m)

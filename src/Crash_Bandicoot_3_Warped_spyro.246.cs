@@ -9,7 +9,7 @@ namespace Recompiled {
     /// tracking stays in step with the CPU state. If you change a register step, change its
     /// tracking call too.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_spyro {
+    public static partial class Crash_Bandicoot_3_Warped_spyro {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_8005CD10(CpuContext c, IMemory m) {
             var p = (PSMemory)m;

@@ -4,7 +4,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled {
-    public static class Crash_Bandicoot_3_Warped_spyro {
+    public static partial class Crash_Bandicoot_3_Warped_spyro {
         /// <summary>
         /// Saves RA, S1 and S0 in a 0x40-byte frame and restores them before returning. S0 and S1
         /// carry the 0xE3 and 0xE5 command heads across the calls to func_8005D96C, so they must be

@@ -25,7 +25,6 @@ using _s64 = System.Int64;
 using _s32 = System.Int32;
 using _s16 = System.Int16;
 using _s8 = System.SByte;
-using _v128 = System.Numerics.Vector128<float>;
 using static RecompOne.Runtime.Interrupts;
 using static RecompOne.Runtime.Context.CpuContext;
 namespace Recompiled {

@@ -1,9 +1,7 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Control;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Intrinsics.MipsIntrinsics;
 
 namespace Recompiled;
 public static partial class Crash_Bandicoot_3_Warped_spyro {

@@ -4,7 +4,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
-using static RecompOne.Runtime.Operations;
 #pragma warning disable CS0219
 namespace Recompiled;
 public static unsafe partial class Crash_Bandicoot_3_Warped_spyro {

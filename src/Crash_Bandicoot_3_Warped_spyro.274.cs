@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Numerics;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled {

@@ -8,7 +8,7 @@ namespace Recompiled {
     using G = Recompiled.Crash_Bandicoot_3_Warped_spyro;
     
     
-    public static class Crash_Bandicoot_3_Warped_spyro {
+    public static partial class Crash_Bandicoot_3_Warped_spyro {
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8006516C(CpuContext c, IMemory m) {

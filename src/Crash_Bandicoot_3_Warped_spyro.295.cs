@@ -11,7 +11,7 @@ using static RecompOne.Runtime.Pgxp.Pgxp;
 /// <summary>
 /// Crash Bandicoot 3 - Warped
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_spyro {
+public static partial class Crash_Bandicoot_3_Warped_spyro {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void _dirFailAuto(CpuContext c, IMemory m) {
         PSMemory ps = (PSMemory)m;

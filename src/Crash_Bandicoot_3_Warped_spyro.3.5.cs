@@ -1,10 +1,9 @@
 using System.Runtime.CompilerServices;
+using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
-using A = RecompOne.Runtime.Context.Reg.Array;
-using V = RecompOne.Runtime.Context.Reg.Vector;
 
 namespace Recompiled {
     public static partial class Crash_Bandicoot_3_Warped_spyro {

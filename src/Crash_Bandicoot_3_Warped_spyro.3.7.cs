@@ -1,11 +1,8 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Function;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Vu;
 using RecompOne.Runtime;
-using static RecompOne.Runtime.Memory.Mmio;
 using System;
 using C = RecompOne.Runtime.Context.PsxRegister;
 

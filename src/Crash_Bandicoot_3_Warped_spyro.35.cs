@@ -2,15 +2,8 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Exceptions;
-using RecompOne.Runtime.Intrinsics;
-using RecompOne.Runtime.Bios;
 using PGXP = RecompOne.Runtime.Pgxp.Pgxp;
 using PGXPCPU = RecompOne.Runtime.Pgxp.PgxpCpu;
-using PGXPGTE = RecompOne.Runtime.Pgxp.PgxpGte;
-using PGXPMATH = RecompOne.Runtime.Pgxp.PgxpMath;
-using CP0 = RecompOne.Runtime.Cop0.Cp0;
-using RecompOne.Runtime.Timing;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled

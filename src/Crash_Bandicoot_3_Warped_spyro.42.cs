@@ -1,6 +1,4 @@
 using System.Runtime.CompilerServices;
-using GPRRegister = global::RecompOne.Runtime.Context.GPRRegister;
-using FPRRegister = global::RecompOne.Runtime.Context.FPRRegister;
 using Context = global::RecompOne.Runtime.Context.CpuContext;
 using IMemory = global::RecompOne.Runtime.Memory.IMemory;
 using PSMemory = global::RecompOne.Runtime.Memory.PSMemory;
@@ -14,7 +12,7 @@ namespace Recompiled;
 /// Statically translated routine. CPU registers live in the Context, and each PGXP call mirrors the
 /// preceding register or memory operation for precision tracking whenever tracking is on.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_spyro {
+public static partial class Crash_Bandicoot_3_Warped_spyro {
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_8001DD34(Context c, IMemory m) {
     PSMemory PS = (PSMemory) m;

@@ -11,7 +11,7 @@ namespace Recompiled
     /// This class holds recompiled routines that work directly on the emulated register file in
     /// CpuContext and on emulated memory. State passes between routines only through c and memory.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_spyro
+    public static partial class Crash_Bandicoot_3_Warped_spyro
     {
         /// <summary>
         /// This routine fills three 68-byte draw records from model entries selected by bytes of a

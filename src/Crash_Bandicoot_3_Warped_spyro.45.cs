@@ -1,9 +1,7 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Import;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Patches;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;

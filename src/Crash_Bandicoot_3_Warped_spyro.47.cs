@@ -1,9 +1,7 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
-using RecompOne.Runtime.Compat;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.Exceptions;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
@@ -14,7 +12,7 @@ namespace Recompiled;
 /// list from its start to start + count*4, one 32-bit entry pointer per step. The pairs at +0x30 to
 /// +0x3C are never read here.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_spyro
+public static partial class Crash_Bandicoot_3_Warped_spyro
 {
 	/// <summary>
 	/// Keep this out of line. The body has to run as one unit against the shared CpuContext, so
@@ -169,7 +167,7 @@ public static class Crash_Bandicoot_3_Warped_spyro
 				c.LO = (uint)product;
 				c.HI = (uint)(product >> 32);
 				if (Pgxp.CpuTracking)
-					PgxpCpu.Mult(Reg.At, Reg.V1, c.HI, c.LO, rs, rt, isSigned: true);
+					PgxpCpu.Mult(Reg.At, Reg.V1, c.HI, c.LO, rs, rt, true);
 			}
 			// Copy one 16-byte record from source slot V1 to destination slot A0. For example, V1
 			// = 2 and A0 = 5 copy base+0x20..0x2F to base+0x50..0x5F.
@@ -203,7 +201,7 @@ public static class Crash_Bandicoot_3_Warped_spyro
 				c.LO = (uint)product;
 				c.HI = (uint)(product >> 32);
 				if (Pgxp.CpuTracking)
-					PgxpCpu.Mult(Reg.At, Reg.A0, c.HI, c.LO, rs, rt, isSigned: true);
+					PgxpCpu.Mult(Reg.At, Reg.A0, c.HI, c.LO, rs, rt, true);
 			}
 			ms.WriteU32(c.A2 + 0x8, c.T1);
 			if (Pgxp.CpuTracking)
@@ -343,7 +341,7 @@ public static class Crash_Bandicoot_3_Warped_spyro
 				c.LO = (uint)product;
 				c.HI = (uint)(product >> 32);
 				if (Pgxp.CpuTracking)
-					PgxpCpu.Mult(Reg.V0, Reg.A0, c.HI, c.LO, rs, rt, isSigned: true);
+					PgxpCpu.Mult(Reg.V0, Reg.A0, c.HI, c.LO, rs, rt, true);
 			}
 			c.V0 = ms.ReadU32(c.At + 0x1C);
 			if (Pgxp.CpuTracking)
@@ -1091,7 +1089,7 @@ public static class Crash_Bandicoot_3_Warped_spyro
 				c.LO = (uint)product;
 				c.HI = (uint)(product >> 32);
 				if (Pgxp.CpuTracking)
-					PgxpCpu.Mult(Reg.V0, Reg.T3, c.HI, c.LO, rs, rt, isSigned: true);
+					PgxpCpu.Mult(Reg.V0, Reg.T3, c.HI, c.LO, rs, rt, true);
 			}
 			{
 				var before = c.At;

@@ -6,7 +6,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_spyro {
+public static partial class Crash_Bandicoot_3_Warped_spyro {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80012E2C(CpuContext c, IMemory m) {
         // Shared register state: A0 carries the chain start in, and A0 to A3 and T0 to T3 are

@@ -8,7 +8,7 @@ namespace Recompiled;
 /// Each routine keeps the MIPS register state in CpuContext and memory in PSMemory, so the order of
 /// register writes and stores here must match the original instruction order.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_spyro
+public static partial class Crash_Bandicoot_3_Warped_spyro
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8002BA50(CpuContext c, IMemory m)

@@ -1,6 +1,6 @@
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_spyro
+public static partial class Crash_Bandicoot_3_Warped_spyro
 {
 	/// <summary>
 	/// Runs three per-frame updates in a fixed order, then calls func_80014930 with argument 1

@@ -4,7 +4,7 @@ using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled {
-    public static class Crash_Bandicoot_3_Warped_spyro {
+    public static partial class Crash_Bandicoot_3_Warped_spyro {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8002D1E8(CpuContext c, IMemory m) {
             var ps = (PSMemory)m;

@@ -10,7 +10,7 @@ namespace Recompiled
 	/// Holds the routines for this program, one per console function; each works directly on the
 	/// emulated registers and memory.
 	/// </summary>
-	public static class Crash_Bandicoot_3_Warped_spyro
+	public static partial class Crash_Bandicoot_3_Warped_spyro
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void func_80012FDC(CpuContext c, IMemory m)

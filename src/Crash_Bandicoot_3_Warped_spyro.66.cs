@@ -10,7 +10,7 @@ namespace Recompiled;
 /// Recompiled routines for one game module. Each method mirrors one MIPS routine, with its
 /// registers held in CpuContext and its RAM reached through PSMemory.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_spyro
+public static partial class Crash_Bandicoot_3_Warped_spyro
 {
     /// <summary>
     /// NoInlining keeps this routine a separate frame, so the RA checks after calls and the

@@ -3,11 +3,9 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Pgxp;
-using static RecompOne.Runtime.Alu;
 using C = RecompOne.Runtime.Context.CpuContext;
 using M = RecompOne.Runtime.Memory.PSMemory;
 using I = RecompOne.Runtime.Memory.IMemory;
-using F32 = RecompOne.Runtime.Float32;
 using Pgxp = RecompOne.Runtime.Pgxp;
 
 

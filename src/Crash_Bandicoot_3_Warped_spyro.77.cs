@@ -4,7 +4,7 @@ using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled
 {
-	public static class Crash_Bandicoot_3_Warped_spyro
+	public static partial class Crash_Bandicoot_3_Warped_spyro
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static void func_80032F40_spyro(CpuContext c, IMemory m)

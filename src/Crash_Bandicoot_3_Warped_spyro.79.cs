@@ -9,7 +9,7 @@ namespace Recompiled
     /// Each translated routine mirrors one original machine routine and works on shared register
     /// state in the CpuContext.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_spyro
+    public static partial class Crash_Bandicoot_3_Warped_spyro
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_800346FC(CpuContext c, IMemory m)

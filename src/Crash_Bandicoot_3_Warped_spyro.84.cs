@@ -165,7 +165,7 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
                 int index = (int)c.S1;
                 int limit = (int)c.S3;
                 c.V0 = (uint)((int)index < (int)limit ? 1 : 0);
-                if (CpuTracking) Slt(2, 17, 19, c.V0, index, limit);
+                if (CpuTracking) Slt(2, 17, 19, c.V0, (uint)index, (uint)limit);
                 c.A0 = c.S2;
                 if (CpuTracking) Move(4, 18, c.A0);
             }

@@ -4,7 +4,7 @@ using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Context;
 
 namespace Recompiled {
-    public static class Crash_Bandicoot_3_Warped_spyro {
+    public static partial class Crash_Bandicoot_3_Warped_spyro {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_800355A4(CpuContext c, IMemory m) {
             PSMemory mem = (PSMemory)m;

@@ -3,7 +3,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
-using static Recompiled.Crash_Bandicoot_3_Warped;
 
 namespace Recompiled
 {

@@ -5,7 +5,6 @@ using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
 
-using static ContextExtensions;
 using static Crash_Bandicoot_3_Warped_spyro;
 
 public static partial class Crash_Bandicoot_3_Warped_spyro

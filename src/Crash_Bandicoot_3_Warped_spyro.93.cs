@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using RecompOne.Runtime.Interface;
 using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
@@ -11,7 +10,7 @@ namespace Recompiled;
 /// rules hold: arguments in A0-A3, a fifth one at caller SP+0x10, the result in V0, and S0-S4 and
 /// RA restored on exit.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_spyro
+public static partial class Crash_Bandicoot_3_Warped_spyro
 {
 
     [MethodImpl(MethodImplOptions.NoInlining)]

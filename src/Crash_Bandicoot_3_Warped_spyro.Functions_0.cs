@@ -1,19 +1,9 @@
 using System.Runtime.CompilerServices;
-using RecompOne.Runtime.Bhv;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Floats;
-using RecompOne.Runtime.Pad;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.R3000A;
 using RecompOne.Runtime.Memory;
 using static RecompOne.Runtime.Gte;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
-using static RecompOne.Runtime.R3000A.Math;
-using static RecompOne.Runtime.R3000A.Overflow;
-using static RecompOne.Runtime.R3000A.Comparison;
-using static RecompOne.Runtime.R3000A.Bitwise;
-using static RecompOne.Runtime.R3000A.Load;
-using static RecompOne.Runtime.R3000A.Store;
 
 namespace Recompiled;
 
@@ -22,7 +12,7 @@ namespace Recompiled;
 /// emulated registers too. Every value change is mirrored by a Pgxp call with the same register
 /// numbers, so an edit to one must be made to the other.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_spyro {
+public static partial class Crash_Bandicoot_3_Warped_spyro {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_80016C10(CpuContext c, IMemory m) {
         PSMemory mem = (PSMemory)m;

@@ -2,13 +2,8 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
-using RecompOne.Runtime.ModContext;
-using RecompOne.Runtime.Registries;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Rsp;
-using RecompOne.Runtime.Input;
 using RecompOne.Runtime;
-using Log = RecompOne.Runtime.Config.Log;
 namespace Recompiled;
 
 public static partial class Crash_Bandicoot_3_Warped_spyro {

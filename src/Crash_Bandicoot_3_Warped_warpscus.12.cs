@@ -11,7 +11,7 @@ namespace Recompiled;
 /// Each routine mirrors a translated machine routine. Registers live in CpuContext, and the stack
 /// frame lives in emulated memory.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_warpscus
+public static partial class Crash_Bandicoot_3_Warped_warpscus
 {
 	/// <summary>
 	/// NoInlining keeps each translated routine as its own call frame, matching the call structure

@@ -5,7 +5,7 @@ using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 namespace Recompiled {
-    public static class Crash_Bandicoot_3_Warped_warpscus {
+    public static partial class Crash_Bandicoot_3_Warped_warpscus {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8006FFF0(CpuContext c, IMemory m) {
             PSMemory bm = (PSMemory)m;

@@ -4,19 +4,8 @@ using System.Numerics;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Method;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Stack;
-using RecompOne.Runtime.Utility;
-using RecompOne.Runtime.VectorUnit;
-using static RecompOne.Runtime.Context.CP2.Control;
-using static RecompOne.Runtime.Context.CP2.Data;
-using static RecompOne.Runtime.Context.CP2.Functions;
-using static RecompOne.Runtime.Context.CpuInstructions;
-using static RecompOne.Runtime.Context.Gte;
-using static RecompOne.Runtime.Generated.Helpers;
-using static RecompOne.Runtime.VectorUnit.Vectors;
 
 public static partial class Crash_Bandicoot_3_Warped_warpscus
 { //Recompiled Code

@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_warpscus
+public static partial class Crash_Bandicoot_3_Warped_warpscus
 {
     /// <summary>
     /// Returns in V0 the index (0 to 3) of the first of four slots for which func_80048C08 returns

@@ -5,7 +5,7 @@ using System.Buffers.Binary;
 using System.Runtime.CompilerServices;
 
 namespace Recompiled {
-    public static class Crash_Bandicoot_3_Warped_warpscus {
+    public static partial class Crash_Bandicoot_3_Warped_warpscus {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_800715B4(CpuContext c, IMemory m) {
             PSMemory ps = (PSMemory)(object)m;

@@ -11,7 +11,7 @@ namespace Recompiled;
 /// Registers each of the four 1420-byte records. It does nothing when the word at 0x80068E98 + 416
 /// is zero.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_warpscus {
+public static partial class Crash_Bandicoot_3_Warped_warpscus {
   [MethodImpl(MethodImplOptions.NoInlining)]
   public static void func_800719D8(CpuContext c, IMemory m) {
     PSMemory _memory = (PSMemory)m;

@@ -4,7 +4,7 @@ using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_warpscus
+public static partial class Crash_Bandicoot_3_Warped_warpscus
 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void func_80071E14(CpuContext c, IMemory m)

@@ -10,7 +10,7 @@ namespace Recompiled
     /// Recompiled routines keep the emulated MIPS register and stack conventions. Every register
     /// write is mirrored to PgxpCpu so precision tracking stays in step with the plain values.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_warpscus
+    public static partial class Crash_Bandicoot_3_Warped_warpscus
     {
         /// <summary>
         /// Chooses an unpacking method by the type in A2. A0 is the source, A1 the destination, and

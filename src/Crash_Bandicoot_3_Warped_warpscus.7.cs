@@ -1,13 +1,8 @@
 using System.Runtime.CompilerServices;
-using ZalriVel.Runtime;
-using ZalriVel.Runtime.Context;
-using ZalriVel.Runtime.Intrinsics;
-using ZalriVel.Runtime.Jit;
-using ZalriVel.Runtime.Memory;
-using ZalriVel.Runtime.Meta;
-using ZalriVel.Runtime.Pgxp;
-using ZalriVel.Runtime.Ps1;
-using static Recompiled.Crash_Bandicoot_3_Warped;
+using RecompOne.Runtime;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Pgxp;
 using static Recompiled.Crash_Bandicoot_3_Warped_main;
 
 namespace Recompiled {

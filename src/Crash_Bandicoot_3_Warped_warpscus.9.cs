@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 
 namespace Recompiled;
 
-public static class Crash_Bandicoot_3_Warped_warpscus
+public static partial class Crash_Bandicoot_3_Warped_warpscus
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8006F59C(CpuContext c, IMemory m)

@@ -11,7 +11,7 @@ namespace Recompiled;
 /// every register write is paired with a Pgxp call so that precision tracking stays in step when it
 /// is enabled.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_warpscus {
+public static partial class Crash_Bandicoot_3_Warped_warpscus {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8006EB2C(CpuContext c, IMemory m) {
         PSMemory @as = (PSMemory) m;

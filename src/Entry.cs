@@ -5,7 +5,6 @@ using RecompOne.Runtime.Cdrom;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Modding;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Bios;
 
 namespace Recompiled;
 

@@ -1,9 +1,9 @@
 using System.Runtime.CompilerServices;
-using ZalriVel.Runtime.Context;
-using ZalriVel.Runtime.Memory;
-using ZalriVel.Runtime.Pgxp;
-using static ZalriVel.Runtime.Pgxp.Pgxp;
-using static ZalriVel.Runtime.Pgxp.PgxpCpu;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Pgxp;
+using static RecompOne.Runtime.Pgxp.Pgxp;
+using static RecompOne.Runtime.Pgxp.PgxpCpu;
 
 namespace Recompiled;
 

@@ -10,7 +10,7 @@ namespace Recompiled
     /// register the routine touches is a field of that context, so callers see all of these writes
     /// afterwards.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_spyro
+    public static partial class Crash_Bandicoot_3_Warped_spyro
     {
         /// <summary>
         /// Builds a rotation matrix from three packed angles. A0 points at the angle word, A1 at a

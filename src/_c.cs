@@ -4,7 +4,7 @@ using RecompOne.Runtime.Memory;
 using static RecompOne.Runtime.Pgxp.PgxpCpu;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 namespace Recompiled;
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     /// <summary>
     /// Every step is mirrored into precision tracking when CpuTracking is on, using MIPS register

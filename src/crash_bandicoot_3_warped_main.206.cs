@@ -1,8 +1,8 @@
-using ZalriVel.Runtime.Context;
-using ZalriVel.Runtime.Dispatch;
-using ZalriVel.Runtime.Memory;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Dispatch;
+using RecompOne.Runtime.Memory;
 using System.Runtime.CompilerServices;
-using ZalriVel.Runtime.Pgxp;
+using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled
 {
@@ -10,7 +10,7 @@ namespace Recompiled
     /// Routines that work on an object's value stack. The object pointer arrives in A0, and the
     /// word at offset 188 holds the address of the stack top. Stack entries are 4-byte words.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_main
+    public static partial class Crash_Bandicoot_3_Warped_main
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_80037A00(CpuContext c, IMemory m)

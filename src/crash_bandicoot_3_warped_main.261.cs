@@ -11,7 +11,7 @@ namespace Recompiled;
 /// Holds routines that operate on CpuContext registers and emulated memory, in the register and
 /// memory layout the emulated code expects.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     /// <summary>
     /// Reads the flags and corner slots from the work area at V1 and picks one of four drawing

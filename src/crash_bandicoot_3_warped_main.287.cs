@@ -11,7 +11,7 @@ using System.Runtime.CompilerServices;
 /// Each method mirrors one guest routine: guest registers live in CpuContext, and every write is
 /// followed by a Pgxp call so precision tracking stays in step with the integer value.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     /// <summary>
     /// Kept out of line so each guest routine stays a distinct frame that Dispatcher.Call can reach

@@ -1,9 +1,9 @@
 using System;
 using System.Runtime.CompilerServices;
-using ZalriVel.Runtime;
-using ZalriVel.Runtime.Memory;
-using ZalriVel.Runtime.Context;
-using ZalriVel.Runtime.Pgxp;
+using RecompOne.Runtime;
+using RecompOne.Runtime.Memory;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Pgxp;
 
 namespace Recompiled;
 

@@ -1,25 +1,9 @@
-using RecompOne.Runtime.Cop1;
-using RecompOne.Runtime.Cop2;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Context;
-using RecompOne.Runtime.Interrupts;
-using RecompOne.Runtime.Jit;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using RecompOne.Runtime.Runner;
-using RecompOne.Runtime.Util;
 using System.Runtime;
 using System.Runtime.CompilerServices;
-using static RecompOne.Runtime.Cop0.Cop0Instructions;
-using static RecompOne.Runtime.Cop1.Cop1Instructions;
-using static RecompOne.Runtime.Cop2.Cop2Instructions;
-using static RecompOne.Runtime.Instructions.ArithmeticInstructions;
-using static RecompOne.Runtime.Instructions.AtomicInstructions;
-using static RecompOne.Runtime.Instructions.BranchInstructions;
-using static RecompOne.Runtime.Instructions.HazardInstructions;
-using static RecompOne.Runtime.Instructions.LoadStoreInstructions;
-using static RecompOne.Runtime.Instructions.LogicalInstructions;
-using static RecompOne.Runtime.Instructions.ShiftInstructions;
 using static RecompOne.Runtime.Pgxp.Pgxp;
 
 namespace Recompiled {

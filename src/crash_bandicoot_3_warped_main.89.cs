@@ -11,7 +11,7 @@ namespace Recompiled
     /// stack are the only state, and every register write is followed by a matching PgxpCpu call
     /// when CpuTracking is on.
     /// </summary>
-    public static class Crash_Bandicoot_3_Warped_main
+    public static partial class Crash_Bandicoot_3_Warped_main
     {
         /// <summary>
         /// Subtracts the camera origin from a point, rotates and translates it, and writes it to

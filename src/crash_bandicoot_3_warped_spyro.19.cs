@@ -11,7 +11,7 @@ namespace Recompiled;
 /// mirrored to PgxpCpu only while Pgxp.CpuTracking is set, so the integer results never depend on
 /// tracking.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_spyro
+public static partial class Crash_Bandicoot_3_Warped_spyro
 {
     /// <summary>
     /// Steps the 8-bit angle A1 toward A0 by A2 and returns the result in V0. A3 is the tolerance:

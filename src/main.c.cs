@@ -4,7 +4,7 @@ using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Dispatch;
 using static Recompiled.Crash_Bandicoot_3_Warped_warpscus;
 namespace Recompiled;
-public static class Crash_Bandicoot_3_Warped_main
+public static partial class Crash_Bandicoot_3_Warped_main
 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static void func_80017CA8(CpuContext c, IMemory m)

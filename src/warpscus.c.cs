@@ -11,7 +11,7 @@ namespace Recompiled;
 /// goes into the guest stack frame and is read back before return, so callers see S0–S7, FP and RA
 /// unchanged.
 /// </summary>
-public static class Crash_Bandicoot_3_Warped_warpscus {
+public static partial class Crash_Bandicoot_3_Warped_warpscus {
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static void func_8007121C(CpuContext c, IMemory m) {
         PSMemory bf = (PSMemory)m;

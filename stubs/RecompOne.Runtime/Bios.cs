@@ -115,6 +115,9 @@ public static class Bios
             case (0xB0, 0x42): c.V0 = 0; break;                                    // firstfile(pattern, dirent): none
             case (0xB0, 0x43): c.V0 = 0; break;                                    // nextfile(dirent): none
             case (0xB0, 0x45): c.V0 = 0; break;                                    // erase(name): fails, no card
+            case (0xB0, 0x4A): break;                                              // InitCard(pad_enable): from the card routines the translation left out
+            case (0xB0, 0x4B): break;                                              // StartCard()
+            case (0xB0, 0x4C): break;                                              // StopCard()
             case (0xB0, 0x4E): c.V0 = 1; break;                                    // write_card_sector(port, sector, src): accepted, then times out
             case (0xB0, 0x4F): c.V0 = 1; break;                                    // read_card_sector(port, sector, dst): accepted, then times out
             case (0xB0, 0x50): break;                                              // allow_new_card()

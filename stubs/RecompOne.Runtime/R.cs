@@ -1,44 +1,19 @@
-// Stand-in for the runtime's register-number constants.
+// Stand-in for the runtime's register-number constants (the names the code uses).
 namespace RecompOne.Runtime;
 
 public static class R
 {
     public const int ZERO = 0,
-        Zero = 0,
-        AT = 1,
-        At = 1,
         V0 = 2,
         V1 = 3,
         A0 = 4,
         A1 = 5,
         A2 = 6,
         A3 = 7,
-        T0 = 8,
-        T1 = 9,
-        T2 = 10,
-        T3 = 11,
-        T4 = 12,
-        T5 = 13,
-        T6 = 14,
-        T7 = 15,
         S0 = 16,
         S1 = 17,
         S2 = 18,
         S3 = 19,
-        S4 = 20,
-        S5 = 21,
-        S6 = 22,
-        S7 = 23,
-        T8 = 24,
-        T9 = 25,
-        K0 = 26,
-        K1 = 27,
-        GP = 28,
-        Gp = 28,
         SP = 29,
-        Sp = 29,
-        FP = 30,
-        Fp = 30,
-        RA = 31,
-        Ra = 31;
+        RA = 31;
 }

@@ -79,7 +79,7 @@ public sealed class PSMemory : IMemory
     }
 
     // LWL: the word's low bytes, up to the addressed one, go into the top of the register.
-    public uint ReadWordLeft(uint address, uint reg)
+    public uint ReadWordLeft(uint reg, uint address)
     {
         int shift = (int)(address & 3) * 8;
         uint word = ReadU32(address & ~3u);
@@ -87,7 +87,7 @@ public sealed class PSMemory : IMemory
     }
 
     // LWR: the word's bytes from the addressed one up go into the bottom of the register.
-    public uint ReadWordRight(uint address, uint reg)
+    public uint ReadWordRight(uint reg, uint address)
     {
         int shift = (int)(address & 3) * 8;
         uint word = ReadU32(address & ~3u);

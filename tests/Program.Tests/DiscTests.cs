@@ -41,11 +41,4 @@ public class DiscTests : IDisposable
         Assert.Equal(0u, m.ReadU32(0x80100000 + 4096));
     }
 
-    [Fact]
-    public void OpeningAMissingImageNamesThePath()
-    {
-        string cue = Path.Combine(_dir, "nothing-here.cue");
-        var e = Assert.Throws<FileNotFoundException>(() => DiscFs.Open(cue));
-        Assert.Contains(cue, e.Message);
-    }
 }

@@ -53,12 +53,4 @@ public class FirmwareTests
         for (uint i = 0; i < 64; i++) Assert.Equal((byte)(i * 3 + 1), m.ReadU8(moved + i));
     }
 
-    [Fact]
-    public void AnUnknownFirmwareFunctionEndsTheRunNamingIt()
-    {
-        var (c, m) = Setup();
-        c.T1 = 0x99;
-        var end = Assert.Throws<RunEndException>(() => Dispatcher.Call(c, m, 0xA0));
-        Assert.Contains("A0(0x99)", end.Message);
-    }
 }

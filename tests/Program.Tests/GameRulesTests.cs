@@ -1,0 +1,257 @@
+using System.Text;
+using RecompOne.Runtime;
+using RecompOne.Runtime.Context;
+using RecompOne.Runtime.Dispatch;
+using RecompOne.Runtime.Memory;
+using Xunit;
+
+namespace Program.Tests;
+
+// The game's own rules that the jobs rest on, each run through the dispatch tables as the program
+// joins them: the heap, the loader's checksum and verify loop and the disc position arithmetic of
+// the first executable, the graphics state routines of the second, and the overlay's level block.
+public sealed class GameRulesTests : IDisposable
+{
+    const uint Heap = 0x80100000, Buf = 0x80180000;
+    const uint InitHeap = 0x800112B8, Malloc = 0x800112F8, Free = 0x8001152C, Realloc = 0x80011540;
+    const uint FreePtr = 0x80060A38, End = 0x80060A48;
+    const uint DebugLevel = 0x8006E892, Reverse = 0x8006E893, GraphType = 0x8006E890;
+    readonly PSMemory _m = new(8388608u);
+    readonly CpuContext _c = new() { SP = 0x801FFF00 };
+
+    public GameRulesTests()
+    {
+        Dispatcher.Register("main", new Recompiled.MainDispatchTable());
+        Dispatcher.Register("spyro", new Recompiled.SpyroDispatchTable());
+        Dispatcher.Register("warpscus", new Recompiled.WarpscusDispatchTable());
+        Dispatcher.Load("main");
+        Dispatcher.DynamicCodeFallback = false;
+        Bios.Init(_m);
+    }
+
+    public void Dispose()
+    {
+        Dispatcher.DynamicCodeFallback = true;
+        Runtime.StopRequested = false;
+    }
+
+    uint Call(uint address, uint a0 = 0, uint a1 = 0)
+    {
+        (_c.A0, _c.A1) = (a0, a1);
+        Dispatcher.Call(_c, _m, address);
+        return _c.V0;
+    }
+
+    uint U32(uint a) => _m.ReadU32(a);
+    void Put(uint a, string s) { foreach (var b in Encoding.ASCII.GetBytes(s + "\0")) _m.WriteU8(a++, b); }
+
+    // Runs the call with the console captured and returns what it printed.
+    static string Printed(Action call, TextWriter? into = null)
+    {
+        var (console, output) = (Console.Out, into ?? new StringWriter());
+        Console.SetOut(output);
+        try { call(); }
+        finally { Console.SetOut(console); }
+        return output.ToString()!;
+    }
+
+    // A header word sits before each block: its size, bit 0 set when free; 0xFFFFFFFE ends the list.
+    [Fact]
+    public void TheHeapSplitsAFreedBlockForSmallerRequestsAndRefusesOnePastItsEnd()
+    {
+        Call(InitHeap, Heap, 0x1000);
+        Assert.Equal(Heap + 0x1004, U32(End));          // span rounded down to 4, plus 4
+        Assert.Equal(0xFFCu, U32(0x80060A40));
+
+        Assert.Equal(Heap + 4, Call(Malloc, 13));       // rounded up to 16
+        Assert.Equal(16u, U32(Heap));
+        Assert.Equal(Heap + 24, Call(Malloc, 16));
+        Assert.Equal(0xFFFFFFFEu, U32(Heap + 40));
+
+        Call(Free, Heap + 4);
+        Assert.Equal(17u, U32(Heap));
+        Assert.Equal(Heap + 4, Call(Malloc, 8));        // split: 8 used, then a free 4 at +12
+        Assert.Equal(8u, U32(Heap));
+        Assert.Equal(5u, U32(Heap + 12));
+        Assert.Equal(Heap + 16, Call(Malloc, 4));       // the remainder is an exact fit
+        Assert.Equal(4u, U32(Heap + 12));
+
+        // Room left: the end marker at +40 becomes the next header, and the next marker must fit.
+        Assert.Equal(0u, Call(Malloc, 0xFD4));
+        Assert.Equal(Heap + 44, U32(FreePtr));          // a refused request leaves the pool as it was
+        Assert.Equal(Heap + 44, Call(Malloc, 0xFD0));
+        Assert.Equal(0xFFFFFFFEu, U32(Heap + 0xFFC));   // the last word of the span
+    }
+
+    [Fact]
+    public void ReallocGrowsTheLastBlockInPlaceAndShrinksKeepingTheBytes()
+    {
+        Call(InitHeap, Heap, 0x1000);
+        Call(Malloc, 16);
+        uint q = Call(Malloc, 16);
+        for (uint i = 0; i < 16; i++) _m.WriteU8(q + i, (byte)(i + 1));
+
+        Assert.Equal(q, Call(Realloc, q, 40));          // the end marker after it moves on
+        Assert.Equal(40u, U32(q - 4));
+        Assert.Equal(0xFFFFFFFEu, U32(q + 40));
+        Assert.Equal(0x04030201u, U32(q));
+        Assert.Equal(0x100F0E0Du, U32(q + 12));
+
+        Assert.Equal(q, Call(Realloc, q, 8));           // the cut-off 28 bytes become a free block
+        Assert.Equal(8u, U32(q - 4));
+        Assert.Equal(29u, U32(q + 8));
+        Assert.Equal(0x08070605u, U32(q + 4));
+        Assert.Equal(q + 12, Call(Malloc, 28));
+    }
+
+    // func_80011110 can't grow the first block (a used one follows) and gives 0, so realloc
+    // allocates, copies and frees.
+    [Fact]
+    public void ReallocMovesABlockThatCannotGrowInPlace()
+    {
+        Call(InitHeap, Heap, 0x1000);
+        uint p = Call(Malloc, 16);
+        Call(Malloc, 16);
+        for (uint i = 0; i < 16; i++) _m.WriteU8(p + i, (byte)(0xA0 + i));
+
+        uint moved = Call(Realloc, p, 32);
+
+        Assert.Equal(Heap + 44, moved);
+        Assert.Equal(0xA3A2A1A0u, U32(moved));
+        Assert.Equal(0xAFAEADACu, U32(moved + 12));
+        Assert.Equal(17u, U32(p - 4));                  // the old block is free
+    }
+
+    [Fact]
+    public void TheLoaderChecksumGatesTheOverlayVerifyLoop()
+    {
+        // Seed 0x12345678; per byte of each whole word, low first: add, then rotate left by 3.
+        // +1 -> 0x91A2B3C8, +2 -> 0x8D159E54, +3 -> 0x68ACF2BC, +4 -> 0x45679603.
+        foreach (var (i, b) in new byte[] { 1, 2, 3, 4, 0xAA, 0xBB }.Index()) _m.WriteU8(Buf + (uint)i, b);
+        Assert.Equal(0x45679603u, Call(0x80012634, Buf, 6));   // the 2 bytes past the word are left out
+        Assert.Equal(0x12345678u, Call(0x80012634, Buf, 0));
+
+        // func_80016234(60) with the reload flag [0x800608A4] clear checks S1 sectors at 0x8006EA78
+        // against their last word, which it clears first; then it sets up the heap below the stack.
+        const uint overlay = 0x8006EA78, last = overlay + 2048 - 4, gp = 0x80070000;
+        for (uint i = 0; i < 2048 - 4; i += 4) _m.WriteU32(overlay + i, i * 0x9E3779B1);
+        uint sum = Call(0x80012634, overlay, 2048);
+        (_c.GP, _c.S1) = (gp, 1);
+        _m.WriteU32(0x80060880, 0x8000);                // stack size
+        _m.WriteU32(0x80060884, 0x200000);              // memory size
+        Put(0x800608F8, "retry %d\n");
+
+        // A mismatch counts a retry and prints it; the stop request ends the loop at its next poll.
+        _m.WriteU32(last, sum + 1);
+        var printed = Printed(() => Assert.Throws<RunEndException>(() => Call(0x80016234, 60)), new StopOnWrite());
+        Runtime.StopRequested = false;
+        Assert.Equal("retry 0\n", printed);             // the count before this retry
+        Assert.Equal(1u, U32(gp + 124));
+
+        _m.WriteU32(last, sum);
+        Assert.Equal(0xFFFFFF01u, Call(0x80016234, 60));
+        Assert.Equal(0u, U32(last));
+        Assert.Equal(1u, U32(gp + 124));
+        Assert.Equal(1u, _c.S1);
+        Assert.Equal(0x801F8004u, U32(End));            // heap 0x80072230 .. 0x801F8000
+        Assert.Equal(0x80072234u, U32(0x80060908));     // the level block, the heap's first
+    }
+
+    // A console that asks the run to stop once something is printed.
+    sealed class StopOnWrite : StringWriter
+    {
+        public override void Write(string? value) { base.Write(value); Runtime.StopRequested = true; }
+    }
+
+    [Fact]
+    public void CdIntToPosWritesBcdMinuteSecondFrameTwoSecondsAhead()
+    {
+        foreach (var (lba, msf) in new[] { (0, 0x000200), (4200, 0x005800), (4349, 0x005974), (4350, 0x010000), (106792, 0x234567) })
+        {
+            Assert.Equal(Buf, Call(0x80045E68, (uint)lba, Buf));
+            Assert.Equal(msf, _m.ReadU8(Buf) << 16 | _m.ReadU8(Buf + 1) << 8 | _m.ReadU8(Buf + 2));
+            Assert.Equal((uint)lba, Call(0x80045F6C, Buf));    // CdPosToInt_main undoes it
+        }
+    }
+
+    // The print hook at 0x8006E88C is a pointer in the executable's data (the game's printf needs
+    // more of that data); here it is the firmware's printf: vector 0xA0 with 0x3F in T1, which
+    // these routines leave alone. The formats are made here too.
+    void StartSecondExecutable()
+    {
+        Dispatcher.Load("spyro");
+        _m.WriteU32(0x8006E88C, 0xA0);
+        _c.T1 = 0x3F;
+        Put(0x800116DC, "reverse %d\n");
+        Put(0x800116F4, "debug %d %d %d\n");
+    }
+
+    [Fact]
+    public void SetGraphDebugReturnsTheOldLevelAndPrintsOnlyForANonzeroOne()
+    {
+        StartSecondExecutable();
+        _m.WriteU8(GraphType, 1);
+        _m.WriteU8(Reverse, 1);
+        string printed = Printed(() =>
+        {
+            Assert.Equal(0u, Call(0x8005B6DC, 0x100));  // only the low byte: level 0, no print
+            Assert.Equal(0u, Call(0x8005B6DC, 2));
+            Assert.Equal(2u, Call(0x8005B7FC));         // GetGraphDebug
+            Assert.Equal(2u, Call(0x8005B6DC, 0));
+        });
+        Assert.Equal("debug 2 1 1\n", printed);
+        Assert.Equal(0, _m.ReadU8(DebugLevel));
+    }
+
+    // The display table at [0x8006E888] holds the game's control-port routines: entry 0x10 sends a
+    // command (func_8005D894, keeping its low byte per command at 0x8005F9C4), entry 0x28 reads it
+    // back (func_8005D8BC).
+    [Fact]
+    public void SetGraphReverseReturnsTheOldFlagAndSendsTheDisplayCommands()
+    {
+        StartSecondExecutable();
+        const uint table = 0x80101000, kept = 0x8005F9C4;
+        _m.WriteU32(0x8006E888, table);
+        _m.WriteU32(table + 0x10, 0x8005D894);
+        _m.WriteU32(table + 0x28, 0x8005D8BC);
+        _m.WriteU32(0x8005E964, 0x1F801814);            // the control port
+        _m.WriteU8(kept + 0x08, 0x12);                  // the display mode last sent
+        _m.WriteU8(GraphType, 2);
+        _m.WriteU8(DebugLevel, 2);
+
+        Assert.Equal("reverse 1\n", Printed(() => Assert.Equal(0u, Call(0x8005B5C8, 1))));
+        Assert.Equal(1, _m.ReadU8(Reverse));
+        Assert.Equal(0x92, _m.ReadU8(kept + 0x08));     // 0x08000000 | 0x80 | the mode
+        Assert.Equal(0x01, _m.ReadU8(kept + 0x20));     // type 2: 0x20000501
+
+        _m.WriteU8(DebugLevel, 1);                      // below 2: no print
+        Assert.Equal("", Printed(() => Assert.Equal(1u, Call(0x8005B5C8, 0))));
+        Assert.Equal(0, _m.ReadU8(Reverse));
+        Assert.Equal(0x04, _m.ReadU8(kept + 0x20));     // 0x20000504
+        Assert.Equal(2u, Call(0x8005B7EC));             // GetGraphType
+    }
+
+    // func_800716A0 makes the level block: calloc(1, 0x1D74) kept at 0x80060908, its flag word at
+    // +4 (copied to 0x80068FE4) left at 4, and four 1420-byte records from +1780 set up.
+    [Fact]
+    public void TheOverlaysLevelBlockIsAZeroedHeapBlockWithItsFlagsAndRecordsSet()
+    {
+        Dispatcher.Load("warpscus");
+        for (uint a = Heap; a < Heap + 0x2000; a += 4) _m.WriteU32(a, 0xCDCDCDCD);
+        Call(InitHeap, Heap, 0x10000);
+
+        Assert.Equal(0u, Call(0x800716A0));
+        uint block = U32(0x80060908);
+        Assert.Equal(Heap + 4, block);
+        Assert.Equal(0x1D74u, U32(block - 4));          // a used block of the full size
+        Assert.Equal(block + 1780, U32(0x80069070));
+        Assert.Equal(4u, U32(block + 4));
+        Assert.Equal(4u, U32(0x80068FE4));
+        Assert.Equal(1u, U32(block + 24));
+        Assert.Equal(0u, U32(block + 8));
+        Assert.Equal(0u, U32(block + 0x1D70));          // past the records: zeroed by calloc only
+        for (uint record = block + 1780; record < block + 1780 + 4 * 1420; record += 1420)
+            Assert.Equal((6u, 1u, 0u, 99u, 5u, 255u),
+                (U32(record), U32(record + 4), U32(record + 8), U32(record + 32), U32(record + 44), U32(record + 112)));
+    }
+}

@@ -28,9 +28,7 @@ public class DiscTests : IDisposable
         var m = new PSMemory(8388608u);
         using var disc = DiscFs.Open(cue);
         m.SetCd(new CdController(disc, m));
-        Dispatcher.Register("main", new MainDispatchTable());
-        Dispatcher.Load("main");
-        Bios.Init(m);
+        Machine.Join(m);
 
         // func_80032268(sectors, lba, buffer): CdIntToPos, CdControl(Setloc), CdRead, CdReadSync.
         var c = new CpuContext { SP = 0x801FFF00, A0 = 2, A1 = 96236, A2 = 0x80100000 };

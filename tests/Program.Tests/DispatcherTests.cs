@@ -18,7 +18,7 @@ public sealed class DispatcherTests : IDisposable
     readonly CpuContext _c = new() { SP = 0x801FFF00 };
     DiscFs? _disc;
 
-    // Joins the parts as Entry does, with the dynamic-code fallback off so that an address no loaded
+    // A made disc attached, and the parts joined with the fallback off, so that an address no loaded
     // table holds is an error.
     void Start(params (string Name, byte[] Data, int Lba)[] files)
     {
@@ -26,19 +26,10 @@ public sealed class DispatcherTests : IDisposable
         DiscImage.Write(cue, files.Select(f => (f.Name, f.Data)), files.Select(f => (f.Name, f.Lba)));
         _disc = DiscFs.Open(cue);
         _m.SetCd(new CdController(_disc, _m));
-        Dispatcher.Register("main", new Recompiled.MainDispatchTable());
-        Dispatcher.Register("spyro", new Recompiled.SpyroDispatchTable());
-        Dispatcher.Register("warpscus", new Recompiled.WarpscusDispatchTable());
-        Dispatcher.Load("main");
-        Dispatcher.DynamicCodeFallback = false;
-        Bios.Init(_m);
+        Machine.Join(_m, fallback: false);
     }
 
-    public void Dispose()
-    {
-        Dispatcher.DynamicCodeFallback = true;
-        _disc?.Dispose();
-    }
+    public void Dispose() => _disc?.Dispose();
 
     [Fact]
     public void TheWarpscusOverlayRunsOnceTheGameHasReadItToItsBase()

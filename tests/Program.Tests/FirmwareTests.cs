@@ -15,15 +15,6 @@ public class FirmwareTests
     private const uint InitHeap = 0x800112B8, Malloc = 0x800112F8, Realloc = 0x80011540, Calloc = 0x800115D0;
     private const uint Heap = 0x80100000, HeapSize = 0x10000;
 
-    private static (CpuContext, PSMemory) Setup()
-    {
-        Dispatcher.Register("main", new MainDispatchTable());
-        Dispatcher.Load("main");
-        var m = new PSMemory(8388608u);
-        Bios.Init(m);
-        return (new CpuContext { SP = 0x801FFF00 }, m);
-    }
-
     private static uint Call(CpuContext c, IMemory m, uint routine, uint a0, uint a1 = 0)
     {
         c.A0 = a0;
@@ -36,7 +27,8 @@ public class FirmwareTests
     [Fact]
     public void CallocClearsAndReallocCopiesThroughTheFirmwaresMemoryFunctions()
     {
-        var (c, m) = Setup();
+        var m = Machine.Join();
+        var c = new CpuContext { SP = 0x801FFF00 };
         for (uint a = Heap; a < Heap + HeapSize; a++) m.WriteU8(a, 0xAA);
         Call(c, m, InitHeap, Heap, HeapSize);
 

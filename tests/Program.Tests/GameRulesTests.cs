@@ -21,17 +21,11 @@ public sealed class GameRulesTests : IDisposable
 
     public GameRulesTests()
     {
-        Dispatcher.Register("main", new Recompiled.MainDispatchTable());
-        Dispatcher.Register("spyro", new Recompiled.SpyroDispatchTable());
-        Dispatcher.Register("warpscus", new Recompiled.WarpscusDispatchTable());
-        Dispatcher.Load("main");
-        Dispatcher.DynamicCodeFallback = false;
-        Bios.Init(_m);
+        Machine.Join(_m, fallback: false);
     }
 
     public void Dispose()
     {
-        Dispatcher.DynamicCodeFallback = true;
         Runtime.StopRequested = false;
     }
 

@@ -15,32 +15,17 @@ public class GteTests
 {
     private const uint MatA = 0x80100000, MatB = 0x80100040, Vec = 0x80100080, Out = 0x801000A0, FlagOut = 0x801000C0;
 
-    private static PSMemory Setup()
-    {
-        Dispatcher.Register("main", new MainDispatchTable());
-        Dispatcher.Load("main");
-        return new PSMemory(8388608u);
-    }
-
-    private static void Place(IMemory m, uint address, params uint[] words)
-    {
-        for (int i = 0; i < words.Length; i++)
-        {
-            m.WriteU32(address + (uint)(i * 4), words[i]);
-        }
-    }
-
     // A = [[0x800, 0x1000, 0], [0, 0x800, -0x800], [0x1000, 0, 0x400]] (0.5 1 0 / 0 0.5 -0.5 / 1 0 0.25)
     private static readonly uint[] A = { 0x10000800, 0x00000000, 0xF8000800, 0x00001000, 0x00000400 };
 
     [Fact]
     public void MulMatrixMultipliesTheMatrixAtA0ByTheOneAtA1()
     {
-        var m = Setup();
+        var m = Machine.Join();
         var c = new CpuContext { SP = 0x801FFF00, RA = 0, A0 = MatA, A1 = MatB };
-        Place(m, MatA, A);
+        Machine.Place(m, MatA, A);
         // B = [[0x1000, 0x800, 0], [0, 0x1000, 0x400], [0x200, 0, 0x2000]]
-        Place(m, MatB, 0x08001000, 0x00000000, 0x04001000, 0x00000200, 0x00002000);
+        Machine.Place(m, MatB, 0x08001000, 0x00000000, 0x04001000, 0x00000200, 0x00002000);
 
         Dispatcher.Call(c, m, 0x8004F404);
 
@@ -60,12 +45,12 @@ public class GteTests
     [Fact]
     public void RotTransGivesRotationPlusTranslationAndFlagsSaturatedIr()
     {
-        var m = Setup();
+        var m = Machine.Join();
         var c = new CpuContext { SP = 0x801FFF00, RA = 0 };
         // Matrix A with translation (100, -200, 1000); vector (256, 512, -256) as the SVECTOR halfwords.
-        Place(m, MatA, A);
-        Place(m, MatA + 0x14, 100, unchecked((uint)-200), 1000);
-        Place(m, Vec, 0x02000100, 0x0000FF00);
+        Machine.Place(m, MatA, A);
+        Machine.Place(m, MatA + 0x14, 100, unchecked((uint)-200), 1000);
+        Machine.Place(m, Vec, 0x02000100, 0x0000FF00);
 
         c.A0 = MatA;
         Dispatcher.Call(c, m, 0x8004F674); // SetRotMatrix
@@ -87,7 +72,7 @@ public class GteTests
         // Translation (40000, -40000, 1000): MAC1 = 40000 + 640 = 40640 > 0x7FFF and
         // MAC2 = -40000 + 384 = -39616 < -0x8000, so IR1 and IR2 saturate: FLAG bits 24 and 23,
         // and bit 31 (their OR). The MACs keep the full values.
-        Place(m, MatA + 0x14, 40000, unchecked((uint)-40000), 1000);
+        Machine.Place(m, MatA + 0x14, 40000, unchecked((uint)-40000), 1000);
         c.A0 = MatA;
         Dispatcher.Call(c, m, 0x8004F6A4);
         c.A0 = Vec; c.A1 = Out; c.A2 = FlagOut;

@@ -11,32 +11,16 @@ namespace Program.Tests;
 // func_8005BBA8, a routine the translation left out, which runs the machine code in guest memory.
 public class InterpreterTests
 {
-    private static PSMemory Setup(bool fallback)
-    {
-        Dispatcher.Register("main", new MainDispatchTable());
-        Dispatcher.Load("main");
-        Dispatcher.DynamicCodeFallback = fallback;
-        return new PSMemory(8388608u);
-    }
-
-    private static void Place(IMemory m, uint address, params uint[] words)
-    {
-        for (int i = 0; i < words.Length; i++)
-        {
-            m.WriteU32(address + (uint)(i * 4), words[i]);
-        }
-    }
-
     [Fact]
     public void InitCardRunsTheLeftOutRoutineFromMemory()
     {
-        var m = Setup(fallback: true);
+        var m = Machine.Join();
         var c = new CpuContext { SP = 0x801FFF00, RA = 0x80012340, S0 = 0xABCD, A0 = 0x100 };
         m.WriteU32(0x80060868, 7); // the pad flag word: nonzero, so InitCARD passes its a0 on
 
         // func_8005BBA8: v0 = ReadInitPadFlag() + a0, stored at 0x80010100 (the call goes back
         // into the translated ReadInitPadFlag at 0x8005B764).
-        Place(m, 0x8005BBA8,
+        Machine.Place(m, 0x8005BBA8,
             0x27BDFFE8, // addiu sp, sp, -24
             0xAFBF0010, // sw    ra, 16(sp)
             0x0C016DD9, // jal   0x8005B764
@@ -57,13 +41,4 @@ public class InterpreterTests
         Assert.Equal(0x80012340u, c.RA);
     }
 
-    [Fact]
-    public void WithoutTheFallbackAnUnheldAddressEndsTheRun()
-    {
-        var m = Setup(fallback: false);
-        var c = new CpuContext { SP = 0x801FFF00 };
-
-        var e = Assert.Throws<RunEndException>(() => Dispatcher.Call(c, m, 0x80010000));
-        Assert.Contains("80010000", e.Message);
-    }
 }

@@ -191,7 +191,7 @@ public static class Gte
             case 0x30: Rtpt(op, lm); break;
             case 0x3D: Gpf(op, lm); break;
             case 0x3E: Gpl(op, lm); break;
-            default: throw new NotSupportedException($"GTE command 0x{command & 0x3F:X2} (0x{command:X7}) is not in the stand-in");
+            default: throw new RunEndException($"GTE command 0x{command & 0x3F:X2} (0x{command:X7}) is not in the stand-in");
         }
     }
 

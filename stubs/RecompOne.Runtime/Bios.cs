@@ -178,8 +178,8 @@ public static class Bios
     {
         string name = ReadString(m, c.A0);
         uint stackBase = c.A1, stackOffset = c.A2;
-        var ps = m as PSMemory;
-        var disc = ps?.Cd?.Disc ?? throw new RunEndException($"LoadExec(\"{name}\"): no disc is attached");
+        var cd = (m as PSMemory)?.Cd ?? throw new RunEndException($"LoadExec(\"{name}\"): no disc is attached");
+        var disc = cd.Disc;
         if (!disc.TryFind(name, out int lba, out _))
             throw new RunEndException($"LoadExec(\"{name}\"): the file is not on the disc");
 
@@ -191,13 +191,7 @@ public static class Bios
         uint pc0 = Header(0x10), gp0 = Header(0x14), tAddr = Header(0x18), tSize = Header(0x1C);
         uint bAddr = Header(0x28), bSize = Header(0x2C);
 
-        var ram = ps!.Ram;
-        for (uint done = 0; done < tSize; done += 2048)
-        {
-            disc.ReadSector(lba + 1 + (int)(done / 2048), sector);
-            int count = (int)Math.Min(2048u, tSize - done);
-            sector.AsSpan(0, count).CopyTo(ram.Slice((int)((tAddr + done) & 0x1FFFFFFF), count));
-        }
+        cd.LoadToMemory(name, tAddr, sector.Length, (int)tSize);
         if (bSize != 0) Fill(m, bAddr, 0, bSize);
 
         if (!Dispatcher.SwitchTo(lba))

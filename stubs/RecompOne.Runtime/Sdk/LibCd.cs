@@ -236,7 +236,7 @@ public static class LibCd
     public static void CdSearchFile(CpuContext c, IMemory m)
     {
         uint fp = c.A0;
-        string name = ReadString(m, c.A1, 64);
+        string name = Bios.ReadString(m, c.A1, 64);
         var drive = Drive(m);
         if (drive == null || !drive.Disc.TryFind(name, out int lba, out int size))
         {
@@ -250,18 +250,6 @@ public static class LibCd
         string shortName = name[(name.LastIndexOfAny(['\\', '/', ':']) + 1)..];
         for (int i = 0; i < 16; i++) m.WriteU8(fp + 8 + (uint)i, i < Math.Min(shortName.Length, 15) ? (byte)shortName[i] : (byte)0);
         c.V0 = fp;
-    }
-
-    static string ReadString(IMemory m, uint address, int max)
-    {
-        var chars = new List<char>();
-        for (int i = 0; i < max; i++)
-        {
-            byte b = m.ReadU8(address + (uint)i);
-            if (b == 0) break;
-            chars.Add((char)b);
-        }
-        return new string(chars.ToArray());
     }
 
     // A CdlLOC in guest memory: BCD minute, second, sector of the absolute position (which counts

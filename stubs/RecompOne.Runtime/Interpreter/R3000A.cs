@@ -261,44 +261,16 @@ public static class R3000A
 
             case 0x20: Set(c, rt, (uint)(sbyte)m.ReadU8(Get(c, rs) + simm)); return Flow.Next;   // LB
             case 0x21: Set(c, rt, (uint)(short)m.ReadU16(Get(c, rs) + simm)); return Flow.Next;  // LH
-            case 0x22: // LWL
-            {
-                uint addr = Get(c, rs) + simm;
-                int shift = (int)(addr & 3) * 8;
-                uint w = m.ReadU32(addr & ~3u);
-                Set(c, rt, (Get(c, rt) & (0x00FFFFFFu >> shift)) | (w << (24 - shift)));
-                return Flow.Next;
-            }
+            case 0x22: Set(c, rt, ((PSMemory)m).ReadWordLeft(Get(c, rt), Get(c, rs) + simm)); return Flow.Next;  // LWL
             case 0x23: Set(c, rt, m.ReadU32(Get(c, rs) + simm)); return Flow.Next;               // LW
             case 0x24: Set(c, rt, m.ReadU8(Get(c, rs) + simm)); return Flow.Next;                // LBU
             case 0x25: Set(c, rt, m.ReadU16(Get(c, rs) + simm)); return Flow.Next;               // LHU
-            case 0x26: // LWR
-            {
-                uint addr = Get(c, rs) + simm;
-                int shift = (int)(addr & 3) * 8;
-                uint w = m.ReadU32(addr & ~3u);
-                Set(c, rt, (Get(c, rt) & (0xFFFFFF00u << (24 - shift))) | (w >> shift));
-                return Flow.Next;
-            }
+            case 0x26: Set(c, rt, ((PSMemory)m).ReadWordRight(Get(c, rt), Get(c, rs) + simm)); return Flow.Next; // LWR
             case 0x28: m.WriteU8(Get(c, rs) + simm, (byte)Get(c, rt)); return Flow.Next;         // SB
             case 0x29: m.WriteU16(Get(c, rs) + simm, (ushort)Get(c, rt)); return Flow.Next;      // SH
-            case 0x2A: // SWL
-            {
-                uint addr = Get(c, rs) + simm;
-                int shift = (int)(addr & 3) * 8;
-                uint w = m.ReadU32(addr & ~3u);
-                m.WriteU32(addr & ~3u, (w & (0xFFFFFF00u << shift)) | (Get(c, rt) >> (24 - shift)));
-                return Flow.Next;
-            }
+            case 0x2A: ((PSMemory)m).WriteWordLeft(Get(c, rs) + simm, Get(c, rt)); return Flow.Next;             // SWL
             case 0x2B: m.WriteU32(Get(c, rs) + simm, Get(c, rt)); return Flow.Next;              // SW
-            case 0x2E: // SWR
-            {
-                uint addr = Get(c, rs) + simm;
-                int shift = (int)(addr & 3) * 8;
-                uint w = m.ReadU32(addr & ~3u);
-                m.WriteU32(addr & ~3u, (w & (0x00FFFFFFu >> (24 - shift))) | (Get(c, rt) << shift));
-                return Flow.Next;
-            }
+            case 0x2E: ((PSMemory)m).WriteWordRight(Get(c, rs) + simm, Get(c, rt)); return Flow.Next;            // SWR
             case 0x32: Gte.Write(rt, m.ReadU32(Get(c, rs) + simm)); return Flow.Next;            // LWC2
             case 0x3A: m.WriteU32(Get(c, rs) + simm, Gte.Read(rt)); return Flow.Next;            // SWC2
         }

@@ -128,7 +128,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
 				c.A2 = lhs | rhs;
 				if (Pgxp.CpuTracking) PgxpCpu.Bitwise(6, 4, 25, c.A2, lhs, rhs);
 			}
-			Gte.Rtpt(12, sf: false);
+			Gte.Rtpt(12, false);
 			// These loads sit between RTPT and the reads of its results, and the fourth vertex is
 			// loaded only after the three screen XY values are read.
 			c.S4 = mem.ReadU32(c.T4 + 4u);
@@ -154,7 +154,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
 				mem.WriteU32(c.S7 + 24u, tmp);
 				PgxpCpu.Swc2(14, c.S7 + 24u, tmp);
 			}
-			Gte.Rtps(12, sf: false);
+			Gte.Rtps(12, false);
 			// The words at entry offsets 4, 8 and 12 go to packet offsets 12, 20 and 28; offset 36
 			// gets the top half of the third word, zero-extended.
 			mem.WriteU32(c.S7 + 12u, c.S4);
@@ -317,7 +317,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
 				Gte.WriteControl(21, c.T1);
 				Gte.WriteControl(22, c.T2);
 				Gte.WriteControl(23, c.T3);
-				Gte.Dpcs(12, sf: false);
+				Gte.Dpcs(12, false);
 				c.T0 = Gte.Read(22);
 				if (Pgxp.CpuTracking) PgxpCpu.Mfc2(8, 22, c.T0);
 			}

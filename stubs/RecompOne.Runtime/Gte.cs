@@ -162,12 +162,6 @@ public static class Gte
         d[7] = (uint)Lim(v >> 12, 0, 0xFFFF, 18);
     }
 
-    // A few callers name the flag argument sf: or shift12:; these overloads take those names.
-    public static void Rtps(int op, bool sf, int unused = 0) => Rtps(op, lm: sf);
-    public static void Rtpt(int op, bool sf, int unused = 0) => Rtpt(op, lm: sf);
-    public static void Dpcs(int op, bool sf, int unused = 0) => Dpcs(op, lm: sf);
-    public static void Dpcs(int op, bool shift12, long unused = 0) => Dpcs(op, lm: shift12);
-
     /// <summary>
     /// A COP2 command instruction (the interpreter's): the 25-bit command field with the function
     /// number in bits 0-5, sf bit 19, mx 17-18, v 15-16, cv 13-14, lm bit 10.

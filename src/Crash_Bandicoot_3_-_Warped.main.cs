@@ -767,7 +767,12 @@ public static partial class Crash_Bandicoot_3_Warped_main
                     if (Pgxp.CpuTracking) { PgxpCpu.Lw(2, c.S0 + 68, c.V0); }
                     // No vibration is sent while +68 is zero. Instead +72 is set to 1, so the mode
                     // is re-established once the pad reports state 6 again.
-                    if (c.V0 == 0) { goto actuatorDone; }
+                    if (c.V0 == 0)
+                    {
+                        ram.WriteU32(c.S0 + 72, c.S7);
+                        if (Pgxp.CpuTracking) { PgxpCpu.Sw(23, c.S0 + 72, c.S7); }
+                        goto actuatorDone;
+                    }
                     // Only slot 0 drives the motors. Other slots skip straight to the button mask.
                     if (c.S4 != 0) { goto maskButtons; }
                     c.V0 = ram.ReadU32(c.S1 + 224);

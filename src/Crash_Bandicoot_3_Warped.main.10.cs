@@ -118,12 +118,12 @@ namespace Recompiled
                             if (Pgxp.CpuTracking) PgxpCpu.Bitwise(24, 18, 19, c.T8, _mainU20, _mainU21);
                             c.A2 = ps.ReadU32((uint)(c.V1 + 916));
                             if (Pgxp.CpuTracking) PgxpCpu.Lw(6, (uint)(c.V1 + 916), c.A2);
-                            c.T8 = ps.ReadU32((uint)(c.V1 + 880));
-                            if (Pgxp.CpuTracking) PgxpCpu.Lw(24, (uint)(c.V1 + 880), c.T8);
-                            var _mainU22 = c.T9;
+                            var _mainU22 = c.T8;
                             var _mainU23 = c.A2;
                             c.T9 = _mainU22 | _mainU23;
-                            if (Pgxp.CpuTracking) PgxpCpu.Bitwise(25, 25, 6, c.T9, _mainU22, _mainU23);
+                            if (Pgxp.CpuTracking) PgxpCpu.Bitwise(25, 24, 6, c.T9, _mainU22, _mainU23);
+                            c.T8 = ps.ReadU32((uint)(c.V1 + 880));
+                            if (Pgxp.CpuTracking) PgxpCpu.Lw(24, (uint)(c.V1 + 880), c.T8);
                             // If every colour word for this triangle is zero, no packet is written
                             // and S7 does not move. The load just before returning still runs, so
                             // the register ends with the value the full path would have loaded.

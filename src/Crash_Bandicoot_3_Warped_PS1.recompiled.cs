@@ -361,8 +361,8 @@ public static partial class Crash_Bandicoot_3_Warped_main
                                 {
                                     uint _bxw = c.A3, _bxx = c.A1; c.V0 = _bxw + _bxx;
                                     if (CpuTracking) PgxpCpu.Add(2, 7, 5, c.V0, _bxw, _bxx);
-                                    c.A1 = c.T6;
-                                    if (CpuTracking) PgxpCpu.Move(5, 14, c.A1);
+                                    uint _bxfs = c.T6, _bxfo = c.A3; c.A1 = _bxfs - _bxfo;
+                                    if (CpuTracking) PgxpCpu.Sub(5, 14, 7, c.A1, _bxfs, _bxfo);
                                     uint _bxy = c.A3, _bxz = c.A1; c.V0 = _bxy + _bxz;
                                     if (CpuTracking) PgxpCpu.Add(2, 7, 5, c.V0, _bxy, _bxz);
                                 }

@@ -198,7 +198,7 @@ public static partial class Crash_Bandicoot_3_Warped_main {
                             if (Pgxp.CpuTracking) PgxpCpu.Move(6, 0, c.A2);
                             c.V1 = s.ReadU32(c.S7 + 212);
                             if (Pgxp.CpuTracking) PgxpCpu.Lw(3, c.S7 + 212, c.V1);
-                            c.V0 = s.ReadU8(c.S0 + (uint)1);
+                            c.V0 = s.ReadU8(c.S0);
                             if (Pgxp.CpuTracking) PgxpCpu.Invalidate(2);
                             c.V1 = s.ReadU32(c.V1 + (uint)4);
                             if (Pgxp.CpuTracking) PgxpCpu.Lw(3, c.V1 + (uint)4, c.V1);
@@ -226,7 +226,7 @@ public static partial class Crash_Bandicoot_3_Warped_main {
                             if (Pgxp.CpuTracking) PgxpCpu.Const(5, c.A1);
                             c.A2 = 0;
                             if (Pgxp.CpuTracking) PgxpCpu.Move(6, 0, c.A2);
-                            c.A0 = s.ReadU8(c.S0);
+                            c.A0 = s.ReadU8(c.S0 - (uint)1);
                             if (Pgxp.CpuTracking) PgxpCpu.Invalidate(4);
                             c.A3 = s.ReadU32(c.V0 + (uint)16);
                             if (Pgxp.CpuTracking) PgxpCpu.Lw(7, c.V0 + (uint)16, c.A3);

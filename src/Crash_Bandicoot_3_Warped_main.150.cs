@@ -729,7 +729,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
                     if (Pgxp.CpuTracking) PgxpCpu.Move(4, 22, c.A0); /* or $a0, $s6, $zero */
                     c.V0 = ram.ReadU32(c.FP + 136);
                     if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.FP + 136, c.V0); /* lw $v0, 136($fp) */
-                    skipCall = (int)c.V0 >= 0;
+                    skipCall = (int)c.V0 < 0;
                 }
                 if (!skipCall)
                 {

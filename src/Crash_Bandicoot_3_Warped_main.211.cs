@@ -137,8 +137,7 @@ namespace Recompiled
                     {
                         c.V0 = 2;
                         if (Pgxp.CpuTracking) PgxpCpu.Const(2, c.V0);
-                        // Source 3 leaves T0 as it came in from the caller's register state; only
-                        // sources 0, 1 and 2 set it here.
+                        // Source 3 forces T0 to 0, so the false path is always taken.
                         if (c.V1 == c.V0)
                         {
                             uint val8 = c.S0;
@@ -188,6 +187,8 @@ namespace Recompiled
                             uint val9 = c.S0;
                             c.V0 = c.S0 >> 14;
                             if (Pgxp.CpuTracking) PgxpCpu.Srl(2, 16, 14, c.V0, val9);
+                            c.T0 = 0;
+                            if (Pgxp.CpuTracking) PgxpCpu.Const(8, c.T0);
                         }
                     }
                 }

@@ -64,7 +64,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
             }
             // A0 leaves holding the magnitude of the written value, for the caller.
             c.A0 = c.A2; if(Pgxp.CpuTracking){ PgxpCpu.Move(4, 6, c.A0); }
-            if ((int)c.A2 > 0)
+            if ((int)c.A2 < 0)
             {
                 c.A0 = 0 - c.A2; if(Pgxp.CpuTracking){ PgxpCpu.Sub(4, 0, 6, c.A0, 0, c.A2); }
             }

@@ -335,8 +335,8 @@ namespace Recompiled {
         merge_loop:
             RecompOne.Runtime.Interrupts.Poll(c, m);
             // The first stream takes priority when V1 has not reached GP, T3 > 0 and V1 == T1-1.
-            // It then skips one source word without writing output: T6 advances, and V1 and T5
-            // step by one.
+            // It then skips one source word without writing output: T6 advances, and V1, T5 and
+            // T1 step by one, so the next pass tests the following position.
             lhs = c.V1;
             rhs = c.GP;
             c.At = (int)lhs < (int)rhs ? 1u : 0u;
@@ -378,6 +378,11 @@ namespace Recompiled {
                     c.T3 = c.T3 - 0x1u;
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) {
                         RecompOne.Runtime.Pgxp.PgxpCpu.Addi(11, 11, -1, c.T3, src);
+                    }
+                    src = c.T1;
+                    c.T1 = c.T1 + 0x1u;
+                    if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) {
+                        RecompOne.Runtime.Pgxp.PgxpCpu.Addi(9, 9, 1, c.T1, src);
                     }
                     src = c.T5;
                     c.T5 = c.T5 + 0x1u;

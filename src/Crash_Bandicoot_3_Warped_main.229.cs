@@ -840,12 +840,12 @@ public static partial class Crash_Bandicoot_3_Warped_main
         if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Mfc2(18, 10, c.S2);
         c.S3 = RecompOne.Runtime.Gte.Read(11);
         if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Mfc2(19, 11, c.S3);
-        uint vr164 = c.T4;
+        uint vr164 = c.T6;
         uint vr165 = c.SP;
         long full_res4 = (long)((int)(vr164)) * (long)((int)(vr165));
         c.LO = (uint)(full_res4);
         c.HI = (uint)(full_res4 >> 32);
-        if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Mult(12, 29, c.HI, c.LO, vr164, vr165, true);
+        if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Mult(14, 29, c.HI, c.LO, vr164, vr165, true);
         RecompOne.Runtime.Gte.MvmvaOp(12, false, 0, 0, 3);
         uint vr166 = c.T8;
         c.T8 = (uint)((int)c.T8 >> 12);

@@ -46,13 +46,13 @@ public static partial class Crash_Bandicoot_3_Warped_main {
         if (Pgxp.CpuTracking) PgxpCpu.Lw(12, c.A0 + 0x00000010, c.T4);
         c.T5 = ps.ReadU32(c.A0 + 0x00000014);
         if (Pgxp.CpuTracking) PgxpCpu.Lw(13, c.A0 + 0x00000014, c.T5);
-        c.A3 = ps.ReadU16(c.A0 + 0x0000001C);
+        c.A3 = (uint)(int)(short)ps.ReadU16(c.A0 + 0x0000001C);
         if (Pgxp.CpuTracking) PgxpCpu.Lh(7, c.A0 + 0x0000001C, c.A3);
-        c.At = ps.ReadU16(c.A0 + 0x0000001E);
+        c.At = (uint)(int)(short)ps.ReadU16(c.A0 + 0x0000001E);
         if (Pgxp.CpuTracking) PgxpCpu.Lh(1, c.A0 + 0x0000001E, c.At);
-        c.V0 = ps.ReadU16(c.A0 + 0x00000020);
+        c.V0 = (uint)(int)(short)ps.ReadU16(c.A0 + 0x00000020);
         if (Pgxp.CpuTracking) PgxpCpu.Lh(2, c.A0 + 0x00000020, c.V0);
-        c.V1 = ps.ReadU16(c.A0 + 0x00000022);
+        c.V1 = (uint)(int)(short)ps.ReadU16(c.A0 + 0x00000022);
         if (Pgxp.CpuTracking) PgxpCpu.Lh(3, c.A0 + 0x00000022, c.V1);
         // Tree values are shifted left by 8 to match the units of the three position words read
         // from A1. For example, origin 3 becomes 0x300.
@@ -218,7 +218,7 @@ public static partial class Crash_Bandicoot_3_Warped_main {
                 c.T2 = v64 + v65;
                 if (Pgxp.CpuTracking) PgxpCpu.Add(10, 10, 13, c.T2, v64, v65);
             }
-            c.A3 = ps.ReadU16(c.A3);
+            c.A3 = (uint)(int)(short)ps.ReadU16(c.A3);
             if (Pgxp.CpuTracking) PgxpCpu.Lh(7, c.A3, c.A3);
             uint v66 = c.S4;
             c.S4 = c.S4 + 1;

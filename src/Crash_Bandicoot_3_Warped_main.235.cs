@@ -804,7 +804,7 @@ namespace Recompiled
                 c.A0 = mem.ReadU32(c.A0);
                 if (Pgxp.CpuTracking)
                 {
-                    PgxpCpu.Lw(4, c.A0, c.A0);
+                    PgxpCpu.Lw(4, lhs + rhs, c.A0);
                 }
                 return;
             }
@@ -818,7 +818,7 @@ namespace Recompiled
             c.A0 = mem.ReadU32(c.A0 + 320u);
             if (Pgxp.CpuTracking)
             {
-                PgxpCpu.Lw(4, c.A0 + 320u, c.A0);
+                PgxpCpu.Lw(4, lhs + rhs + 320u, c.A0);
             }
         }
     }

@@ -123,12 +123,12 @@ public static partial class Crash_Bandicoot_3_Warped_main
         // 8003D318: lui $s7, 0x8003                        $s7 = 2147680256 (0x80030000)
         c.S7 = 2147680256u;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(23, c.S7);
+        // 8003D320: ori $s7, $s7, 0xD0FC                   $s7 = $s7 | 53500 (0xD0FC)
+        { uint a = c.S7; c.S7 = c.S7 | 53500u; if (Pgxp.CpuTracking) PgxpCpu.Ori(23, 23, 53500, c.S7, a); }
         // 8003D31C: jal 0x8003F5D8                         $ra = 0x8003D324
         c.RA = 2147734308u; // 0x8003D324
         if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
         func_8003F5D8(c, m);
-        // 8003D320: ori $s7, $s7, 0xD0FC                   $s7 = $s7 | 53500 (0xD0FC)
-        { uint a = c.S7; c.S7 = c.S7 | 53500u; if (Pgxp.CpuTracking) PgxpCpu.Ori(23, 23, 53500, c.S7, a); }
         // 8003D324: j 0x8003FC88
         func_8003FC88(c, m);
     }
@@ -267,8 +267,8 @@ public static partial class Crash_Bandicoot_3_Warped_main
         // $t2 = 4096 (0x1000)
         c.T2 = 4096u;
         if (Pgxp.CpuTracking) PgxpCpu.Const(10, c.T2);
-        // 8003D3C0: jal 0x800422A0                         $ra = 0x8003D3C0
-        c.RA = 2147734464u; // 0x8003D3C0
+        // 8003D3C0: jal 0x800422A0                         $ra = 0x8003D3C4
+        c.RA = 2147734468u; // 0x8003D3C4
         if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
         func_800422A0(c, m);
         // 8003D3C4: move $t1, $a1                          $t1 = $a1

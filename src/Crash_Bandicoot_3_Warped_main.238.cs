@@ -33,7 +33,10 @@ public static partial class Crash_Bandicoot_3_Warped_main {
         { var _pgxp_prev = c.T9; var _pgxp_this = c.A0; c.A0 = unchecked(c.T9 - c.A0); if (Pgxp.CpuTracking) PgxpCpu.Sub(4, 25, 4, c.A0, _pgxp_prev, _pgxp_this); }
         // Signed test: LO minus the sign-extended halfword at V1+282 going negative routes to
         // func_8003FC5C, and T9 still holds the raw LO value there.
-        if ((int)c.A0 < 0) { func_8003FC5C(c, m); return; }
+        if ((int)c.A0 < 0) {
+        mem.WriteU32(unchecked(c.V1 + 292u), c.T9); if (Pgxp.CpuTracking) PgxpCpu.Sw(25, unchecked(c.V1 + 292u), c.T9);
+        func_8003FC5C(c, m); return;
+        }
         func_8003D71C(c, m);
     }
 

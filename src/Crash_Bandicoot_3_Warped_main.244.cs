@@ -178,7 +178,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
         L_8003E500:
         uint u31 = c.S7; c.S7 = c.S7 + 0x0028u; if (CpuTracking) PG.Addi(23, 23, (short)unchecked((ushort)0x0028u), c.S7, u31);
         // This store lands at the new S7 minus 0x24, which is offset +4 of the packet just built.
-        p.WriteU32(c.S7 + 0xFFDCu, c.T0); if (CpuTracking) PG.Sw(8, c.S7 + 0xFFDCu, c.T0);
+        p.WriteU32(c.S7 + 0xFFFFFFDCu, c.T0); if (CpuTracking) PG.Sw(8, c.S7 + 0xFFFFFFDCu, c.T0);
         uint u32 = c.T6; c.T6 = c.T6 - 1u; if (CpuTracking) PG.Addi(14, 14, unchecked((short)(ushort)0xFFFFu), c.T6, u32);
         // T6 is decremented before the test, so a starting count of 0 or 1 still processes exactly
         // one polygon.

@@ -104,8 +104,8 @@ public static partial class Crash_Bandicoot_3_Warped_main {
 		if (Pgxp.CpuTracking) PgxpCpu.Mtc2(0, 2, c.V0);
 		c.A3 = mem.ReadU32(c.A3 - 4); // lw $a3, -4($a3)
 		if (Pgxp.CpuTracking) PgxpCpu.Lw(7, c.A3 - 4, c.A3);
-		c.T7 = c.GP >> 2; // srl $t7, $gp, 2
-		if (Pgxp.CpuTracking) PgxpCpu.Srl(15, 28, 2, c.T7, c.GP);
+		c.T7 = c.GP >> 18; // srl $t7, $gp, 18
+		if (Pgxp.CpuTracking) PgxpCpu.Srl(15, 28, 18, c.T7, c.GP);
 		a = c.T7;
 		c.T7 = a & 16380; // andi $t7, $t7, 16380
 		if (Pgxp.CpuTracking) PgxpCpu.Andi(15, 15, 16380, c.T7, a);

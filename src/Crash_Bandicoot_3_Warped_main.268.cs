@@ -107,9 +107,9 @@ public static partial class Crash_Bandicoot_3_Warped_main {
                     rhs = c.GP;
                     c.GP = lhs + rhs;
                     if (Pgxp.CpuTracking) { PgxpCpu.Add(28, 24, 28, c.GP, lhs, rhs); }
-                    // The halfword is read with ReadU16 while PGXP records it as Lh, so the value
-                    // is zero-extended even though it is tracked as a signed load.
-                    c.GP = mem.ReadU16(c.GP);
+                    // The halfword is read with ReadU16 and sign-extended, matching the signed
+                    // load that PGXP records as Lh.
+                    c.GP = (uint)(short)mem.ReadU16(c.GP);
                     if (Pgxp.CpuTracking) { PgxpCpu.Lh(28, c.GP, c.GP); }
                     lhs = c.T9;
                     c.T9 = c.T9 << 2;

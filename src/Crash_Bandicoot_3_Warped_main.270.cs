@@ -112,9 +112,9 @@ public static partial class Crash_Bandicoot_3_Warped_main
         rhs = c.GP;
         c.GP = lhs + rhs;
         if (Pgxp.CpuTracking) PgxpCpu.Add(28, 24, 28, c.GP, lhs, rhs);
-        // ReadU16 zero-extends, yet the tracker is told Lh; the two agree only while the entry
-        // stays below 0x8000.
-        c.GP = ram.ReadU16(c.GP);
+        // ReadU16 zero-extends, so the entry is sign-extended here to match the Lh the tracker
+        // is told.
+        c.GP = (uint)(int)(short)ram.ReadU16(c.GP);
         if (Pgxp.CpuTracking) PgxpCpu.Lh(28, c.GP, c.GP);
         value = c.T9;
         c.T9 = c.T9 << 2;

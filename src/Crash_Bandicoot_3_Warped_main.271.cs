@@ -80,7 +80,7 @@ L2:
     old = c.GP;
     c.GP = (uint)((uint)c.T8 + (uint)c.GP);
     if (Pgxp.CpuTracking) PgxpCpu.Add(28, 24, 28, (uint)c.GP, (uint)c.T8, old);
-    c.GP = mem.ReadU16((uint)c.GP);
+    c.GP = (uint)(int)(short)mem.ReadU16((uint)c.GP);
     if (Pgxp.CpuTracking) PgxpCpu.Lh(28, (uint)c.GP, c.GP);
     old = c.T9;
     c.T9 = (uint)c.T9 << 2;

@@ -250,12 +250,17 @@ namespace Recompiled
                 // walk resumes from the next entry with the same per-entry steps.
                 if (callPending)
                 {
+                    bool skipCall = false;
                     while (true)
                     {
-                        c.RA = 2147760476u;
-                        // The target comes from At, not from +0x374. At is not set anywhere in
-                        // this routine, so it must hold the handler address on entry.
-                        Dispatcher.Call(c, m, c.At);
+                        if (!skipCall)
+                        {
+                            c.RA = 2147760476u;
+                            // The target comes from At, not from +0x374. At is not set anywhere in
+                            // this routine, so it must hold the handler address on entry.
+                            Dispatcher.Call(c, m, c.At);
+                        }
+                        skipCall = false;
                         c.S0 = c.S2;
                         if (Pgxp.CpuTracking) PgxpCpu.Move(16, 18, c.S0);
                         c.S3 = c.S5;
@@ -350,26 +355,29 @@ namespace Recompiled
                         oldT8 = c.T8;
                         c.T8 = c.T8 | c.A2;
                         if ((Pgxp.CpuTracking)) PgxpCpu.Bitwise(24, 24, 6, c.T8, oldT8, c.A2);
-                        // A negative value on the first check ends the walk outright here, where
-                        // the first loop instead moved on to the next entry.
+                        // A negative value on the first check rejects the entry: it becomes the
+                        // previous one and the walk moves on without the handler. Unlike the first
+                        // loop, SP is not moved here, so it keeps the last entry rejected before the
+                        // first accepted one; the caller carries SP to the next row as its start.
                         if ((int)c.T8 < 0)
                         {
                             oldT8 = c.T8;
                             c.T8 = c.T8 << 16;
                             if (Pgxp.CpuTracking) PgxpCpu.Sll(24, 24, 16, c.T8, oldT8);
-                            break;
+                            skipCall = true;
+                            continue;
                         }
                         oldT8 = c.T8;
                         c.T8 = c.T8 << 16;
                         if (Pgxp.CpuTracking) PgxpCpu.Sll(24, 24, 16, c.T8, oldT8);
                         c.A1 = 0x770;
                         if (Pgxp.CpuTracking) PgxpCpu.Const(5, c.A1);
-                        // The exit condition is the reverse of the first loop: a negative shifted
-                        // value ends the walk, and a non-negative one loops back into the handler
-                        // call.
+                        // As in the first loop, a negative shifted value rejects the entry, and a
+                        // non-negative one loops back into the handler call.
                         if ((int)c.T8 < 0)
                         {
-                            break;
+                            skipCall = true;
+                            continue;
                         }
                     }
                 }

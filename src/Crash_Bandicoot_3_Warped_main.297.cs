@@ -175,10 +175,14 @@ namespace Recompiled
 					// The T4 handler is called first, with A1 = 0x770 and the registers left by
 					// the pass that broke out. The loop then runs the same limit test and point
 					// pass as above.
+					bool skipCall = false;
 					while (true)
 					{
-						c.RA = 0x80044640;
-						Dispatcher.Call(c, m, c.T4);
+						if (!skipCall)
+						{
+							c.RA = 0x80044640;
+							Dispatcher.Call(c, m, c.T4);
+						}
 						c.S2 = c.S4;if(Pgxp.CpuTracking)PgxpCpu.Move(18, 20, c.S2);
 						c.S3 = ms.ReadU32(c.V1 + 916);if(Pgxp.CpuTracking)PgxpCpu.Lw(19, c.V1 + 916, c.S3);
 						c.T8 = (uint)(short)ms.ReadU16(c.V1 + 888);if(Pgxp.CpuTracking)PgxpCpu.Lh(24, c.V1 + 888, c.T8);
@@ -225,16 +229,17 @@ namespace Recompiled
 						src = c.T8; c.T8 = src | c.A0;if(Pgxp.CpuTracking)PgxpCpu.Bitwise(24, 24, 4, c.T8, src, c.A0);
 						src = c.T8; c.T8 = ~(src | c.A1); if(Pgxp.CpuTracking)PgxpCpu.Bitwise(24, 24, 5, c.T8, src, c.A1);
 						src = c.T8; c.T8 = src | c.A2;if(Pgxp.CpuTracking)PgxpCpu.Bitwise(24, 24, 6, c.T8, src, c.A2);
-						// The loop exits when either flag bit is set; it continues only while both
-						// stay clear.
+						// When either flag bit is set, the T4 handler is skipped for that point and
+						// the loop goes on to the next one.
 						if ((int)c.T8 < 0)
 						{
 							src = c.T8; c.T8 = src << 16;if(Pgxp.CpuTracking)PgxpCpu.Sll(24, 24, 16, c.T8, src);
-							break;
+							skipCall = true;
+							continue;
 						}
 						src = c.T8; c.T8 = src << 16;if(Pgxp.CpuTracking)PgxpCpu.Sll(24, 24, 16, c.T8, src);
 						c.A1 = 0x770;if(Pgxp.CpuTracking)PgxpCpu.Const(5, c.A1);
-						if ((int)c.T8 < 0) break;
+						skipCall = (int)c.T8 < 0;
 					}
 				}
 			}

@@ -230,7 +230,7 @@ namespace Recompiled
                 // Register 22 holds the Dpcs result, so this read has to follow the command.
                 c.T8 = Gte.Read(22);
                 if (Pgxp.CpuTracking) PgxpCpu.Mfc2(24, 22, c.T8);
-                c.T9 = mem.ReadU16(c.V1 + 892);
+                c.T9 = (uint)(short)mem.ReadU16(c.V1 + 892);
                 if (Pgxp.CpuTracking) PgxpCpu.Lh(25, c.V1 + 892, c.T9);
                 t8 = c.T8;
                 c.A1 = c.T8 >> 12;

@@ -256,8 +256,8 @@ public static partial class Crash_Bandicoot_3_Warped_main
             c.T8 = Gte.Read(22);
             if (Pgxp.CpuTracking) PgxpCpu.Mfc2(24, 22, c.T8);
             // 0x800447A8: lh         T9, 0x374(V1)
-            c.T9 = memory.ReadU16((uint)(c.V1 + 892));
-            if (Pgxp.CpuTracking) PgxpCpu.Lh(25, c.V1 + 892u, c.T9);
+            c.T9 = (uint)(int)(short)memory.ReadU16((uint)(c.V1 + 884));
+            if (Pgxp.CpuTracking) PgxpCpu.Lh(25, c.V1 + 884u, c.T9);
             // 0x800447AC: srl        A1, T8, 12
             local_t8 = c.T8;
             c.A1 = c.T8 >> 12;

@@ -862,17 +862,19 @@ public static partial class Crash_Bandicoot_3_Warped_main {
         }
 
         // With bits 6 and 5 both set, the triangle uses corners S2, S4 and [V1+916], with screen
-        // words from GTE registers 13 and 14.
+        // words from GTE registers 13 and 14. The empty test ORs the S2 | S3 above with [V1+916];
+        // it reads T8 before the load from V1+880 replaces it.
         c.A2 = mem.ReadU32(c.V1 + 916);
         if (Pgxp.CpuTracking) PgxpCpu.Lw(6, c.V1 + 916, c.A2);
-        c.T8 = mem.ReadU32(c.V1 + 880);
-        if (Pgxp.CpuTracking) PgxpCpu.Lw(24, c.V1 + 880, c.T8);
 
         {
-            var _pa = c.T9; var _pb = c.A2;
-            c.T9 = c.T9 | c.A2;
-            if (Pgxp.CpuTracking) PgxpCpu.Bitwise(25, 25, 6, c.T9, _pa, _pb);
+            var _pa = c.T8; var _pb = c.A2;
+            c.T9 = c.T8 | c.A2;
+            if (Pgxp.CpuTracking) PgxpCpu.Bitwise(25, 24, 6, c.T9, _pa, _pb);
         }
+
+        c.T8 = mem.ReadU32(c.V1 + 880);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(24, c.V1 + 880, c.T8);
 
         if (c.T9 == 0)
         {

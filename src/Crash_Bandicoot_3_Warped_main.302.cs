@@ -67,9 +67,9 @@ public static partial class Crash_Bandicoot_3_Warped_main {
                         // below, after the GTE write, before it is stored at +28.
                         c.A2 = psm.ReadU32((uint)unchecked(c.V1 + 916));
                         if (Pgxp.CpuTracking) PgxpCpu.Lw(6, (uint)unchecked(c.V1 + 916), c.A2);
+                        { var _a = c.T8; var _b = c.A2; c.T9 = unchecked(_a | _b); if (Pgxp.CpuTracking) PgxpCpu.Bitwise(25, 24, 6, c.T9, _a, _b); }
                         c.T8 = psm.ReadU32((uint)unchecked(c.V1 + 880));
                         if (Pgxp.CpuTracking) PgxpCpu.Lw(24, (uint)unchecked(c.V1 + 880), c.T8);
-                        { var _a = c.T9; var _b = c.A2; c.T9 = unchecked(_a | _b); if (Pgxp.CpuTracking) PgxpCpu.Bitwise(25, 25, 6, c.T9, _a, _b); }
                         // When S2, S3 and the word at 916 are all zero, there is nothing to draw.
                         // The halfword load matches the first load of the drawing path, so
                         // registers look the same either way before the poll.

@@ -460,8 +460,8 @@ namespace Recompiled
                 uint v18 = c.V0;
                 c.V1 = v17 + v18;
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Add(3, 3, 2, c.V1, v17, v18); }
-                // ReadU16 zero-extends, so counts from 0x8000 up come back as positive values.
-                c.V0 = mem.ReadU16(c.V1);
+                // The half-word is sign-extended, so counts from 0x8000 up come back as negative values.
+                c.V0 = unchecked((uint)(int)(short)mem.ReadU16(c.V1));
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) { RecompOne.Runtime.Pgxp.PgxpCpu.Lh(2, c.V1, c.V0); }
                 return;
             }

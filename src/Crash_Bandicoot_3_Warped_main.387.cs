@@ -17,13 +17,13 @@ public static partial class Crash_Bandicoot_3_Warped_main
         //// Prologue
         // addiu       $sp, $sp, -0x38
         var temp_sp_1 = c.SP;
-        // Adding 4294967256 wraps to a 56-byte decrease of SP, the same as the addiu -0x38 above
+        // Adding 4294967240 wraps to a 56-byte decrease of SP, the same as the addiu -0x38 above
         // it.
-        c.SP += 4294967256u;
+        c.SP += 4294967240u;
         // Each Pgxp line repeats the operation just done for precision tracking, using MIPS
         // register numbers (29 = sp, 16 = s0, 31 = ra). Every one is guarded by CpuTracking, so
         // with tracking off none of them changes state.
-        if (Pgxp.Pgxp.CpuTracking) global::RecompOne.Runtime.Pgxp.PgxpCpu.Addi(29, 29, unchecked((short)(4294967256u)), c.SP, temp_sp_1);
+        if (Pgxp.Pgxp.CpuTracking) global::RecompOne.Runtime.Pgxp.PgxpCpu.Addi(29, 29, unchecked((short)(4294967240u)), c.SP, temp_sp_1);
         // sw          $s0, 0x18($sp)
         ps.WriteU32(c.SP + 24u, c.S0);
         if (Pgxp.Pgxp.CpuTracking) global::RecompOne.Runtime.Pgxp.PgxpCpu.Sw(16, c.SP + 24u, c.S0);

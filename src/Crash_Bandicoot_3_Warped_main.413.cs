@@ -8,7 +8,7 @@ namespace Recompiled {
     public static partial class Crash_Bandicoot_3_Warped_main {
         /// <summary>
         /// Steps the volume fade of one sequence entry. a0 selects an entry in the pointer table at
-        /// 0x8007D770 and a1 selects a 176-byte record within it. The record is reached through s0.
+        /// 0x8006D7F0 and a1 selects a 176-byte record within it. The record is reached through s0.
         /// The routine counts down the word at +160, moves the volume in steps, clamps it at 127,
         /// and clears bit 0x10 of the word at +152 once the fade is over.
         /// </summary>
@@ -29,13 +29,13 @@ namespace Recompiled {
             // example, a0 = 3 gives 12.
             c.V0 = c.A3 << 16;
             if (Pgxp.CpuTracking) { PgxpCpu.Sll(2u, 7u, 16u, c.V0, __pgxpBeforeOperand0__); } // sll v0, a3, 16
-            c.V1 = 0x80080000u;
-            if (Pgxp.CpuTracking) { PgxpCpu.Lui(3u, c.V1); } // lui v1, 0x8008
+            c.V1 = 0x80070000u;
+            if (Pgxp.CpuTracking) { PgxpCpu.Lui(3u, c.V1); } // lui v1, 0x8007
             uint __pgxpBeforeOperand1__ = c.V1;
-            // 0x80080000 - 0x2890 = 0x8007D770, which is the base of that pointer table. The tail
-            // rebuilds the same address from at with a -0x2890 offset.
-            c.V1 = c.V1 - 0x2890u;
-            if (Pgxp.CpuTracking) { PgxpCpu.Addi(3u, 3u, unchecked((short)-10256), c.V1, __pgxpBeforeOperand1__); } // addiu v1, v1, -0x2890
+            // 0x80070000 - 0x2810 = 0x8006D7F0, which is the base of that pointer table. The tail
+            // rebuilds the same address from at with a -0x2810 offset.
+            c.V1 = c.V1 - 0x2810u;
+            if (Pgxp.CpuTracking) { PgxpCpu.Addi(3u, 3u, unchecked((short)-10256), c.V1, __pgxpBeforeOperand1__); } // addiu v1, v1, -0x2810
             uint __pgxpBeforeOperand2__ = c.V0;
             c.V0 = (uint)((int)c.V0 >> 14);
             if (Pgxp.CpuTracking) { PgxpCpu.Sra(2u, 2u, 14u, c.V0, __pgxpBeforeOperand2__); } // sra v0, v0, 14
@@ -554,14 +554,14 @@ namespace Recompiled {
             uint __pgxpBeforeOperand161__ = c.V1;
             c.V0 = __pgxpBeforeOperand160__ - __pgxpBeforeOperand161__;
             if (Pgxp.CpuTracking) { PgxpCpu.Sub(2u, 2u, 3u, c.V0, __pgxpBeforeOperand160__, __pgxpBeforeOperand161__); } // subu v0, v0, v1
-            c.At = 0x80080000u;
-            if (Pgxp.CpuTracking) { PgxpCpu.Lui(1u, c.At); } // lui at, 0x8008
+            c.At = 0x80070000u;
+            if (Pgxp.CpuTracking) { PgxpCpu.Lui(1u, c.At); } // lui at, 0x8007
             uint __pgxpBeforeOperand162__ = c.At;
             uint __pgxpBeforeOperand163__ = c.A0;
             c.At = __pgxpBeforeOperand162__ + __pgxpBeforeOperand163__;
             if (Pgxp.CpuTracking) { PgxpCpu.Add(1u, 1u, 4u, c.At, __pgxpBeforeOperand162__, __pgxpBeforeOperand163__); } // addu at, at, a0
             c.V1 = ps.ReadU32(c.At - 10256u);
-            if (Pgxp.CpuTracking) { PgxpCpu.Lw(3u, c.At - 10256u, c.V1); } // lw v1, -0x2890(at)
+            if (Pgxp.CpuTracking) { PgxpCpu.Lw(3u, c.At - 10256u, c.V1); } // lw v1, -0x2810(at)
             uint __pgxpBeforeOperand164__ = c.V0;
             c.V0 = c.V0 << 4;
             if (Pgxp.CpuTracking) { PgxpCpu.Sll(2u, 2u, 4u, c.V0, __pgxpBeforeOperand164__); } // sll v0, v0, 4

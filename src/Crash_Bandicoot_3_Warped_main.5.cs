@@ -907,12 +907,13 @@ public static partial class Crash_Bandicoot_3_Warped_main {
             c.V0 = ps.ReadU32(c.A1 - 32u);
             if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.A1 - 32u, c.V0);
             // LH
-            c.V1 = ps.ReadU16(c.A1 - 36u);
+            c.V1 = unchecked((uint)(short)ps.ReadU16(c.A1 - 36u));
             if (Pgxp.CpuTracking) PgxpCpu.Lh(3, c.A1 - 36u, c.V1);
             // SLL
             _t = c.V0;
-            // The first word takes its low half from the halfword at A1-36. Its upper half is bits
-            // 1..15 of [A1-32], because masking with 0xFFFE0000 after the shift drops bit 16. For
+            // The first word takes its low half from the halfword at A1-36. For a non-negative
+            // halfword its upper half is bits 1..15 of [A1-32], because masking with 0xFFFE0000
+            // after the shift drops bit 16; a negative halfword sets the upper half to all ones. For
             // example, [A1-32] = 3 and halfword 5 give 0x00020005.
             c.V0 = c.V0 << 16;
             if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 2, 16, c.V0, _t);

@@ -20,8 +20,9 @@ public static partial class Crash_Bandicoot_3_Warped_main
         c.A1 = ram.ReadU32(c.V1 + 292);
         if (Pgxp.CpuTracking) { PgxpCpu.Lw((int)CpuGpr.A1, c.V1 + 292, c.A1); }
         // T8 is replaced by the half it points to, so its pointer value is lost after this load.
-        c.T8 = unchecked((uint)(short)ram.ReadU16(c.T8 + 24));
-        if (Pgxp.CpuTracking) { PgxpCpu.Lh((int)CpuGpr.T8, c.T8 + 24, c.T8); }
+        var t8_0018 = c.T8;
+        c.T8 = unchecked((uint)(short)ram.ReadU16(t8_0018 + 24));
+        if (Pgxp.CpuTracking) { PgxpCpu.Lh((int)CpuGpr.T8, t8_0018 + 24, c.T8); }
         var a0_0022 = c.A0;
         c.A0 = unchecked(c.A0 << 4);
         if (Pgxp.CpuTracking) { PgxpCpu.Sll((int)CpuGpr.A0, (int)CpuGpr.A0, 4, c.A0, a0_0022); }

@@ -1190,10 +1190,10 @@ public static partial class Crash_Bandicoot_3_Warped_main
                 rhs = c.FP;
                 c.S0 = lhs + rhs;
                 if (Pgxp.CpuTracking) PgxpCpu.Add(16, 16, 30, c.S0, lhs, rhs);
-                lhs = c.S0;
+                lhs = c.S1;
                 rhs = c.S6;
-                c.S0 = lhs + rhs;
-                if (Pgxp.CpuTracking) PgxpCpu.Add(16, 16, 22, c.S0, lhs, rhs);
+                c.S1 = lhs + rhs;
+                if (Pgxp.CpuTracking) PgxpCpu.Add(17, 17, 22, c.S1, lhs, rhs);
                 lhs = c.S0;
                 rhs = c.S0;
                 prod = (long)(int)lhs * (long)(int)rhs;

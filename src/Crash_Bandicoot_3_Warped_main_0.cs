@@ -308,7 +308,7 @@ namespace Recompiled
                             PgxpCpu.Const(2, c.V0);
                         // If bit 22 of the flags at +172 is set, the stack argument at SP+20 gets
                         // the sentinel. Otherwise it gets the extent held in S7.
-                        if (c.V1 == c.V0)
+                        if (c.V1 != 0u)
                         {
                             old = c.A0;
                             c.A0 = c.A0 | 13825u;

@@ -20,7 +20,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
         {
             PgxpCpu.Addi(29, 29, (short)(-24), c.SP, oldSp);
         }
-        c.V1 = 2147942400u; // lui $3, 0x800A
+        c.V1 = 2148139008u; // lui $3, 0x800A
         if (Pgxp.CpuTracking)
         {
             PgxpCpu.Lui(3, c.V1);

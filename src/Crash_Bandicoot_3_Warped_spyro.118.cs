@@ -321,7 +321,7 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
                 uint tsh = c.V0; c.V0 = c.V0 << 2; if (Pgxp.CpuTracking) PgxpCpu.Sll(2, 2, 2, c.V0, tsh);
                 c.At = 0x80060000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                 uint baseAt2 = c.At; uint ofs2 = c.V0; c.At = baseAt2 + ofs2; if (Pgxp.CpuTracking) PgxpCpu.Add(1, 1, 2, c.At, baseAt2, ofs2);
-                c.V1 = mem.ReadU8(c.At + 0x6331u); if (Pgxp.CpuTracking) PgxpCpu.Invalidate(3);
+                c.V1 = mem.ReadU8(c.At + 0x6330u); if (Pgxp.CpuTracking) PgxpCpu.Invalidate(3);
                 c.V0 = 4; if (Pgxp.CpuTracking) PgxpCpu.Const(2, c.V0);
                 c.At = 0x80070000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                 mem.WriteU8(c.At + 0x4CE4u, (byte)c.V0);

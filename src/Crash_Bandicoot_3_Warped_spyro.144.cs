@@ -343,7 +343,7 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
             c.V0 = lifted_memory_view.ReadU8((c.At + 0x63E8u));
             if (Pgxp.CpuTracking) PgxpCpu.Invalidate(2);
             // beqz $v0
-            if ((c.V0 == 0u))
+            if ((c.V0 != 0u))
             {
                 // lui $v0, 0x8007
                 c.V0 = 0x80070000u;

@@ -166,6 +166,7 @@ public static partial class Crash_Bandicoot_3_Warped_spyro {
         if (c.V0 == 0u) {
             c.V0 = 1u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(2, c.V0);
+            goto after_store;
         }
         else {
             c.V0 = 1u;

@@ -141,8 +141,9 @@ namespace Recompiled
                 }
                 // The entry is sign-extended, as a halfword load does. It is then shifted by the
                 // halved count so it scales with the magnitude of the sum.
-                c.T5 = (uint)(short)memory.ReadU16(c.T5);
-                if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) PgxpCpu.Lh(13, c.T5, c.T5);
+                var tmp213 = c.T5;
+                c.T5 = (uint)(short)memory.ReadU16(tmp213);
+                if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) PgxpCpu.Lh(13, tmp213, c.T5);
                 uint tmp215;
                 uint tmp216;
                 tmp215 = c.T1;

@@ -1011,7 +1011,7 @@ namespace Recompiled
                     RecompOne.Runtime.Pgxp.PgxpCpu.Add(4, 4, 2, c.A0, pgxpAp8004FB2Cbyo, pgxpV0P8004FB2Cbyp);
                 }
                 // 0x8004FB30: lh $a1, 0($a1)
-                c.A1 = mem.ReadU16(c.A1);
+                c.A1 = (uint)(short)mem.ReadU16(c.A1);
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking)
                 {
                     RecompOne.Runtime.Pgxp.PgxpCpu.Lh(5, c.A1, c.A1);

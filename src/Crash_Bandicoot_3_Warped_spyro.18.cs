@@ -20,16 +20,16 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
         {
             var n = c.At;
             var d = c.A2;
-            // A zero divisor leaves LO and HI untouched, matching the MIPS hardware. The mflo
-            // below then picks up whatever an earlier division left in LO, so callers must not
-            // pass $a2 = 0 and expect a defined result.
+            // A zero divisor sets LO to all ones for a non-negative dividend (1 for a negative
+            // one) and HI to the dividend, matching the MIPS hardware, so the mflo below reads
+            // a defined value.
             if (d != 0) {
                 // This case needs special handling because C# int.MinValue / -1 throws. The
                 // dividend here is always 0x10000, so it can never be reached from this routine,
                 // but it keeps the division semantics uniform.
                 if (n == 0x80000000u && d == 0xFFFFFFFFu) { c.LO = 0x80000000u; c.HI = 0u; }
                 else { c.LO = (uint)((int)n / (int)d); c.HI = (uint)((int)n % (int)d); }
-            }
+            } else { c.LO = (int)n < 0 ? 1u : 0xFFFFFFFFu; c.HI = n; }
         }
         // The PGXP shadow state is updated only when CPU tracking is on. It records the same
         // operands as the real division so precision tracking can follow the quotient.

@@ -487,7 +487,7 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
                             c.At += c.V0; if (Pgxp.CpuTracking) PgxpCpu.Add(1, 1, 2, c.At, 0x80070000, c.V0);
                             ram.WriteU16(c.At + 8680, (ushort)c.V1); if (Pgxp.CpuTracking) PgxpCpu.Sh(3, c.At + 8680, c.V1);
                             c.V1 = 0x80070000; if (Pgxp.CpuTracking) PgxpCpu.Lui(3, c.V1);
-                            c.V1 = ram.ReadU16(c.V1 + 9360); if (Pgxp.CpuTracking) PgxpCpu.Lh(3, c.V1 + 9360, c.V1);
+                            c.V1 = ram.ReadU16(c.V1 + 9362); if (Pgxp.CpuTracking) PgxpCpu.Lh(3, c.V1 + 9362, c.V1);
                             c.At = 0x80070000; if (Pgxp.CpuTracking) PgxpCpu.Lui(1, c.At);
                             c.At += c.V0; if (Pgxp.CpuTracking) PgxpCpu.Add(1, 1, 2, c.At, 0x80070000, c.V0);
                             ram.WriteU16(c.At + 8682, (ushort)c.V1); if (Pgxp.CpuTracking) PgxpCpu.Sh(3, c.At + 8682, c.V1);

@@ -226,6 +226,11 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
         {
             PgxpCpu.Sw(0, unchecked((uint)((c.At) + 0x21f0u)), unchecked((uint)(0x0)));
         }
+        memory.WriteU32(unchecked((uint)((c.At) + 0x21ecu)), unchecked((uint)(0x0)));
+        if (Pgxp.CpuTracking)
+        {
+            PgxpCpu.Sw(0, unchecked((uint)((c.At) + 0x21ecu)), unchecked((uint)(0x0)));
+        }
 
         c.At = unchecked((uint)(0x80070000));
         if (Pgxp.CpuTracking)

@@ -15,11 +15,11 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
 	public static void func_80017220(CpuContext c, IMemory m)
 	{
 		PSMemory mem = (PSMemory)m;
-		c.At = mem.ReadU16(c.A1 + 0);
+		c.At = (uint)(short)mem.ReadU16(c.A1 + 0);
 		if (CpuTracking) Lh(1, c.A1 + 0, c.At);
-		c.V0 = mem.ReadU16(c.A1 + 2);
+		c.V0 = (uint)(short)mem.ReadU16(c.A1 + 2);
 		if (CpuTracking) Lh(2, c.A1 + 2, c.V0);
-		c.V1 = mem.ReadU16(c.A1 + 4);
+		c.V1 = (uint)(short)mem.ReadU16(c.A1 + 4);
 		if (CpuTracking) Lh(3, c.A1 + 4, c.V1);
 		uint before = c.At;
 		// Shifting left by 2 multiplies by four, so 100 becomes 400.

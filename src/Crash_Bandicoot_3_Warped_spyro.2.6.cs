@@ -58,12 +58,11 @@ public static void func_80029FD0(CpuContext c, IMemory m) {
                 if (Pgxp.CpuTracking) PgxpCpu.Lw(1, c.T2, c.At);
             { uint _t = c.At; c.V1 = c.At << 24;
                 if (Pgxp.CpuTracking) PgxpCpu.Sll(3, 1, 24, c.V1, _t); }
-            // A match stops only the current list; the outer loop still goes on to the next
-            // header. V0 keeps the matching word shifted right 8.
+            // A match ends the whole search. V0 keeps the matching word shifted right 8.
             if (c.V1 == c.T5) {
                 { uint _t = c.At; c.V0 = c.At >> 8;
                 if (Pgxp.CpuTracking) PgxpCpu.Srl(2, 1, 8, c.V0, _t); }
-                break;
+                return;
             }
 
             { uint _t = c.At; c.V0 = c.At >> 8;

@@ -21,8 +21,8 @@ namespace Recompiled {
             if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lui(4, c.A0);
             // The counter is reloaded after the store, so the index always comes from the masked
             // value in 0..255.
-            c.A0 = ps.ReadU32(c.A0 + 13148u);
-            if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lw(4, c.A0 + 13148u, c.A0);
+            { uint addr = c.A0 + 13148u; c.A0 = ps.ReadU32(addr);
+            if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lw(4, addr, c.A0); }
             { uint t = c.A0; c.A0 = c.A0 << 1; if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Sll(4, 4, 1, c.A0, t); }
             c.At = 2147876864u;
             if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Lui(1, c.At);

@@ -90,10 +90,10 @@ namespace Recompiled {
             // sll $t6, $t6, 12
 {uint on=c.T6;c.T6 = (c.T6 << 12);if (Pgxp.CpuTracking) PgxpCpu.Sll(14, 14, 12, c.T6, on);}
             // divu $zero, $t6, $t7
-{uint or=c.T6;uint by=c.T7;if (by==0u){}else if(or==0x80000000u && by==0xFFFFFFFF){c.LO=0x80000000;c.HI=0;}else{c.LO=(uint)((int)or/(int)by);c.HI=(uint)((int)or%(int)by);}
-// Computes 4096 / T7 as a signed division. When T7 is 0 the branch leaves LO and HI at their
-// earlier values, so the quotient read below is whatever LO held before. Example: 4096 / 15 = 273.
-if (Pgxp.CpuTracking) PgxpCpu.Div(14, 15, c.HI, c.LO, or, by, true);}
+{uint or=c.T6;uint by=c.T7;if (by==0u){c.LO=0xFFFFFFFFu;c.HI=or;}else{c.LO=or/by;c.HI=or%by;}
+// Computes 4096 / T7 as an unsigned division. When T7 is 0, LO is set to all ones and HI to
+// the dividend. Example: 4096 / 15 = 273.
+if (Pgxp.CpuTracking) PgxpCpu.Div(14, 15, c.HI, c.LO, or, by, false);}
             // subu $at, $t1, $t0
 {uint on=c.T1;uint or=c.T0;c.At = on-or;if (Pgxp.CpuTracking) PgxpCpu.Sub(1, 9, 8, c.At, on, or);}
             // mtc2 $at, $9

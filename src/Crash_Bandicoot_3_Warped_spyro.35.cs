@@ -77,7 +77,7 @@ namespace Recompiled
             PutDrawEnv_spyro(c, m);
             tmp = c.SP; c.A0 = c.SP + 16; if (PGXP.CpuTracking) { PGXPCPU.Addi(4, 29, 16, c.A0, tmp); };
             c.A1 = 2147942400U; if (PGXP.CpuTracking) { PGXPCPU.Lui(5, c.A1); };
-            tmp = c.A1; c.A1 = c.A1 - 28160; if (PGXP.CpuTracking) { PGXPCPU.Addi(5, 5, unchecked((short)0x9300), c.A1, tmp); };
+            tmp = c.A1; c.A1 = c.A1 - 27904; if (PGXP.CpuTracking) { PGXPCPU.Addi(5, 5, unchecked((short)0x9300), c.A1, tmp); };
             c.V1 = 2147942400U; if (PGXP.CpuTracking) { PGXPCPU.Lui(3, c.V1); };
             c.V1 = ms.ReadU32(c.V1 - 2404); if (PGXP.CpuTracking) { PGXPCPU.Lw(3, c.V1 - 2404, c.V1); };
             c.V0 = 224U; if (PGXP.CpuTracking) { PGXPCPU.Const(2, c.V0); };

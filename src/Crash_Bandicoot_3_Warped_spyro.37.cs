@@ -1072,6 +1072,13 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
                 }
 
                 func_80057198(c, m);
+                c.RA = 2147600848u;
+                if (Pgxp.CpuTracking)
+                {
+                    PgxpCpu.Const(31, c.RA);
+                }
+
+                func_800226A0(c, m);
                 // resumeAt=1 means the tail skips func_80021608 and func_800226A0, which this
                 // block has already called.
                 resumeAt = 1;

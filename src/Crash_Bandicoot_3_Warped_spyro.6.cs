@@ -102,7 +102,7 @@ namespace Recompiled
 					if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.T0 + 52u, c.V0);
 					// T4 holds 0x01FFFFFF (low 25 bits) and T5 holds 0xFFC00000 (top 10 bits).
 					// Both masks stay fixed for all entries.
-					c.T4 = 0x1F00000;
+					c.T4 = 0x1FF0000;
 					if (Pgxp.CpuTracking) PgxpCpu.Lui(12, c.T4);
 					old = c.T4;
 					c.T4 |= 0xFFFF;

@@ -224,10 +224,11 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
         }
         // The second angle is at base+12424. It is loaded fresh before each call because A0 is
         // overwritten every time.
-        c.A0 = (uint)(short)@as.ReadU16(c.A0 + 12424u);
+        uint angleAddr = c.A0 + 12424u;
+        c.A0 = (uint)(short)@as.ReadU16(angleAddr);
         if (CpuTracking)
         {
-            Lh(4, c.A0 + 12424u, c.A0);
+            Lh(4, angleAddr, c.A0);
         }
         c.RA = 2147683532u;
         if (CpuTracking)
@@ -240,10 +241,11 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
         {
             Lui(4, c.A0);
         }
-        c.A0 = (uint)(short)@as.ReadU16(c.A0 + 12424u);
+        angleAddr = c.A0 + 12424u;
+        c.A0 = (uint)(short)@as.ReadU16(angleAddr);
         if (CpuTracking)
         {
-            Lh(4, c.A0 + 12424u, c.A0);
+            Lh(4, angleAddr, c.A0);
         }
         @as.WriteU16((c.SP + 48u), (ushort)c.V0);
         if (CpuTracking)
@@ -261,10 +263,11 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
         {
             Lui(4, c.A0);
         }
-        c.A0 = (uint)(short)@as.ReadU16(c.A0 + 12424u);
+        angleAddr = c.A0 + 12424u;
+        c.A0 = (uint)(short)@as.ReadU16(angleAddr);
         if (CpuTracking)
         {
-            Lh(4, c.A0 + 12424u, c.A0);
+            Lh(4, angleAddr, c.A0);
         }
         uint zeroB = 0u;
         uint negatedB = c.V0;
@@ -296,10 +299,11 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
         {
             Lui(4, c.A0);
         }
-        c.A0 = (uint)(short)@as.ReadU16(c.A0 + 12424u);
+        angleAddr = c.A0 + 12424u;
+        c.A0 = (uint)(short)@as.ReadU16(angleAddr);
         if (CpuTracking)
         {
-            Lh(4, c.A0 + 12424u, c.A0);
+            Lh(4, angleAddr, c.A0);
         }
         @as.WriteU16((c.SP + 52u), (ushort)c.V0);
         if (CpuTracking)
@@ -365,10 +369,11 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
             Lui(4, c.A0);
         }
         // The third angle is at base+12420.
-        c.A0 = (uint)(short)@as.ReadU16(c.A0 + 12420u);
+        angleAddr = c.A0 + 12420u;
+        c.A0 = (uint)(short)@as.ReadU16(angleAddr);
         if (CpuTracking)
         {
-            Lh(4, c.A0 + 12420u, c.A0);
+            Lh(4, angleAddr, c.A0);
         }
         c.RA = 2147683636u;
         if (CpuTracking)
@@ -381,10 +386,11 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
         {
             Lui(4, c.A0);
         }
-        c.A0 = (uint)(short)@as.ReadU16(c.A0 + 12420u);
+        angleAddr = c.A0 + 12420u;
+        c.A0 = (uint)(short)@as.ReadU16(angleAddr);
         if (CpuTracking)
         {
-            Lh(4, c.A0 + 12420u, c.A0);
+            Lh(4, angleAddr, c.A0);
         }
         @as.WriteU16((c.SP + 48u), (ushort)c.V0);
         if (CpuTracking)
@@ -402,10 +408,11 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
         {
             Lui(4, c.A0);
         }
-        c.A0 = (uint)(short)@as.ReadU16(c.A0 + 12420u);
+        angleAddr = c.A0 + 12420u;
+        c.A0 = (uint)(short)@as.ReadU16(angleAddr);
         if (CpuTracking)
         {
-            Lh(4, c.A0 + 12420u, c.A0);
+            Lh(4, angleAddr, c.A0);
         }
         uint zeroC = 0u;
         uint negatedC = c.V0;
@@ -430,10 +437,11 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
         {
             Lui(4, c.A0);
         }
-        c.A0 = (uint)(short)@as.ReadU16(c.A0 + 12420u);
+        angleAddr = c.A0 + 12420u;
+        c.A0 = (uint)(short)@as.ReadU16(angleAddr);
         if (CpuTracking)
         {
-            Lh(4, c.A0 + 12420u, c.A0);
+            Lh(4, angleAddr, c.A0);
         }
         @as.WriteU16((c.SP + 50u), (ushort)c.V0);
         if (CpuTracking)

@@ -1213,7 +1213,7 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
                         }
                         // A record whose type was marked in S2, or whose type is 126, goes to
                         // func_8004F774. Otherwise its byte +83 is set to 255.
-                        if(c.V0 == 0)
+                        if(c.V0 != 0)
                         {
                             c.V1 = 255; if(Pgxp.CpuTracking) PgxpCpu.Const(3, c.V1);
                             c.A0 = 2147942400; if(Pgxp.CpuTracking) PgxpCpu.Lui(4, c.A0);

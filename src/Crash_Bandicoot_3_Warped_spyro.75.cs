@@ -520,9 +520,9 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
         {
             // Negative offsets wrap below GlobalBase through unsigned addition.
             uint displacement = unchecked((uint)offset);
-            uint value = LoadUpper(reg, GlobalBase);
-            value = memory.ReadU32(value + displacement);
-            if (Pgxp.CpuTracking) PgxpCpu.Lw(reg, value + displacement, value);
+            uint address = LoadUpper(reg, GlobalBase) + displacement;
+            uint value = memory.ReadU32(address);
+            if (Pgxp.CpuTracking) PgxpCpu.Lw(reg, address, value);
             return value;
         }
 

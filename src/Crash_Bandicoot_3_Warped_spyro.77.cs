@@ -34,14 +34,14 @@ namespace Recompiled
 
 			// 0x80032F4C: andi $v0, $v0, 0x1000
 			uint t_80032f4c = c.V0;
-			// If bit 0x1000 of the first word is set, nothing more is done and the slot stays 0.
+			// If bit 0x1000 of the first word is clear, nothing more is done and the slot stays 0.
 			c.V0 = c.V0 & 4096u;
 			if (Pgxp.CpuTracking) {
 				PgxpCpu.Andi(2, 2, (ushort)(0x1000), c.V0, t_80032f4c);
 			}
 
 			// 0x80032F50: beqz $v0, 0x80032ffc
-			if ((ulong)(int)c.V0 == 0) {
+			if ((ulong)(int)c.V0 != 0) {
 				// 0x80032F54: lui $v0, 0x8000
 				c.V0 = 2147942400u;
 				if (Pgxp.CpuTracking) {

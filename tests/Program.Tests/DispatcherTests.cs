@@ -58,7 +58,7 @@ public sealed class DispatcherTests : IDisposable
     public void LoadExecSwitchesToTheSpyroTable()
     {
         // The executable's entry is 0x80032F40, which both tables hold: main's stores A3 on the
-        // stack, spyro's clears the word at GP+2256 and, on zeroed data, returns 1024.
+        // stack, spyro's clears the word at GP+2256 and, on zeroed data, returns 0.
         const uint gp = 0x80070000;
         Start(("GAME2.EXE", Executable.Create(pc0: 0x80032F40, gp: gp), 96236));
         _m.WriteU32(gp + 2256, 0xFFFFFFFF);
@@ -69,7 +69,7 @@ public sealed class DispatcherTests : IDisposable
         // main's firmware stub for LoadExec, A(0x51); the executable's entry returns, and so the run ends.
         Assert.Throws<RunEndException>(() => Dispatcher.Call(_c, _m, 0x80048B88));
 
-        Assert.Equal(1024u, _c.V0);
+        Assert.Equal(0u, _c.V0);
         Assert.Equal(0u, _m.ReadU32(gp + 2256));
         Dispatcher.Call(_c, _m, 0x8002B438);                                        // spyro only
         Assert.Throws<RunEndException>(() => Dispatcher.Call(_c, _m, 0x80011628));  // main only

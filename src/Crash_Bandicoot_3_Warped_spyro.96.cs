@@ -185,7 +185,7 @@ public static partial class Crash_Bandicoot_3_Warped_spyro {
             if(Pgxp.CpuTracking) PgxpCpu.Const(2, 1);
             c.V1 = ps.ReadU8(c.S0 + 21);
             if(Pgxp.CpuTracking) PgxpCpu.Invalidate(3);
-            c.V0 = ps.ReadU8(c.S0 + 25);
+            c.V0 = unchecked((uint)(sbyte)ps.ReadU8(c.S0 + 25));
             if(Pgxp.CpuTracking) PgxpCpu.Invalidate(2);
             lhs = c.V1;
             rhs = c.V0;

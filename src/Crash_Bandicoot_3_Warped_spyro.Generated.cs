@@ -109,8 +109,9 @@ public static partial class Crash_Bandicoot_3_Warped_spyro {
         c.A0 = unchecked((uint)0x8007) << 16;
         if (Pgxp.CpuTracking) PgxpCpu.Lui(4, c.A0);
         // :0014: lw $a0, -0x68c($a0)
-        c.A0 = mem.ReadU32(c.A0 - 1676u);
-        if (Pgxp.CpuTracking) PgxpCpu.Lw(4, c.A0 - 1676u, c.A0);
+        uint b1 = c.A0;
+        c.A0 = mem.ReadU32(b1 - 1676u);
+        if (Pgxp.CpuTracking) PgxpCpu.Lw(4, b1 - 1676u, c.A0);
         // :0018: ori $v1, $v1, 0x12
         uint p3 = c.V1;
         c.V1 = c.V1 | 18u;

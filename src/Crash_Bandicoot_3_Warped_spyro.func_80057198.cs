@@ -174,7 +174,7 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
                 Gte.MvmvaOp(12, false, 0, 0, 3);
                 s = c.T3; c.T3 &= 65535; if (Pgxp.CpuTracking) PgxpCpu.Andi(11, 11, 65535, c.T3, s);
                 s = c.T0; c.T0 <<= 16; if (Pgxp.CpuTracking) PgxpCpu.Sll(8, 8, 16, c.T0, s);
-                s = c.T3; t = c.A0; c.T3 = s + t; if (Pgxp.CpuTracking) PgxpCpu.Add(11, 11, 4, c.T3, s, t);
+                s = c.T3; t = c.T0; c.T3 = s + t; if (Pgxp.CpuTracking) PgxpCpu.Add(11, 11, 8, c.T3, s, t);
                 s = c.T6; c.T6 &= 65535; if (Pgxp.CpuTracking) PgxpCpu.Andi(14, 14, 65535, c.T6, s);
                 s = c.T2; c.T2 <<= 16; if (Pgxp.CpuTracking) PgxpCpu.Sll(10, 10, 16, c.T2, s);
                 s = c.T6; t = c.T2; c.T6 = s + t; if (Pgxp.CpuTracking) PgxpCpu.Add(14, 14, 10, c.T6, s, t);

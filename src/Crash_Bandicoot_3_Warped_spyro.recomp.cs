@@ -100,6 +100,13 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
             {
                 c.S3 = 0;
                 if (Pgxp.CpuTracking) PgxpCpu.Move(19, 0, c.S3);
+                c.A3 = mem.ReadU32(c.SP + 56);
+                if (Pgxp.CpuTracking) PgxpCpu.Lw(7, c.SP + 56, c.A3);
+                prev = c.A3;
+                c.A3 += 1;
+                if (Pgxp.CpuTracking) PgxpCpu.Addi(7, 7, 1, c.A3, prev);
+                mem.WriteU32(c.SP + 56, c.A3);
+                if (Pgxp.CpuTracking) PgxpCpu.Sw(7, c.SP + 56, c.A3);
             }
             else
             {

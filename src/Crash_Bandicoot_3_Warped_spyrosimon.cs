@@ -1374,12 +1374,12 @@ label_3560:
             if (Pgxp.CpuTracking) PgxpCpu.Lw(3, unchecked(c.S0 + 0x1Cu), c.V1);
             c.A0 = mem.ReadU32(unchecked(c.S0 + 0x20u));
             if (Pgxp.CpuTracking) PgxpCpu.Lw(4, unchecked(c.S0 + 0x20u), c.A0);
-            mem.WriteU32(unchecked(c.S0 - 0x18u), c.V0);
-            if (Pgxp.CpuTracking) PgxpCpu.Sw(2, unchecked(c.S0 - 0x18u), c.V0);
-            mem.WriteU32(unchecked(c.S0 - 0x14u), c.V1);
-            if (Pgxp.CpuTracking) PgxpCpu.Sw(3, unchecked(c.S0 - 0x14u), c.V1);
-            mem.WriteU32(unchecked(c.S0 - 0x10u), c.A0);
-            if (Pgxp.CpuTracking) PgxpCpu.Sw(4, unchecked(c.S0 - 0x10u), c.A0);
+            mem.WriteU32(c.S0, c.V0);
+            if (Pgxp.CpuTracking) PgxpCpu.Sw(2, c.S0, c.V0);
+            mem.WriteU32(unchecked(c.S0 + 0x4u), c.V1);
+            if (Pgxp.CpuTracking) PgxpCpu.Sw(3, unchecked(c.S0 + 0x4u), c.V1);
+            mem.WriteU32(unchecked(c.S0 + 0x8u), c.A0);
+            if (Pgxp.CpuTracking) PgxpCpu.Sw(4, unchecked(c.S0 + 0x8u), c.A0);
             c.V0 = mem.ReadU32(unchecked(c.SP + 0x30u));
             if (Pgxp.CpuTracking) PgxpCpu.Lw(2, unchecked(c.SP + 0x30u), c.V0);
             c.V1 = mem.ReadU32(unchecked(c.SP + 0x34u));

@@ -102,7 +102,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
                 // When bit 0x100000 of the word at +732 of that chain is clear, the neighbour
                 // search is skipped. The unchanged (x,y) is then written back, as when the cell is
                 // accepted.
-                search = c.V0 == 0u;
+                search = c.V0 != 0u;
                 c.S5 = 0u;
                 if (Pgxp.CpuTracking) PgxpCpu.Move(21, 0, c.S5);
             }

@@ -249,8 +249,8 @@ public static partial class Crash_Bandicoot_3_Warped_main
             }
             {
                 uint d = (uint)((c.V1) & 0xFFFFFFFF);
-                c.A0 = (uint)unchecked(c.V1 + 168);
-                if (Pgxp.CpuTracking) PgxpCpu.Addi(4, 3, unchecked((short)168), c.A0, d);
+                c.T9 = (uint)unchecked(c.V1 + 168);
+                if (Pgxp.CpuTracking) PgxpCpu.Addi(25, 3, unchecked((short)168), c.T9, d);
             }
             c.RA = 2147746888u;
             Dispatcher.Call(c, m, c.V0);
@@ -506,8 +506,8 @@ public static partial class Crash_Bandicoot_3_Warped_main
             }
             {
                 uint d = (uint)((c.V1) & 0xFFFFFFFF);
-                // Path 1 passes V1+168 in T9, whereas path 0 passed it in A0. The handler at 304
-                // reads whichever register this path fills.
+                // Path 1 passes V1+168 in T9, as path 0 does; the handler at 304 takes its
+                // pointers in T8 and T9.
                 c.T9 = (uint)unchecked(c.V1 + 168);
                 if (Pgxp.CpuTracking) PgxpCpu.Addi(25, 3, unchecked((short)168), c.T9, d);
             }

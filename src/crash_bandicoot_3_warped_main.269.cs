@@ -342,9 +342,9 @@ public static partial class Crash_Bandicoot_3_Warped_main
                     if (Pgxp.CpuTracking) PgxpCpu.Sll(28, 25, 1, c.GP, prev);
                     lhs = c.T8; rhs = c.GP; c.GP = lhs + rhs;
                     if (Pgxp.CpuTracking) PgxpCpu.Add(28, 24, 28, c.GP, lhs, rhs);
-                    // The value from ReadU16 is passed on as a signed halfword load for tracking,
-                    // so the two may disagree on the upper bits.
-                    c.GP = mem.ReadU16(c.GP);
+                    // The value from ReadU16 is sign-extended, matching the signed halfword load
+                    // passed on for tracking.
+                    c.GP = (uint)(int)(short)mem.ReadU16(c.GP);
                     if (Pgxp.CpuTracking) PgxpCpu.Lh(28, c.GP, c.GP);
                     prev = c.T9; c.T9 = c.T9 << 2;
                     if (Pgxp.CpuTracking) PgxpCpu.Sll(25, 25, 2, c.T9, prev);

@@ -220,7 +220,7 @@ namespace Recompiled {
                                         c.V0 = c.V0 & 0x200u;
                                         if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 2, (ushort)0x200u, c.V0, raw_v1_44);
                                     }
-                                    if (c.V0 == 0u) {
+                                    if (c.V0 != 0u) {
                                         c.V0 = 0x1D00u;
                                         if (Pgxp.CpuTracking) PgxpCpu.Const(2, c.V0);
                                         goto L_use_fallback;

@@ -347,11 +347,11 @@ public static partial class Crash_Bandicoot_3_Warped_main
             memory.WriteU32(c.S7 + 36, c.A0); if (Pgxp.CpuTracking) PgxpCpu.Sw(4, c.S7 + 36, c.A0);
             goto L2;
         }
-        // The last path pairs color S4 with GTE registers 13 and 14. Only T9 and word 916 decide
-        // whether it is skipped.
+        // The last path pairs color S4 with GTE registers 13 and 14. It is skipped when S2, S3
+        // (the OR above) and word 916 are all zero; the OR reads T8 before the load from 880.
         c.A2 = memory.ReadU32(c.V1 + 916); if (Pgxp.CpuTracking) PgxpCpu.Lw(6, c.V1 + 916, c.A2);
+        c.T9 = c.T8 | c.A2; if (Pgxp.CpuTracking) PgxpCpu.Bitwise(25, 24, 6, c.T9, c.T8, c.A2);
         c.T8 = memory.ReadU32(c.V1 + 880); if (Pgxp.CpuTracking) PgxpCpu.Lw(24, c.V1 + 880, c.T8);
-        c.T9 = c.T9 | c.A2; if (Pgxp.CpuTracking) PgxpCpu.Bitwise(25, 25, 6, c.T9, c.T9, c.A2);
         if (c.T9 == 0)
         {
             c.T9 = (uint)(short)memory.ReadU16(c.V1 + 886); if (Pgxp.CpuTracking) PgxpCpu.Lh(25, c.V1 + 886, c.T9);

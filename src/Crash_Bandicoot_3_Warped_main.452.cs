@@ -544,8 +544,8 @@ public static partial class Crash_Bandicoot_3_Warped_main
             // + 136..172). That lets one pass read the four corners of each quad.
             c.A2 = mem.ReadU32(c.A3 + 208u);
             if (Pgxp.CpuTracking) PgxpCpu.Lw(6, c.A3 + 208u, c.A2);
-            c.T8 = mem.ReadU32(c.A3 + 188u);
-            if (Pgxp.CpuTracking) PgxpCpu.Lw(24, c.A3 + 188u, c.T8);
+            c.T8 = mem.ReadU32(c.A3 + 180u);
+            if (Pgxp.CpuTracking) PgxpCpu.Lw(24, c.A3 + 180u, c.T8);
             left = c.A2;
             right = c.S1;
             c.A2 = left - right;

@@ -378,11 +378,10 @@ namespace Recompiled
                 RecompOne.Runtime.Interrupts.Poll(c, mem);
                 if (c.S6 == 0) {
                     bool changed = false;
-                    // For slot 1, bit 2 releases the request only if it equals 1, and otherwise
-                    // bit 8 claims the slot by writing 1 if the request is 0. For slot 0 the same
-                    // pattern uses bit 1 to release and bit 4 to claim, writing 0. A claim of 0
-                    // into an empty request writes the same value back but still counts as a
-                    // change.
+                    // For slot 0, bit 2 releases the request only if it equals 1, and otherwise
+                    // bit 8 claims the slot by writing 1 if the request is 0. For slot 1 the same
+                    // pattern uses bit 1 to release and bit 4 to claim; the value it compares and
+                    // writes is S2, which is 1 on that path.
                     if (c.S2 != c.S5) {
                         uint v_2B = c.S1;
                         c.V0 = c.S1 & 2;

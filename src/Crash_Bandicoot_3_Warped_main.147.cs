@@ -58,8 +58,9 @@ namespace Recompiled
         uint _A2 = c.A2;
         c.S5 = c.A2 + 4128;
         if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Addi(21, 6, (short)4128, c.S5, _A2);
-        // Each box word is a position word from A1 plus an offset from the record at [S6+8],
-        // offsets 48 to 68. The results go to A2+4128 (S5) as six consecutive words. For example,
+        // Each box word is a position word from A1 plus an offset from the record at [S6+8]
+        // (offsets 48 and 56 to 68); the second word, A1+4, is stored as it is, and offset 52 is
+        // not read. The results go to A2+4128 (S5) as six consecutive words. For example,
         // position 1000 plus offset 0xFFFFFF38 (-200) stores 800, because the uint add wraps like
         // a signed add.
         c.V1 = ps.ReadU32(c.S6 + 8);

@@ -100,8 +100,9 @@ public static partial class Crash_Bandicoot_3_Warped_main
                     // Interrupts are polled once per entry so that a long table cannot hold off
                     // emulated interrupt delivery.
                     Interrupts.Poll(c, m);
-                    // Only entries in state 2 are processed. Entries in any other state just
-                    // advance the cursor.
+                    // A2 is the first entry's state, read once before the loop and not reloaded,
+                    // so either every entry takes this path (state 2) or none does. The entry's
+                    // own state is read again below and compared with A2.
                     if (c.A2 == c.T3)
                     {
                         if (c.T1 == 0u)

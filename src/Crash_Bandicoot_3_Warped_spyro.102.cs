@@ -98,9 +98,9 @@ public static partial class Crash_Bandicoot_3_Warped_spyro {
             
             // sll $s0,$s2,1
             var shiftSrc = c.S2;
-            // Slot address is 0x80103370 plus slot times 24: shifting left by 1 and adding gives
+            // Slot address is 0x80073370 plus slot times 24: shifting left by 1 and adding gives
             // slot*3, and shifting left by 3 gives slot*24. For example, slot 5 gives 30 and then
-            // 120, so the entry starts at 0x801033E8.
+            // 120, so the entry starts at 0x800733E8.
             c.S0 = (uint)((int)(c.S2) << 1);
             if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) {
                 RecompOne.Runtime.Pgxp.PgxpCpu.Sll(RecompOne.Runtime.Pgxp.PgxpReg.S0, RecompOne.Runtime.Pgxp.PgxpReg.S2, 1, c.S0, shiftSrc);

@@ -740,7 +740,7 @@ namespace Recompiled
                                     uint temp_s4 = c.S4;
                                     // A lowercase letter is placed on the previous character's
                                     // slot. The index is decremented, the position step is
-                                    // subtracted, and S6 is raised by 4. The advance and decrement
+                                    // added back, and S6 is raised by 4. The advance and decrement
                                     // at the end of the iteration then cancel these, so the next
                                     // character keeps its normal place.
                                     c.S4 = c.S4 - 1u;
@@ -918,10 +918,11 @@ namespace Recompiled
                         c.RA = 2147718980u;
                         if (Pgxp.CpuTracking)
                             PgxpCpu.Const(31, c.RA);
-                        // The order matters here. First the SP+64 vector is added, then the whole
-                        // vector is scaled via func_80016CC4 with 10. After that the SP+16 axis is
-                        // subtracted, and the source object's +12 position and the running row
-                        // position are added.
+                        // The order matters here. First the SP+64 vector is subtracted
+                        // (func_80016D88), then the whole vector is scaled via func_80016CC4 with
+                        // 10. After that the SP+16 axis and the source object's +12 position are
+                        // added (func_80016D54), and the running row position at SP+48 is
+                        // subtracted.
                         func_80016D88(c, m);
                         c.A0 = c.S0;
                         if (Pgxp.CpuTracking)

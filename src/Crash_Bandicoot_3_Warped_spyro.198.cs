@@ -216,8 +216,9 @@ namespace Recompiled
         if (Pgxp.CpuTracking) PgxpCpu.Sub(2, 2, 12, c.V0, pgxp_s0, pgxp_s1);}
         {uint pgxp_s0 = c.T5;
         uint pgxp_s1 = c.V1;
-        // Y is subtracted the other way round from X and Z, so its axis is flipped. All three
-        // deltas are divided by 4 before being packed as 16-bit GTE vector halves.
+        // Y and Z are taken as reference minus entry, the other way round from X, as in
+        // func_800545D4, func_80055300 and func_80056C54. All three deltas are divided by 4
+        // before being packed as 16-bit GTE vector halves.
         c.V1 = pgxp_s0 - pgxp_s1;
         if (Pgxp.CpuTracking) PgxpCpu.Sub(3, 13, 3, c.V1, pgxp_s0, pgxp_s1);}
         {uint pgxp_s0 = c.T6;

@@ -159,8 +159,8 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
             if (Pgxp.CpuTracking) PgxpCpu.Move(4, 16, c.A0);
             c.RA = 2147899168;
             if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
-            // The dispatch is suppressed only when func_80065978 returns 0, bytes +55 and +74 are
-            // zero, and the nibble in +232 equals its previous value.
+            // The handler is dispatched only when func_80065978 returns 0, bytes +55 and +74 are
+            // zero, and the nibble in +232 differs from its previous value.
             func_80065978(c, m);
             if (c.V0 == 0)
             {

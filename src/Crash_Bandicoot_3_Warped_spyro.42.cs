@@ -662,7 +662,7 @@ public static void func_8001DD34(Context c, IMemory m) {
     uint _before167 = c.T1;
     c.A0 = _before166 + _before167;
 	if (PGXP.CpuTracking) PgxpCpu.Add(4, 4, 9, c.A0, _before166, _before167);
-    // Keeps the smaller of the two models' +11 bytes for bit 24 of the flags word.
+    // Keeps the larger of the two models' +11 bytes for bits 24-31 of the flags word.
     uint _before168 = c.A3;
     uint _before169 = c.T0;
     c.T1 = _before168 - _before169;

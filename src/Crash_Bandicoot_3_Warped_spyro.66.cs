@@ -134,7 +134,7 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
                     uint entrySp_186 = c.A0;
                     c.A0 = c.A0 + 19624u;
                     if (Pgxp.CpuTracking) PgxpCpu.Addi(4, 4, unchecked((short)19624), c.A0, entrySp_186);
-                    // Copies a 20-byte block (five words) from 0x80063A08 to 0x80064CA8, word by
+                    // Copies a 20-byte block (five words) from 0x800739E8 to 0x80074CA8, word by
                     // word in guest order.
                     c.V0 = mem.ReadU32(c.A1);
                     if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.A1, c.V0);

@@ -9,7 +9,7 @@ public static partial class Crash_Bandicoot_3_Warped_warpscus
 {
     /// <summary>
     /// Stamps a new record: stores 6 at offset 0x714 of the block whose pointer is read from
-    /// 0x80280908, then keeps the value func_80032160 returns at block+0x278+0x714, and stores a
+    /// 0x80060908, then keeps the value func_80032160 returns at block+0x278+0x714, and stores a
     /// checksum of 0x58C bytes from block+0x714 at block+0x714+0x24.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -9,7 +9,7 @@ namespace Recompiled;
 public static partial class Crash_Bandicoot_3_Warped_main
 {
     /// <summary>
-    /// Scans the slot table of the object in A0, then the table of the object at global 0x8005DD5C,
+    /// Scans the slot table of the object in A0, then the table of the object at global 0x80065D5C,
     /// for a slot whose flag word has bit 2 set and whose resolved entry matches the key in A1.
     /// Returns the entry in V0, or 0xFFFFFFE9 (-23) when neither table yields a match or the global
     /// object is the same as A0.
@@ -303,7 +303,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
         if (!found)
         {
             // 2147876864 is 0x80060000, the upper half of the global pointer address, and the load
-            // that follows reads 0x8005DD5C because 23900 is 0x5D5C.
+            // that follows reads 0x80065D5C because 23900 is 0x5D5C.
             c.V0 = 2147876864u;
             if (Pgxp.CpuTracking)
             {

@@ -7,7 +7,7 @@ namespace Recompiled;
 public static partial class Crash_Bandicoot_3_Warped_main {
     /// <summary>
     /// Clears the byte at offset 0x14 and bit 1 of the word at 0x98 in one 176-byte record. The
-    /// record is found by reading a pointer from the word table at 0x8007D7F0, indexed by the first
+    /// record is found by reading a pointer from the word table at 0x8006D7F0, indexed by the first
     /// argument, and stepping in by the second argument times 176. Both arguments are taken as
     /// signed 16-bit values.
     /// </summary>
@@ -32,7 +32,7 @@ public static partial class Crash_Bandicoot_3_Warped_main {
         if (Pgxp.CpuTracking) PgxpCpu.Lui(2, c.V0);
         // 0x80055EA0: addiu       $v0, $v0, -0x2810
         uint _pgxp_p2 = c.V0;
-        // 0x80080000 minus 0x2810 is 0x8007D7F0, the table base; _SsSeqPlay reads its record
+        // 0x80070000 minus 0x2810 is 0x8006D7F0, the table base; _SsSeqPlay reads its record
         // pointer from the same base.
         c.V0 = c.V0 - 10256;
         if (Pgxp.CpuTracking) PgxpCpu.Addi(2, 2, -10256, c.V0, _pgxp_p2);

@@ -23,7 +23,7 @@ namespace Recompiled
                 if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Addi(29, 29, (short)-48, c.SP, t); // addiu $sp, $sp, -0x30
             }
 
-            // Arguments for CdSync: A0 = 1 and A1 = 0x80080000 + 0x3924 = 0x80083924. The drive
+            // Arguments for CdSync: A0 = 1 and A1 = 0x80070000 + 0x3924 = 0x80073924. The drive
             // status it returns in V0 is copied into S0 and used later to test for status 2 and
             // status 5.
             c.A0 = (1);
@@ -50,7 +50,7 @@ namespace Recompiled
             Crash_Bandicoot_3_Warped_spyro.CdSync_spyro(c, m);
             c.V1 = (2147942400);
             if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(3, c.V1); // lui $v1, 0x8008
-            // Reads the pending command word at 0x8008392C. Zero means no command is in flight,
+            // Reads the pending command word at 0x8007392C. Zero means no command is in flight,
             // and only then does execution reach line 155. Values 8 and 9 wait for drive status 2,
             // 27 marks a finished seek, and any other value goes straight to L1.
             c.V1 = ps.ReadU32(c.V1 + (14636));
@@ -158,7 +158,7 @@ namespace Recompiled
                     }
 
                     // Shared exit for a finished pending command. It replaces the whole flags word
-                    // at 0x8008371C and clears the pending word at 0x8008392C, so the next frame
+                    // at 0x8007371C and clears the pending word at 0x8007392C, so the next frame
                     // starts with no command in flight.
                     L0:
                     c.At = (2147942400);
@@ -176,8 +176,8 @@ namespace Recompiled
 
             c.A1 = (2147942400);
             if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(5, c.A1); // lui $a1, 0x8008
-            // A nonzero word at 0x80083930 is a one-shot request. func_80053A00 gets the current
-            // track index from 0x80083718, and the request is cleared afterwards so it fires only
+            // A nonzero word at 0x80073930 is a one-shot request. func_80053A00 gets the current
+            // track index from 0x80073718, and the request is cleared afterwards so it fires only
             // once.
             c.A1 = ps.ReadU32(c.A1 + (14640));
             if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lw(5, c.A1 + (14640), c.A1); // lw $a1, 0x3930($a1)
@@ -239,9 +239,9 @@ namespace Recompiled
                         goto L2;
                     }
 
-                    // Track table at 0x80083720 uses 8-byte entries: the start sector is at +0 and
+                    // Track table at 0x80073720 uses 8-byte entries: the start sector is at +0 and
                     // the end sector at +4. The index is shifted left 3, so track 3 starts at
-                    // 0x80083738.
+                    // 0x80073738.
                     c.V0 = (2147942400);
                     if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(2, c.V0); // lui $v0, 0x8008
                     c.V0 = ps.ReadU32(c.V0 + (14104));
@@ -336,7 +336,7 @@ namespace Recompiled
             c.At = (uint)((uint)limitTable + (uint)limitIndex);
             if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Add(1, 1, 2, c.At, limitTable, limitIndex); // addu $at, $at, $v0
             // Reads the end sector of the current track (entry +4) and compares it unsigned
-            // against the current position at 0x80083920. The true branch, meaning end < position,
+            // against the current position at 0x80073920. The true branch, meaning end < position,
             // handles a track that has played past its end.
             c.V0 = ps.ReadU32(c.At + (14116));
             if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lw(2, c.At + (14116), c.V0); // lw $v0, 0x3724($at)
@@ -351,8 +351,8 @@ namespace Recompiled
             {
                 c.V1 = (2147942400);
                 if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(3, c.V1); // lui $v1, 0x8008
-                // Random reselection happens only when the deadline at 0x80083934 is below the
-                // counter at 0x8007F8E0 (0x80080000 − 0x720). Otherwise the same track restarts
+                // Random reselection happens only when the deadline at 0x80073934 is below the
+                // counter at 0x8006F8E0 (0x80070000 − 0x720). Otherwise the same track restarts
                 // from its start.
                 c.V1 = ps.ReadU32(c.V1 - (1824));
                 if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lw(3, c.V1 - 1824, c.V1); // lw $v1, -0x720($v1)
@@ -392,8 +392,8 @@ namespace Recompiled
 
                     c.V1 = (2147942400);
                     if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(3, c.V1); // lui $v1, 0x8008
-                    // The row index from 0x8007F96C is multiplied by 12 (x·2 + x, then ·4) for
-                    // 3-word rows starting at 0x80078F4C. Row 2 with remainder 1 reads 0x80078F4C
+                    // The row index from 0x8006F96C is multiplied by 12 (x·2 + x, then ·4) for
+                    // 3-word rows starting at 0x80068F4C. Row 2 with remainder 1 reads 0x80068F4C
                     // + 24 + 4.
                     c.V1 = ps.ReadU32(c.V1 - (1684));
                     if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lw(3, c.V1 - 1684, c.V1); // lw $v1, -0x694($v1)
@@ -457,9 +457,9 @@ namespace Recompiled
                     uint entryOffset = c.V0;
                     c.At = (uint)((uint)entryTable + (uint)entryOffset);
                     if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Add(1, 1, 2, c.At, entryTable, entryOffset); // addu $at, $at, $v0
-                    // The chosen row entry is itself an index into a word table at 0x80078E8C
-                    // (0x80080000 − 0x7174). The word read there becomes the new track index
-                    // stored at 0x80083718.
+                    // The chosen row entry is itself an index into a word table at 0x80068E8C
+                    // (0x80070000 − 0x7174). The word read there becomes the new track index
+                    // stored at 0x80073718.
                     c.V0 = ps.ReadU32(c.At - (29044));
                     if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lw(2, c.At - 29044, c.V0); // lw $v0, -0x7174($at)
                     uint oldTimer = c.V1;
@@ -551,7 +551,7 @@ namespace Recompiled
                 c.RA = (2147658140);
                 if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Const(31, c.RA); // li $ra, 0x8002A99C
                 // While the track is still within its end, the current position is refreshed only
-                // when the last command was 17. It comes from the buffer at 0x80083929, and only
+                // when the last command was 17. It comes from the buffer at 0x80073929, and only
                 // positive results are stored, so 0 or a failed conversion keeps the old value.
                 Crash_Bandicoot_3_Warped_spyro.CdLastCom_spyro(c, m);
                 c.V1 = (17);
@@ -781,7 +781,7 @@ namespace Recompiled
                 if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(1, c.At); // lui $at, 0x8008
                 ps.WriteU16(c.At + (8642), (ushort)c.V1);
                 if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Sh(3, c.At + 8642, c.V1); // sh $v1, 0x21C2($at)
-                // Every path that changed the level ends here. It writes 0xC0 to 0x800821B0 and
+                // Every path that changed the level ends here. It writes 0xC0 to 0x800721B0 and
                 // then calls func_80058E18.
                 L7:
                 c.A0 = (2147942400);

@@ -225,6 +225,70 @@ public sealed class GameRulesTests : IDisposable
         Assert.Equal(2u, Call(0x8005B7EC));             // GetGraphType
     }
 
+    // Faults a run of the game would show, now mended: each routine called on plain input.
+    [Fact]
+    public void TheMendedRoutinesEndRestoreTheStackAndWriteTheirOwnRecords()
+    {
+        // func_80039E3C copies the halfwords after A1's count (list from A1+4) to A2+4, their count
+        // to A2, leaving out what the token at A0+8 names: 0x1001, 2 entries from position 1. The
+        // counts 5 in the header end both streams and the patch list at A0+14. Each skip moves the
+        // position on, or the second is never taken and the loop never ends (the timer stops it).
+        foreach (var (i, h) in new ushort[] { 5, 0, 5, 5, 0x1001 }.Index()) _m.WriteU16(Heap + 2 * (uint)i, h);
+        foreach (var (i, h) in new ushort[] { 4, 0, 10, 20, 30, 40 }.Index()) _m.WriteU16(Buf + 2 * (uint)i, h);
+        _c.A2 = Buf + 0x100;
+        using (new Timer(_ => Runtime.StopRequested = true, null, 5000, Timeout.Infinite))
+            Assert.Equal(2u, Call(0x80039E3C, Heap, Buf));
+        Assert.Equal((2u, 0x0028001Eu), (U32(Buf + 0x100), U32(Buf + 0x104)));
+
+        // SpuSetVoiceAttr with no voice selected only waits. Its 56-byte frame lies below SP, so
+        // the caller's words at SP stay and SP comes back as it was.
+        uint sp = _c.SP;
+        Machine.Place(_m, sp, 1, 2, 3, 4);
+        Call(0x80051F54, Heap + 0x200);                 // a zeroed attribute block
+        Assert.Equal(sp, _c.SP);
+        Assert.Equal((1u, 2u, 3u, 4u), (U32(sp), U32(sp + 4), U32(sp + 8), U32(sp + 12)));
+
+        // func_800557C4(1, 2) steps the fade of record 2 (176 bytes each) of the block at
+        // [0x8006D7F0 + 4]. A count at +160 already 0 ends it: -1, and bit 0x10 at +152 cleared.
+        const uint record = Heap + 0x400 + 2 * 176;
+        _m.WriteU32(0x8006D7F4, Heap + 0x400);
+        _m.WriteU32(record + 152, 0x11);
+        Call(0x800557C4, 1, 2);
+        Assert.Equal((0xFFFFFFFFu, 1u), (U32(record + 160), U32(record + 152)));
+
+        // func_8003E370 without depth cueing (halfword [SP+0x1C] 0) goes on at the address in
+        // [[V1+0x60]+0x2C]; at 0x8003E500 it ends the packet at S7: the colour T0 goes to its +4,
+        // and S7, 40 on, is kept at V1+0x14.
+        (_c.V1, _c.S7, _c.T0, _c.T6) = (Buf + 0x200, Buf + 0x1000, 0x12345678, 1);
+        _m.WriteU32(Buf + 0x260, Buf + 0x400);
+        _m.WriteU32(Buf + 0x42C, 0x8003E500);
+        Call(0x8003E370);
+        Assert.Equal((0x12345678u, Buf + 0x1028), (U32(Buf + 0x1004), U32(Buf + 0x214)));
+    }
+
+    [Fact]
+    public void AnEmptyTriangleIsSkippedAndADivideByZeroGivesAllOnes()
+    {
+        // func_80044878 and func_80044960 draw one polygon: flag byte 0xE0 (at T7 plus an index
+        // from S0, S1, T0 and T1, all 0 here) is a triangle that is empty when S2, S3 and [V1+916]
+        // are all 0. Then no packet is built and S7 stays.
+        _m.WriteU8(Buf, 0xE0);
+        foreach (uint draw in new[] { 0x80044878u, 0x80044960u })
+        {
+            (_c.T7, _c.V1, _c.FP, _c.S7) = (Buf, Buf + 0x1000, Buf + 0x2000, Heap);
+            Call(draw);
+            Assert.Equal((draw, Heap), (draw, _c.S7));
+        }
+
+        // The second executable's func_80017378 scales the difference of the points at A0 and A1
+        // by 4096 / (the largest difference >> the bit length of A3 / 2), and returns that factor.
+        // 10 >> 6 is 0, and divu by 0 gives all ones, whatever LO held.
+        Dispatcher.Load("spyro");
+        _m.WriteU32(Heap + 12, 10);                     // A0 -> {0, 0, 0}, A1 -> {10, 0, 0}
+        (_c.A2, _c.A3, _c.LO) = (Buf + 0x100, 64, 5);
+        Assert.Equal(0xFFFFFFFFu, Call(0x80017378, Heap, Heap + 12));
+    }
+
     // func_800716A0 makes the level block: calloc(1, 0x1D74) kept at 0x80060908, its flag word at
     // +4 (copied to 0x80068FE4) left at 4, and four 1420-byte records from +1780 set up.
     [Fact]

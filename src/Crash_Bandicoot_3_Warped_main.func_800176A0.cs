@@ -1,14 +1,14 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using Ctx = RecompOne.Runtime.Context.CpuContext;
+using RecompOne.Runtime.Context;
 
 namespace Recompiled;
 
 public static partial class Crash_Bandicoot_3_Warped_main
 {
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static void func_800176A0(Ctx c, IMemory m)
+    public static void func_800176A0(CpuContext c, IMemory m)
     {
         PSMemory ram0 = (PSMemory)m;
 

@@ -2,7 +2,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
-using CpuCtx = RecompOne.Runtime.Context.CpuContext;
 
 namespace Recompiled;
 
@@ -13,7 +12,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
     /// RestoreFrame_800233DC, or the caller's saved registers and stack pointer are lost.
     /// </summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static void func_800233DC(CpuCtx c, IMemory m)
+    public static void func_800233DC(CpuContext c, IMemory m)
     {
         var mem = (PSMemory)m;
         uint src, lhs, rhs;
@@ -1320,7 +1319,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
     /// Reloads the registers saved in the prologue from the same frame offsets, then releases the
     /// 176 bytes. Call it with sp unchanged since entry.
     /// </summary>
-    private static void RestoreFrame_800233DC(CpuCtx c, PSMemory mem)
+    private static void RestoreFrame_800233DC(CpuContext c, PSMemory mem)
     {
         c.RA = mem.ReadU32(c.SP + 172);
         if(Pgxp.CpuTracking)PgxpCpu.Lw(31, c.SP + 172, c.RA);

@@ -1,5 +1,5 @@
 using RecompOne.Runtime;
-using CpuContextType = RecompOne.Runtime.Context.CpuContext;
+using RecompOne.Runtime.Context;
 using MemoryType = RecompOne.Runtime.Memory.PSMemory;
 
 namespace Recompiled;
@@ -17,7 +17,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
     [System.Runtime.CompilerServices.MethodImpl(
         System.Runtime.CompilerServices.MethodImplOptions.NoInlining
     )]
-    public static void func_80028ED8(CpuContextType c, RecompOne.Runtime.Memory.IMemory m)
+    public static void func_80028ED8(CpuContext c, RecompOne.Runtime.Memory.IMemory m)
     {
         var mem = (MemoryType)m;
         uint OldV0,

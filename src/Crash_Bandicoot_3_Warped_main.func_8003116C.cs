@@ -4,7 +4,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using Recompiled;
-using Context = RecompOne.Runtime.Context.CpuContext;
 using Memory = RecompOne.Runtime.Memory.PSMemory;
 using Interrupts = RecompOne.Runtime.Interrupts;
 

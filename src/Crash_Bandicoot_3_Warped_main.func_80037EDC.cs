@@ -1,6 +1,6 @@
 namespace Recompiled;
 using Memory = RecompOne.Runtime.Memory;
-using Context = RecompOne.Runtime.Context.CpuContext;
+using RecompOne.Runtime.Context;
 using RecompOne.Runtime;
 using Pgxp = RecompOne.Runtime.Pgxp.Pgxp;
 using PgxpCpu = RecompOne.Runtime.Pgxp.PgxpCpu;
@@ -14,7 +14,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
     /// The result in V0 is 0 or 0xFFFFFF01 (-255 when read as signed).
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    public static void func_80037EDC(Context c, Memory.IMemory m) {
+    public static void func_80037EDC(CpuContext c, Memory.IMemory m) {
         Memory.PSMemory mem = (Memory.PSMemory)m;
         // Address: 0x80037edc
         uint _prev_sp = c.SP;

@@ -1,5 +1,5 @@
 using System.Runtime.CompilerServices;
-using Context = global::RecompOne.Runtime.Context.CpuContext;
+using RecompOne.Runtime.Context;
 using IMemory = global::RecompOne.Runtime.Memory.IMemory;
 using PSMemory = global::RecompOne.Runtime.Memory.PSMemory;
 using GTE = global::RecompOne.Runtime.Gte;
@@ -14,7 +14,7 @@ namespace Recompiled;
 /// </summary>
 public static partial class Crash_Bandicoot_3_Warped_spyro {
 [MethodImpl(MethodImplOptions.NoInlining)]
-public static void func_8001DD34(Context c, IMemory m) {
+public static void func_8001DD34(CpuContext c, IMemory m) {
     PSMemory PS = (PSMemory) m;
     // Saves S0-S7, GP, SP, FP and RA at base + 16448. These registers are reused below as loop
     // state and are restored from the same slots at the end. The offsets here must match the

@@ -3,7 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Pgxp;
-using C = RecompOne.Runtime.Context.CpuContext;
+using RecompOne.Runtime.Context;
 using M = RecompOne.Runtime.Memory.PSMemory;
 using I = RecompOne.Runtime.Memory.IMemory;
 using Pgxp = RecompOne.Runtime.Pgxp;
@@ -14,7 +14,7 @@ namespace Recompiled
     public static partial class Crash_Bandicoot_3_Warped_spyro
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void func_80030E28(C c, I m)
+        public static void func_80030E28(CpuContext c, I m)
         {
             var mem = (M)m;
             uint __old_sp = c.SP;

@@ -1,7 +1,7 @@
 namespace Recompiled;
 
 using System.Runtime.CompilerServices;
-using Context = RecompOne.Runtime.Context.CpuContext;
+using RecompOne.Runtime.Context;
 using Dispatcher = RecompOne.Runtime.Dispatch.Dispatcher;
 using IMemory = RecompOne.Runtime.Memory.IMemory;
 using PSMemory = RecompOne.Runtime.Memory.PSMemory;
@@ -10,7 +10,7 @@ using PgxpCpu = RecompOne.Runtime.Pgxp.PgxpCpu;
 
 public static partial class Crash_Bandicoot_3_Warped_spyro {
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static void func_80035620(Context c, IMemory m) {
+    public static void func_80035620(CpuContext c, IMemory m) {
         PSMemory mem = (PSMemory)m;
         uint oldSp = c.SP;
 

@@ -3,7 +3,6 @@ using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using C = RecompOne.Runtime.Context.CpuContext;
 
 namespace Recompiled;
 public static partial class Crash_Bandicoot_3_Warped_spyro {
@@ -12,7 +11,7 @@ public static partial class Crash_Bandicoot_3_Warped_spyro {
 /// of characters written, not counting the terminating NUL. Arguments follow in A2, A3 and then on
 /// the caller's stack.
 /// </summary>
-[MethodImpl(MethodImplOptions.NoInlining)] public static void sprintf(C c, IMemory m) {
+[MethodImpl(MethodImplOptions.NoInlining)] public static void sprintf(CpuContext c, IMemory m) {
 var ps = (PSMemory)m;
 uint prev, lhs, rhs;
 ulong product;

@@ -6,13 +6,12 @@ using static RecompOne.Runtime.Interrupts;
 
 namespace Recompiled;
 
-using Mem = IMemory;
 
 public static unsafe partial class Crash_Bandicoot_3_Warped_main
 {
     /// <summary>_SpuInit</summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static void _SpuInit_main(CpuContext c, Mem m)
+    public static void _SpuInit_main(CpuContext c, IMemory m)
     {
         PSMemory mem = (PSMemory)m;
         uint temp_sp;
@@ -183,7 +182,7 @@ public static unsafe partial class Crash_Bandicoot_3_Warped_main
 
     /// <summary>SpuStart</summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static void SpuStart_main(CpuContext c, Mem m)
+    public static void SpuStart_main(CpuContext c, IMemory m)
     {
         PSMemory mem = (PSMemory)m;
         uint temp_sp;
@@ -270,7 +269,7 @@ public static unsafe partial class Crash_Bandicoot_3_Warped_main
 
     /// <summary>_SpuDataCallback</summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static void _SpuDataCallback_main(CpuContext c, Mem m)
+    public static void _SpuDataCallback_main(CpuContext c, IMemory m)
     {
         PSMemory mem = (PSMemory)m;
         uint temp_sp;
@@ -299,7 +298,7 @@ public static unsafe partial class Crash_Bandicoot_3_Warped_main
 
     /// <summary>_SpuIsInAllocateArea</summary>
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public static void _SpuIsInAllocateArea(CpuContext c, Mem m)
+    public static void _SpuIsInAllocateArea(CpuContext c, IMemory m)
     {
         PSMemory mem = (PSMemory)m;
         uint temp_v0;

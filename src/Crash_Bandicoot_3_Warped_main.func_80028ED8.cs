@@ -1,6 +1,6 @@
 using RecompOne.Runtime;
 using RecompOne.Runtime.Context;
-using MemoryType = RecompOne.Runtime.Memory.PSMemory;
+using RecompOne.Runtime.Memory;
 
 namespace Recompiled;
 
@@ -19,7 +19,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
     )]
     public static void func_80028ED8(CpuContext c, RecompOne.Runtime.Memory.IMemory m)
     {
-        var mem = (MemoryType)m;
+        var mem = (PSMemory)m;
         uint OldV0,
             OldV1;
         long OldMultResult;

@@ -4,7 +4,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using Recompiled;
-using Memory = RecompOne.Runtime.Memory.PSMemory;
 using Interrupts = RecompOne.Runtime.Interrupts;
 
 namespace Recompiled
@@ -14,7 +13,7 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void func_8003116C(CpuContext c, IMemory m)
         {
-            Memory ps = (Memory)m;
+            PSMemory ps = (PSMemory)m;
             uint oldSp;
             oldSp = c.SP;
             // Reserves 32 bytes of stack as scratch for the edge crossings. Each of the four edges

@@ -1,7 +1,7 @@
 using Recompiled;
 using System;
 using static Recompiled.Crash_Bandicoot_3_Warped_main;
-using Mem = RecompOne.Runtime.Memory.PSMemory;
+using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 namespace Recompiled
 {
@@ -16,7 +16,7 @@ namespace Recompiled
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void func_800388C8(RecompOne.Runtime.Context.CpuContext c, RecompOne.Runtime.Memory.IMemory m)
         {
-            var mem = (Mem)m;
+            var mem = (PSMemory)m;
             uint __origSP;
             __origSP = c.SP;
             // The 32-byte frame holds S0 at +16, S1 at +20, S2 at +24 and RA at +28, all restored

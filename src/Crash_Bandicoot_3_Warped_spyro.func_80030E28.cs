@@ -4,8 +4,7 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime;
 using RecompOne.Runtime.Pgxp;
 using RecompOne.Runtime.Context;
-using M = RecompOne.Runtime.Memory.PSMemory;
-using I = RecompOne.Runtime.Memory.IMemory;
+using RecompOne.Runtime.Memory;
 using Pgxp = RecompOne.Runtime.Pgxp;
 
 
@@ -14,9 +13,9 @@ namespace Recompiled
     public static partial class Crash_Bandicoot_3_Warped_spyro
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void func_80030E28(CpuContext c, I m)
+        public static void func_80030E28(CpuContext c, IMemory m)
         {
-            var mem = (M)m;
+            var mem = (PSMemory)m;
             uint __old_sp = c.SP;
             // The frame is 0x60 bytes. Saved registers live at offsets 72..88, and three work
             // areas sit at SP+16, SP+32 and SP+48. The callees get pointers into these areas, so

@@ -3,7 +3,6 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using System;
 using System.Runtime.CompilerServices;
-using IMem = RecompOne.Runtime.Memory.IMemory;
 namespace Recompiled
 {
     public static partial class Crash_Bandicoot_3_Warped_warpscus
@@ -13,7 +12,7 @@ namespace Recompiled
         /// stack.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void func_8006EED0(CpuContext c, IMem m)
+        public static void func_8006EED0(CpuContext c, IMemory m)
         {
             // The concrete memory type is required for the typed reads and writes below.
             var mem = (PSMemory)m;

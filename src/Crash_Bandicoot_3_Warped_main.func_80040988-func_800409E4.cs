@@ -3,7 +3,7 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Pgxp;
-using MathGTE = RecompOne.Runtime.Gte;
+using RecompOne.Runtime;
 
 namespace Recompiled
 {
@@ -438,7 +438,7 @@ namespace Recompiled
 
                 // Coprocessor registers 12, 13 and 14 each get the same update. The upper 16 bits
                 // are kept, and the lower 16 bits get 3 added, wrapping within 16 bits.
-                c.T9 = MathGTE.Read(12);
+                c.T9 = Gte.Read(12);
                 if (Pgxp.CpuTracking)
                 {
                     PgxpCpu.Mfc2(25, 12, c.T9);
@@ -494,13 +494,13 @@ namespace Recompiled
 
                 // The register is written back right after its own update. Each register is read,
                 // changed and stored before the next one is touched.
-                MathGTE.Write(12, c.T9);
+                Gte.Write(12, c.T9);
                 if (Pgxp.CpuTracking)
                 {
                     PgxpCpu.Mtc2(12, 25, c.T9);
                 }
 
-                c.T9 = MathGTE.Read(13);
+                c.T9 = Gte.Read(13);
                 if (Pgxp.CpuTracking)
                 {
                     PgxpCpu.Mfc2(25, 13, c.T9);
@@ -543,13 +543,13 @@ namespace Recompiled
                     PgxpCpu.Bitwise(25, 25, 4, c.T9, _pgxp_tmp_48, _pgxp_tmp_49);
                 }
 
-                MathGTE.Write(13, c.T9);
+                Gte.Write(13, c.T9);
                 if (Pgxp.CpuTracking)
                 {
                     PgxpCpu.Mtc2(13, 25, c.T9);
                 }
 
-                c.T9 = MathGTE.Read(14);
+                c.T9 = Gte.Read(14);
                 if (Pgxp.CpuTracking)
                 {
                     PgxpCpu.Mfc2(25, 14, c.T9);
@@ -592,7 +592,7 @@ namespace Recompiled
                     PgxpCpu.Bitwise(25, 25, 4, c.T9, _pgxp_tmp_55, _pgxp_tmp_56);
                 }
 
-                MathGTE.Write(14, c.T9);
+                Gte.Write(14, c.T9);
                 if (Pgxp.CpuTracking)
                 {
                     PgxpCpu.Mtc2(14, 25, c.T9);

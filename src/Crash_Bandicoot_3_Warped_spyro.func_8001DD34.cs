@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using IMemory = global::RecompOne.Runtime.Memory.IMemory;
 using PSMemory = global::RecompOne.Runtime.Memory.PSMemory;
-using GTE = global::RecompOne.Runtime.Gte;
+using RecompOne.Runtime;
 using PgxpCpu = global::RecompOne.Runtime.Pgxp.PgxpCpu;
 using RecompOne.Runtime.Pgxp;
 using Interrupts = global::RecompOne.Runtime.Interrupts;
@@ -237,13 +237,13 @@ public static void func_8001DD34(CpuContext c, IMemory m) {
     c.T5 = PS.ReadU32(c.T5 + 56u); if (Pgxp.CpuTracking) PgxpCpu.Lw(13, c.T5 + 56u, c.T5);
     // Loads the shared matrix before the transform. Every object starts from the same S5..T9
     // values, whatever a previous object's rotations did.
-    GTE.WriteControl(0, c.S5); GTE.WriteControl(1, c.S6); GTE.WriteControl(2, c.S7); GTE.WriteControl(3, c.T8); GTE.WriteControl(4, c.T9);
+    Gte.WriteControl(0, c.S5); Gte.WriteControl(1, c.S6); Gte.WriteControl(2, c.S7); Gte.WriteControl(3, c.T8); Gte.WriteControl(4, c.T9);
     c.A1 = PS.ReadU8(c.T5 + 7u); if (Pgxp.CpuTracking) PgxpCpu.Invalidate(5);
     // The three quartered offsets become the input vector for MVMVA. Results are read back from
     // registers 25-27 as view-space x, y and z.
-    GTE.Write(11, c.At); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(11, 1, c.At);
-    GTE.Write(9, c.V0); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(9, 2, c.V0);
-    GTE.Write(10, c.V1); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(10, 3, c.V1);
+    Gte.Write(11, c.At); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(11, 1, c.At);
+    Gte.Write(9, c.V0); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(9, 2, c.V0);
+    Gte.Write(10, c.V1); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(10, 3, c.V1);
     // Detail distances derived from the byte at model + 7, with A1 = byte * 16. A2 = A1/2 + A1/4 +
     // A1/32 and A3 = A1/2 + A1/16 + A1/32, all integer shifts. Example: byte 8 gives A1 = 128, A2
     // = 64 + 32 + 4 = 100 and A3 = 64 + 8 + 4 = 76.
@@ -253,7 +253,7 @@ public static void func_8001DD34(CpuContext c, IMemory m) {
     uint _before55 = c.A1;
     c.A2 = c.A1 >> 1;
 	if (Pgxp.CpuTracking) PgxpCpu.Srl(6, 5, 1, c.A2, _before55);
-    GTE.MvmvaOp(12, false, 0, 3, 3);
+    Gte.MvmvaOp(12, false, 0, 3, 3);
     uint _before56 = c.A1;
     c.A3 = c.A1 >> 1;
 	if (Pgxp.CpuTracking) PgxpCpu.Srl(7, 5, 1, c.A3, _before56);
@@ -282,9 +282,9 @@ public static void func_8001DD34(CpuContext c, IMemory m) {
     uint _before67 = c.T0;
     c.A3 = _before66 + _before67;
 	if (Pgxp.CpuTracking) PgxpCpu.Add(7, 7, 8, c.A3, _before66, _before67);
-    c.V1 = GTE.Read(27); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(3, 27, c.V1);
-    c.V0 = GTE.Read(26); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(2, 26, c.V0);
-    c.At = GTE.Read(25); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(1, 25, c.At);
+    c.V1 = Gte.Read(27); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(3, 27, c.V1);
+    c.V0 = Gte.Read(26); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(2, 26, c.V0);
+    c.At = Gte.Read(25); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(1, 25, c.At);
     // Depth window. The object is skipped when view z - radius >= 0 or view z + A1 <= 0, so only
     // depths strictly inside both bounds continue. T4 then keeps the view z for later use.
     uint _before68 = c.V1;
@@ -749,12 +749,12 @@ public static void func_8001DD34(CpuContext c, IMemory m) {
     uint _before205 = c.V0;
     c.V0 = c.V0 & 0xffffu;
 	if (Pgxp.CpuTracking) PgxpCpu.Andi(2, 2, 65535, c.V0, _before205);
-    GTE.Write(0, c.V0); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(0, 2, c.V0);
-    GTE.Write(1, c.At); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(1, 1, c.At);
+    Gte.Write(0, c.V0); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(0, 2, c.V0);
+    Gte.Write(1, c.At); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(1, 1, c.At);
     // Each rotation multiplies the current matrix by two vectors built from the table pair, one
     // negated. The 16-bit results are repacked into the five packed control words and written back
     // before the next angle is applied.
-    GTE.MvmvaOp(12, false, 0, 0, 3);
+    Gte.MvmvaOp(12, false, 0, 0, 3);
     uint _before206 = 0u;
     uint _before207 = c.At;
     c.At = _before206 - _before207;
@@ -762,14 +762,14 @@ public static void func_8001DD34(CpuContext c, IMemory m) {
     uint _before208 = c.At;
     c.At = c.At & 0xffffu;
 	if (Pgxp.CpuTracking) PgxpCpu.Andi(1, 1, 65535, c.At, _before208);
-    c.A0 = GTE.Read(9); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(4, 9, c.A0);
-    c.A1 = GTE.Read(10); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(5, 10, c.A1);
-    c.A2 = GTE.Read(11); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(6, 11, c.A2);
-    GTE.Write(0, c.At); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(0, 1, c.At);
-    GTE.Write(1, c.V0); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(1, 2, c.V0);
+    c.A0 = Gte.Read(9); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(4, 9, c.A0);
+    c.A1 = Gte.Read(10); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(5, 10, c.A1);
+    c.A2 = Gte.Read(11); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(6, 11, c.A2);
+    Gte.Write(0, c.At); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(0, 1, c.At);
+    Gte.Write(1, c.V0); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(1, 2, c.V0);
     c.V1 = 4294901760u;
 	if (Pgxp.CpuTracking) PgxpCpu.Lui(3, 4294901760);
-    GTE.MvmvaOp(12, false, 0, 0, 3);
+    Gte.MvmvaOp(12, false, 0, 0, 3);
     uint _before209 = c.A3;
     uint _before210 = c.V1;
     c.A3 = _before209 & _before210;
@@ -798,9 +798,9 @@ public static void func_8001DD34(CpuContext c, IMemory m) {
     uint _before220 = c.T1;
     c.T1 = c.T1 & 0xffffu;
 	if (Pgxp.CpuTracking) PgxpCpu.Andi(9, 9, 65535, c.T1, _before220);
-    c.At = GTE.Read(9); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(1, 9, c.At);
-    c.V0 = GTE.Read(10); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(2, 10, c.V0);
-    c.V1 = GTE.Read(11); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(3, 11, c.V1);
+    c.At = Gte.Read(9); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(1, 9, c.At);
+    c.V0 = Gte.Read(10); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(2, 10, c.V0);
+    c.V1 = Gte.Read(11); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(3, 11, c.V1);
     uint _before221 = c.At;
     c.At = c.At & 0xffffu;
 	if (Pgxp.CpuTracking) PgxpCpu.Andi(1, 1, 65535, c.At, _before221);
@@ -818,7 +818,7 @@ public static void func_8001DD34(CpuContext c, IMemory m) {
     uint _before227 = c.V1;
     c.T3 = c.V1 & 0xffffu;
 	if (Pgxp.CpuTracking) PgxpCpu.Andi(11, 3, 65535, c.T3, _before227);
-    GTE.WriteControl(0, c.A3); GTE.WriteControl(1, c.T0); GTE.WriteControl(2, c.T1); GTE.WriteControl(3, c.T2); GTE.WriteControl(4, c.T3);
+    Gte.WriteControl(0, c.A3); Gte.WriteControl(1, c.T0); Gte.WriteControl(2, c.T1); Gte.WriteControl(3, c.T2); Gte.WriteControl(4, c.T3);
     }
     // The mask 0xFF00 shifted right by 7 gives bits 8-15 times 2 as the halfword table offset.
     uint _before228 = c.T4;
@@ -845,9 +845,9 @@ public static void func_8001DD34(CpuContext c, IMemory m) {
     uint _before235 = c.V0;
     c.V1 = c.V0 << 16;
 	if (Pgxp.CpuTracking) PgxpCpu.Sll(3, 2, 16, c.V1, _before235);
-    GTE.Write(0, c.V1); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(0, 3, c.V1);
-    GTE.Write(1, c.At); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(1, 1, c.At);
-    GTE.MvmvaOp(12, false, 0, 0, 3);
+    Gte.Write(0, c.V1); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(0, 3, c.V1);
+    Gte.Write(1, c.At); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(1, 1, c.At);
+    Gte.MvmvaOp(12, false, 0, 0, 3);
     uint _before236 = c.At;
     c.V1 = c.At << 16;
 	if (Pgxp.CpuTracking) PgxpCpu.Sll(3, 1, 16, c.V1, _before236);
@@ -855,14 +855,14 @@ public static void func_8001DD34(CpuContext c, IMemory m) {
     uint _before238 = c.V1;
     c.V1 = _before237 - _before238;
 	if (Pgxp.CpuTracking) PgxpCpu.Sub(3, 0, 3, c.V1, _before237, _before238);
-    c.A0 = GTE.Read(9); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(4, 9, c.A0);
-    c.A1 = GTE.Read(10); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(5, 10, c.A1);
-    c.A2 = GTE.Read(11); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(6, 11, c.A2);
-    GTE.Write(0, c.V1); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(0, 3, c.V1);
-    GTE.Write(1, c.V0); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(1, 2, c.V0);
+    c.A0 = Gte.Read(9); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(4, 9, c.A0);
+    c.A1 = Gte.Read(10); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(5, 10, c.A1);
+    c.A2 = Gte.Read(11); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(6, 11, c.A2);
+    Gte.Write(0, c.V1); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(0, 3, c.V1);
+    Gte.Write(1, c.V0); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(1, 2, c.V0);
     c.V1 = 4294901760u;
 	if (Pgxp.CpuTracking) PgxpCpu.Lui(3, 4294901760);
-    GTE.MvmvaOp(12, false, 0, 0, 3);
+    Gte.MvmvaOp(12, false, 0, 0, 3);
     uint _before239 = c.A3;
     c.A3 = c.A3 & 0xffffu;
 	if (Pgxp.CpuTracking) PgxpCpu.Andi(7, 7, 65535, c.A3, _before239);
@@ -890,9 +890,9 @@ public static void func_8001DD34(CpuContext c, IMemory m) {
     uint _before249 = c.V1;
     c.T0 = _before248 & _before249;
 	if (Pgxp.CpuTracking) PgxpCpu.Bitwise(8, 8, 3, c.T0, _before248, _before249);
-    c.At = GTE.Read(9); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(1, 9, c.At);
-    c.V0 = GTE.Read(10); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(2, 10, c.V0);
-    c.V1 = GTE.Read(11); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(3, 11, c.V1);
+    c.At = Gte.Read(9); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(1, 9, c.At);
+    c.V0 = Gte.Read(10); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(2, 10, c.V0);
+    c.V1 = Gte.Read(11); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(3, 11, c.V1);
     uint _before250 = c.At;
     c.At = c.At & 0xffffu;
 	if (Pgxp.CpuTracking) PgxpCpu.Andi(1, 1, 65535, c.At, _before250);
@@ -910,7 +910,7 @@ public static void func_8001DD34(CpuContext c, IMemory m) {
     uint _before256 = c.V1;
     c.T3 = c.V1 & 0xffffu;
 	if (Pgxp.CpuTracking) PgxpCpu.Andi(11, 3, 65535, c.T3, _before256);
-    GTE.WriteControl(0, c.A3); GTE.WriteControl(1, c.T0); GTE.WriteControl(2, c.T1); GTE.WriteControl(3, c.T2); GTE.WriteControl(4, c.T3);
+    Gte.WriteControl(0, c.A3); Gte.WriteControl(1, c.T0); Gte.WriteControl(2, c.T1); Gte.WriteControl(3, c.T2); Gte.WriteControl(4, c.T3);
     }
     // Bits 0-7 shifted left by 1 give the last table offset. This rotation leaves the z component
     // of its input vectors at 0.
@@ -935,7 +935,7 @@ public static void func_8001DD34(CpuContext c, IMemory m) {
 	if (Pgxp.CpuTracking) PgxpCpu.Add(1, 1, 16, c.At, _before262, _before263);
     c.V0 = PS.ReadU16(c.V0); if (Pgxp.CpuTracking) PgxpCpu.Lh(2, c.V0, c.V0);
     c.At = PS.ReadU16(c.At); if (Pgxp.CpuTracking) PgxpCpu.Lh(1, c.At, c.At);
-    GTE.Write(1, 0u); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(1, 0, 0u);
+    Gte.Write(1, 0u); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(1, 0, 0u);
     uint _before264 = c.At;
     c.V1 = c.At << 16;
 	if (Pgxp.CpuTracking) PgxpCpu.Sll(3, 1, 16, c.V1, _before264);
@@ -943,8 +943,8 @@ public static void func_8001DD34(CpuContext c, IMemory m) {
     uint _before266 = c.V0;
     c.V1 = _before265 + _before266;
 	if (Pgxp.CpuTracking) PgxpCpu.Add(3, 3, 2, c.V1, _before265, _before266);
-    GTE.Write(0, c.V1); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(0, 3, c.V1);
-    GTE.MvmvaOp(12, false, 0, 0, 3);
+    Gte.Write(0, c.V1); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(0, 3, c.V1);
+    Gte.MvmvaOp(12, false, 0, 0, 3);
     uint _before267 = 0u;
     uint _before268 = c.At;
     c.At = _before267 - _before268;
@@ -959,14 +959,14 @@ public static void func_8001DD34(CpuContext c, IMemory m) {
     uint _before272 = c.V0;
     c.At = _before271 + _before272;
 	if (Pgxp.CpuTracking) PgxpCpu.Add(1, 1, 2, c.At, _before271, _before272);
-    c.A0 = GTE.Read(9); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(4, 9, c.A0);
-    c.A1 = GTE.Read(10); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(5, 10, c.A1);
-    c.A2 = GTE.Read(11); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(6, 11, c.A2);
-    GTE.Write(0, c.At); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(0, 1, c.At);
-    GTE.Write(1, 0u); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(1, 0, 0u);
+    c.A0 = Gte.Read(9); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(4, 9, c.A0);
+    c.A1 = Gte.Read(10); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(5, 10, c.A1);
+    c.A2 = Gte.Read(11); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(6, 11, c.A2);
+    Gte.Write(0, c.At); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(0, 1, c.At);
+    Gte.Write(1, 0u); if (Pgxp.CpuTracking) PgxpCpu.Mtc2(1, 0, 0u);
     c.V1 = 4294901760u;
 	if (Pgxp.CpuTracking) PgxpCpu.Lui(3, 4294901760);
-    GTE.MvmvaOp(12, false, 0, 0, 3);
+    Gte.MvmvaOp(12, false, 0, 0, 3);
     uint _before273 = c.A1;
     c.A1 = c.A1 << 16;
 	if (Pgxp.CpuTracking) PgxpCpu.Sll(5, 5, 16, c.A1, _before273);
@@ -987,9 +987,9 @@ public static void func_8001DD34(CpuContext c, IMemory m) {
     uint _before280 = c.V1;
     c.T1 = _before279 & _before280;
 	if (Pgxp.CpuTracking) PgxpCpu.Bitwise(9, 9, 3, c.T1, _before279, _before280);
-    c.At = GTE.Read(9); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(1, 9, c.At);
-    c.V0 = GTE.Read(10); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(2, 10, c.V0);
-    c.V1 = GTE.Read(11); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(3, 11, c.V1);
+    c.At = Gte.Read(9); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(1, 9, c.At);
+    c.V0 = Gte.Read(10); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(2, 10, c.V0);
+    c.V1 = Gte.Read(11); if (Pgxp.CpuTracking) PgxpCpu.Mfc2(3, 11, c.V1);
     uint _before281 = c.At;
     c.At = c.At << 16;
 	if (Pgxp.CpuTracking) PgxpCpu.Sll(1, 1, 16, c.At, _before281);

@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using Dispatch = RecompOne.Runtime.Dispatch.Dispatcher;
+using RecompOne.Runtime.Dispatch;
 
 namespace Recompiled;
 
@@ -123,7 +123,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
                             pc = c.V0;
                             break;
                         default:
-                            Dispatch.Call(c, m, c.V0);
+                            Dispatcher.Call(c, m, c.V0);
                             return;
                     }
                     continue;
@@ -331,7 +331,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
                             pc = c.V0;
                             break;
                         default:
-                            Dispatch.Call(c, m, c.V0);
+                            Dispatcher.Call(c, m, c.V0);
                             return;
                     }
                     continue;
@@ -863,7 +863,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
                             pc = c.V0;
                             break;
                         default:
-                            Dispatch.Call(c, m, c.V0);
+                            Dispatcher.Call(c, m, c.V0);
                             return;
                     }
                     continue;
@@ -1084,7 +1084,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
                                         break;
                                     }
                                     default:
-                                        Dispatch.Call(c, m, c.V0);
+                                        Dispatcher.Call(c, m, c.V0);
                                         return;
                                 }
                             }

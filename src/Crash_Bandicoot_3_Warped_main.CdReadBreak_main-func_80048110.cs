@@ -2,7 +2,8 @@ using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
-using Rt = RecompOne.Runtime;
+using RecompOne.Runtime.Dispatch;
+using RecompOne.Runtime.Sdk;
 
 namespace Recompiled
 {
@@ -128,7 +129,7 @@ namespace Recompiled
         {
             // Handled by the runtime's LibCd routine. The registers and memory in c and m are
             // passed through unchanged.
-            Rt.Sdk.LibCd.CdRead(c, m);
+            LibCd.CdRead(c, m);
         }
 
         /// <summary>
@@ -137,7 +138,7 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void CdReadSync_main(CpuContext c, IMemory m)
         {
-            Rt.Sdk.LibCd.CdReadSync(c, m);
+            LibCd.CdReadSync(c, m);
         }
 
         /// <summary>
@@ -146,7 +147,7 @@ namespace Recompiled
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void CdReadCallback_main(CpuContext c, IMemory m)
         {
-            Rt.Sdk.LibCd.CdReadCallback(c, m);
+            LibCd.CdReadCallback(c, m);
         }
 
         /// <summary>
@@ -188,7 +189,7 @@ namespace Recompiled
             c.T1 = 0x38u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(9, c.T1);  // li $t1, 0x38
             // jr $t2  (indirect branch)
-            Rt.Dispatch.Dispatcher.Call(c, m, c.T2);
+            Dispatcher.Call(c, m, c.T2);
             // On the console this was a jump, not a call, so the routine's own return goes
             // straight back to this stub's caller. Nothing may run after the dispatch.
             return;
@@ -209,7 +210,7 @@ namespace Recompiled
             c.T1 = 0x3Fu;
             if (Pgxp.CpuTracking) PgxpCpu.Const(9, c.T1);  // li $t1, 0x3F
             // jr $t2  (indirect branch)
-            Rt.Dispatch.Dispatcher.Call(c, m, c.T2);
+            Dispatcher.Call(c, m, c.T2);
             return;
             // nop (delay slot)
         }
@@ -226,7 +227,7 @@ namespace Recompiled
             c.T1 = 0x10u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(9, c.T1);  // li $t1, 0x10
             // jr $t2  (indirect branch)
-            Rt.Dispatch.Dispatcher.Call(c, m, c.T2);
+            Dispatcher.Call(c, m, c.T2);
             return;
             // nop (delay slot)
         }
@@ -243,7 +244,7 @@ namespace Recompiled
             c.T1 = 0x15u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(9, c.T1);  // li $t1, 0x15
             // jr $t2  (indirect branch)
-            Rt.Dispatch.Dispatcher.Call(c, m, c.T2);
+            Dispatcher.Call(c, m, c.T2);
             return;
             // nop (delay slot)
         }
@@ -260,7 +261,7 @@ namespace Recompiled
             c.T1 = 0x17u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(9, c.T1);  // li $t1, 0x17
             // jr $t2  (indirect branch)
-            Rt.Dispatch.Dispatcher.Call(c, m, c.T2);
+            Dispatcher.Call(c, m, c.T2);
             return;
             // nop (delay slot)
         }
@@ -277,7 +278,7 @@ namespace Recompiled
             c.T1 = 0x18u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(9, c.T1);  // li $t1, 0x18
             // jr $t2  (indirect branch)
-            Rt.Dispatch.Dispatcher.Call(c, m, c.T2);
+            Dispatcher.Call(c, m, c.T2);
             return;
             // nop (delay slot)
         }
@@ -294,7 +295,7 @@ namespace Recompiled
             c.T1 = 0x19u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(9, c.T1);  // li $t1, 0x19
             // jr $t2  (indirect branch)
-            Rt.Dispatch.Dispatcher.Call(c, m, c.T2);
+            Dispatcher.Call(c, m, c.T2);
             return;
             // nop (delay slot)
         }
@@ -311,7 +312,7 @@ namespace Recompiled
             c.T1 = 0x1Bu;
             if (Pgxp.CpuTracking) PgxpCpu.Const(9, c.T1);  // li $t1, 0x1B
             // jr $t2  (indirect branch)
-            Rt.Dispatch.Dispatcher.Call(c, m, c.T2);
+            Dispatcher.Call(c, m, c.T2);
             return;
             // nop (delay slot)
         }
@@ -328,7 +329,7 @@ namespace Recompiled
             c.T1 = 0x27u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(9, c.T1);  // li $t1, 0x27
             // jr $t2  (indirect branch)
-            Rt.Dispatch.Dispatcher.Call(c, m, c.T2);
+            Dispatcher.Call(c, m, c.T2);
             return;
             // nop (delay slot)
         }
@@ -346,7 +347,7 @@ namespace Recompiled
             c.T1= 0x28u;
             if (Pgxp.CpuTracking) PgxpCpu.Const(9, c.T1);  // li $t1, 0x28
             // jr $t2  (indirect branch)
-            Rt.Dispatch.Dispatcher.Call(c, m, c.T2);
+            Dispatcher.Call(c, m, c.T2);
             return;
             // nop (delay slot)
         }
@@ -363,7 +364,7 @@ namespace Recompiled
             c.T1 = 0x2Au;
             if (Pgxp.CpuTracking) PgxpCpu.Const(9, c.T1);  // li $t1, 0x2A
             // jr $t2  (indirect branch)
-            Rt.Dispatch.Dispatcher.Call(c, m, c.T2);
+            Dispatcher.Call(c, m, c.T2);
             return;
             // nop (delay slot)
         }
@@ -380,7 +381,7 @@ namespace Recompiled
             c.T1 = 0x2Bu;
             if (Pgxp.CpuTracking) PgxpCpu.Const(9, c.T1);  // li $t1, 0x2B
             // jr $t2  (indirect branch)
-            Rt.Dispatch.Dispatcher.Call(c, m, c.T2);
+            Dispatcher.Call(c, m, c.T2);
             return;
             // nop (delay slot)
         }
@@ -397,7 +398,7 @@ namespace Recompiled
             c.T1 = 0x3Fu;
             if (Pgxp.CpuTracking) PgxpCpu.Const(9, c.T1);  // li $t1, 0x3F
             // jr $t2  (indirect branch)
-            Rt.Dispatch.Dispatcher.Call(c, m, c.T2);
+            Dispatcher.Call(c, m, c.T2);
             return;
             // nop (delay slot)
         }

@@ -1,4 +1,3 @@
-using R = RecompOne.Runtime;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
@@ -11,7 +10,7 @@ namespace Recompiled
     public static partial class Crash_Bandicoot_3_Warped_main
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void func_80043760(R.Context.CpuContext c, R.Memory.IMemory m)
+        public static void func_80043760(CpuContext c, IMemory m)
         {
             // Throws InvalidCastException if the memory passed in is any other IMemory
             // implementation.

@@ -1,6 +1,5 @@
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
-using GeneratedMain = Recompiled.Crash_Bandicoot_3_Warped_main;
 
 namespace Recompiled
 {

@@ -5,7 +5,6 @@ namespace Recompiled {
     using RecompOne.Runtime.Context;
     using RecompOne.Runtime.Memory;
     using RecompOne.Runtime.Pgxp;
-    using G = Recompiled.Crash_Bandicoot_3_Warped_spyro;
     
     
     public static partial class Crash_Bandicoot_3_Warped_spyro {

@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Pgxp;
-using Unsafe = System.Runtime.CompilerServices.Unsafe;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using static Recompiled.Crash_Bandicoot_3_Warped_main;

@@ -3,15 +3,7 @@ using RecompOne.Runtime.Dispatch;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
 using System.Runtime.CompilerServices;
-using i8 = sbyte;
-using i16 = short;
-using i32 = int;
-using i64 = long;
-using ps_double = double;
-using u16 = ushort;
 using u32 = uint;
-using u64 = ulong;
-using u8 = byte;
 
 namespace Recompiled
 {

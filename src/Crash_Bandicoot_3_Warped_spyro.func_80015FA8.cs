@@ -2,10 +2,6 @@ using System.Runtime.CompilerServices;
 using RecompOne.Runtime.Context;
 using RecompOne.Runtime.Memory;
 using RecompOne.Runtime.Pgxp;
-using FunctionLookup = System.Func<uint, RecompOne.Runtime.Context.CpuContext, RecompOne.Runtime.Memory.PSMemory, uint>;
-using JumpTableSet = System.Collections.Generic.Dictionary<uint, System.Func<uint, RecompOne.Runtime.Context.CpuContext, RecompOne.Runtime.Memory.PSMemory, uint>>;
-using FunctionSet = System.Collections.Generic.Dictionary<uint, System.Action<RecompOne.Runtime.Context.CpuContext, RecompOne.Runtime.Memory.PSMemory>>;
-using ConstantsSet = System.Collections.Generic.Dictionary<uint, uint>;
 
 namespace Recompiled {
     public static partial class Crash_Bandicoot_3_Warped_spyro {

@@ -32,12 +32,13 @@ public static partial class Crash_Bandicoot_3_Warped_main
         if (Pgxp.CpuTracking) { PgxpCpu.Sub((int)CpuGpr.A1, (int)CpuGpr.A1, (int)CpuGpr.A0, c.A1, a1_0025, a0_0026); }
         var a1_0028 = c.A1;
         var t8_0029 = c.T8;
-        // A zero divisor leaves HI and LO unchanged, and MIN_VALUE / -1 yields MIN_VALUE with
-        // remainder 0, instead of raising an exception in C#.
+        // A zero divisor gives the hardware's result, LO all ones (1 for a negative dividend) and
+        // HI the dividend, and MIN_VALUE / -1 yields MIN_VALUE with remainder 0, instead of
+        // raising an exception in C#.
         if (t8_0029 != 0) {
             if (a1_0028 == 0x8000_0000u && t8_0029 == 0xFFFF_FFFFu) { c.LO = 0x8000_0000u; c.HI = 0u; }
             else { c.LO = unchecked((uint)((int)a1_0028 / (int)t8_0029)); c.HI = unchecked((uint)((int)a1_0028 % (int)t8_0029)); }
-        }
+        } else { c.LO = (int)a1_0028 < 0 ? 1u : 0xFFFF_FFFFu; c.HI = a1_0028; }
         if (Pgxp.CpuTracking) { PgxpCpu.Div((int)CpuGpr.A1, (int)CpuGpr.T8, c.HI, c.LO, a1_0028, t8_0029, true); }
     }
 }

@@ -329,14 +329,14 @@ public static partial class Crash_Bandicoot_3_Warped_main
         var s_900 = c.A3;
         var s_904 = c.V0;
         var d_904 = (uint)(int)(int)s_904;
-        // When h0 equals h1 the divide is skipped and LO and HI keep whatever they held before, so
-        // t comes from an earlier operation.
+        // When h0 equals h1 the divisor is zero and LO and HI get the hardware's result: LO all
+        // ones (1 for a negative dividend) and HI the dividend.
         if (d_904 != 0u) {
             // int.MinValue / -1 throws OverflowException in C#, so that case is set by hand to
             // quotient 0x80000000 and remainder 0.
             if (s_900 == 0x80000000u && d_904 == 0xFFFFFFFFu) { c.LO = 0x80000000u; c.HI = 0u; }
             else { c.LO = (uint)((int)s_900 / (int)d_904); c.HI = (uint)((int)s_900 % (int)d_904); }
-        }
+        } else { c.LO = (int)s_900 < 0 ? 1u : 0xFFFFFFFFu; c.HI = s_900; }
         if (Pgxp.Pgxp.CpuTracking)
             Pgxp.PgxpCpu.Div(7, 2, c.HI, c.LO, c.A3, c.V0, true);
         // Bytes 12 and 13 are blended only when the word at V1+88 differs from S1. Otherwise they

@@ -341,7 +341,7 @@ public static partial class Crash_Bandicoot_3_Warped_main
             var sp264 = c.A2;
             var sp265 = c.A1;
             // The length is zero only when all three components are zero. In that case LO and HI
-            // keep their previous values, so the scale comes from earlier state.
+            // get the hardware's result, LO all ones and HI the dividend, so the scale is -1.
             if (sp265 != 0u)
             {
                 // The divisor here is never negative, so this branch, which mirrors MIPS overflow
@@ -356,6 +356,11 @@ public static partial class Crash_Bandicoot_3_Warped_main
                     c.LO = (uint)((int)sp264 / (int)sp265);
                     c.HI = (uint)((int)sp264 % (int)sp265);
                 }
+            }
+            else
+            {
+                c.LO = (int)sp264 < 0 ? 1u : 0xFFFFFFFFu;
+                c.HI = sp264;
             }
 
             if (Pgxp.CpuTracking) PgxpCpu.Div(6, 5, c.HI, c.LO, sp264, sp265, true);

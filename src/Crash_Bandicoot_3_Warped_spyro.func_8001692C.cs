@@ -161,10 +161,11 @@ namespace Recompiled
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) PgxpCpu.Sll(5, 5, 12, c.A1, tmp221);
                 var a9 = c.A1;
                 var b9 = c.A2;
-                // This copies the hardware divide. A zero divisor leaves LO and HI as they were.
-                // The one signed overflow case, 0x80000000 divided by -1, gets fixed results
-                // instead of raising a .NET exception.
+                // This copies the hardware divide. A zero divisor gives LO all ones (1 for a
+                // negative dividend) and HI the dividend. The one signed overflow case, 0x80000000
+                // divided by -1, gets fixed results instead of raising a .NET exception.
                 if (b9 != 0) { if (a9 == 0x80000000U && b9 == 0xFFFFFFFFU) { c.LO = 0x80000000U; c.HI = 0U; } else { c.LO = (uint)((int)a9 / (int)b9); c.HI = (uint)((int)a9 % (int)b9); } }
+                else { c.LO = (int)a9 < 0 ? 1U : 0xFFFFFFFFU; c.HI = a9; }
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) PgxpCpu.Div(5, 6, c.HI, c.LO, a9, b9, true);
                 c.A2 = c.LO;
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) PgxpCpu.Mflo(6, c.A2, c.LO);

@@ -146,7 +146,7 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
         }
         {
             // Shifting the dot by 6 gives the quotient fixed-point room; with a divisor of zero LO
-            // and HI are left as they were, as on the hardware.
+            // gets all ones (1 for a negative dot) and HI the dot, as on the hardware.
             uint old = c.T2;
             c.T2 = c.T2 << 6;
             if (Pgxp.CpuTracking) PgxpCpu.Sll(10, 10, 6, c.T2, old);
@@ -167,6 +167,11 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
                     c.LO = (uint)((int)n / (int)d);
                     c.HI = (uint)((int)n % (int)d);
                 }
+            }
+            else
+            {
+                c.LO = (int)n < 0 ? 1u : 0xFFFFFFFFu;
+                c.HI = n;
             }
             if (Pgxp.CpuTracking) PgxpCpu.Div(10, 11, c.HI, c.LO, n, d, true);
         }

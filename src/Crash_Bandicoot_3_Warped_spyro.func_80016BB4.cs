@@ -22,8 +22,8 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
         }
         {
             uint d = c.A1, n = c.A2;
-            // With A1 of zero no division runs and LO keeps its earlier value, which is then used
-            // as the ratio.
+            // With A1 of zero LO gets the hardware's all ones (1 for a negative numerator) and HI
+            // the numerator; that LO is then used as the ratio.
             if (d != 0)
             {
                 if (n == 0x80000000u && d == 0xFFFFFFFFu)
@@ -36,6 +36,11 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
                     c.LO = (uint)((int)n / (int)d);
                     c.HI = (uint)((int)n % (int)d);
                 }
+            }
+            else
+            {
+                c.LO = (int)n < 0 ? 1u : 0xFFFFFFFFu;
+                c.HI = n;
             }
             if (Pgxp.CpuTracking) PgxpCpu.Div(6, 5, c.HI, c.LO, n, d, true);
         }

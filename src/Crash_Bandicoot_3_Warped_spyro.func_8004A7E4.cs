@@ -934,8 +934,9 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
                     if (Pgxp.CpuTracking) PgxpCpu.Sll(16, 16, 4, c.S0, t187);
                     var t188 = c.S0;
                     var t189 = c.T7;
-                    // A zero divisor leaves LO and HI as they were. Dividing 0x80000000 by -1
-                    // gives 0x80000000 with remainder 0 instead of throwing.
+                    // A zero divisor gives LO all ones (1 for a negative dividend) and HI the
+                    // dividend, as on the hardware. Dividing 0x80000000 by -1 gives 0x80000000
+                    // with remainder 0 instead of throwing.
                     if (t189 != 0)
                     {
                         if ((t188 == 0x80000000u) && (t189 == 0xFFFFFFFF))
@@ -948,6 +949,11 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
                             c.LO = unchecked((uint)((int)t188 / (int)t189));
                             c.HI = unchecked((uint)((int)t188 % (int)t189));
                         }
+                    }
+                    else
+                    {
+                        c.LO = (int)t188 < 0 ? 1u : 0xFFFFFFFFu;
+                        c.HI = t188;
                     }
                     if (Pgxp.CpuTracking) PgxpCpu.Div(16, 15, c.HI, c.LO, t188, t189, true);
                     c.S0 = c.LO;
@@ -1863,6 +1869,11 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
                                                                     c.LO = unchecked((uint)((int)t396 / (int)t397));
                                                                     c.HI = unchecked((uint)((int)t396 % (int)t397));
                                                                 }
+                                                            }
+                                                            else
+                                                            {
+                                                                c.LO = (int)t396 < 0 ? 1u : 0xFFFFFFFFu;
+                                                                c.HI = t396;
                                                             }
                                                             if (Pgxp.CpuTracking) PgxpCpu.Div(16, 15, c.HI, c.LO, t396, t397, true);
                                                             c.S0 = c.LO;

@@ -639,7 +639,7 @@ label_8004b23c:
                 if (___tr018_0 != 0) {
                         if (___tr017_0 == 0x80000000U && ___tr018_0 == 0xFFFFFFFF) { c.LO = 0x80000000U; c.HI = 0; }
                         else { c.LO = unchecked((uint)((int)___tr017_0 / (int)___tr018_0)); c.HI = unchecked((uint)((int)___tr017_0 % (int)___tr018_0)); }
-                }
+                } else { c.LO = (int)___tr017_0 < 0 ? 1U : 0xFFFFFFFFU; c.HI = ___tr017_0; }
                 if (Pgxp.CpuTracking) PgxpCpu.Div(16, 15, c.HI, c.LO, ___tr017_0, ___tr018_0, true);
                 c.S0 = c.LO;
                 if (Pgxp.CpuTracking) PgxpCpu.Mflo(16, c.S0, c.LO);

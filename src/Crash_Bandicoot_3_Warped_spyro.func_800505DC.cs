@@ -47,7 +47,8 @@ namespace Recompiled {
                 RecompOne.Runtime.Gte.Write(30, c.A1);
                 if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Mtc2(30, 5, c.A1);
                 // A zero sum skips the root, so the length in A1 stays 0. The divisions below then
-                // see a divisor of 0 and leave LO as it was.
+                // see a divisor of 0 and give the hardware's LO, all ones (1 for a negative
+                // dividend).
                 if (c.A1 != 0) {
                     c.A2 = RecompOne.Runtime.Gte.Read(31);
                     if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Mfc2(6, 31, c.A2);
@@ -101,14 +102,14 @@ namespace Recompiled {
                     if ((int)c.A2 < 0) {
                         { uint _opVal = c.A1; uint _otVal = c.A1; c.A2 = _opVal << ((int)(5u) & 31); if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Sll(6, 5, 5, c.A2, _opVal); }
                         { uint _opVal = c.V0; uint _otVal = c.V0; c.A2 = _opVal << ((int)(5u) & 31); if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Sll(6, 2, 5, c.A2, _opVal); }
-                        // When the divisor is zero, LO and HI are left unchanged, so the angle is
-                        // built from whatever LO held before. The 0x80000000 divided by -1 case is
-                        // set explicitly because it would overflow a C# int division.
+                        // When the divisor is zero, LO gets all ones (1 for a negative dividend)
+                        // and HI the dividend, as on the hardware. The 0x80000000 divided by -1
+                        // case is set explicitly because it would overflow a C# int division.
                         uint _divN_3 = c.A2; uint _divD_3 = c.A1;
                         if (_divD_3 != 0) {
                             if (_divN_3 == 0x80000000u && _divD_3 == 0xFFFFFFFFu) { c.LO = 0x80000000u; c.HI = 0; }
                             else { c.LO = (uint)((int)_divN_3 / (int)_divD_3); c.HI = (uint)((int)_divN_3 % (int)_divD_3); }
-                        }
+                        } else { c.LO = (int)_divN_3 < 0 ? 1u : 0xFFFFFFFFu; c.HI = _divN_3; }
                         if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Div(6, 5, c.HI, c.LO, _divN_3, _divD_3, true);
                         // Base 128 covers the case where both the difference and the sum are
                         // negative.
@@ -123,7 +124,7 @@ namespace Recompiled {
                         if (_divD_2 != 0) {
                             if (_divN_2 == 0x80000000u && _divD_2 == 0xFFFFFFFFu) { c.LO = 0x80000000u; c.HI = 0; }
                             else { c.LO = (uint)((int)_divN_2 / (int)_divD_2); c.HI = (uint)((int)_divN_2 % (int)_divD_2); }
-                        }
+                        } else { c.LO = (int)_divN_2 < 0 ? 1u : 0xFFFFFFFFu; c.HI = _divN_2; }
                         if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Div(6, 7, c.HI, c.LO, _divN_2, _divD_2, true);
                         // Base 64 covers a negative difference with a non-negative sum.
                         c.A3 = 64u;
@@ -141,7 +142,7 @@ namespace Recompiled {
                         if (_divD_1 != 0) {
                             if (_divN_1 == 0x80000000u && _divD_1 == 0xFFFFFFFFu) { c.LO = 0x80000000u; c.HI = 0; }
                             else { c.LO = (uint)((int)_divN_1 / (int)_divD_1); c.HI = (uint)((int)_divN_1 % (int)_divD_1); }
-                        }
+                        } else { c.LO = (int)_divN_1 < 0 ? 1u : 0xFFFFFFFFu; c.HI = _divN_1; }
                         if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Div(6, 7, c.HI, c.LO, _divN_1, _divD_1, true);
                         c.A3 = 192u;
                         if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const(7, c.A3);
@@ -153,7 +154,7 @@ namespace Recompiled {
                         if (_divD != 0) {
                             if (_divN == 0x80000000u && _divD == 0xFFFFFFFFu) { c.LO = 0x80000000u; c.HI = 0; }
                             else { c.LO = (uint)((int)_divN / (int)_divD); c.HI = (uint)((int)_divN % (int)_divD); }
-                        }
+                        } else { c.LO = (int)_divN < 0 ? 1u : 0xFFFFFFFFu; c.HI = _divN; }
                         if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Div(6, 5, c.HI, c.LO, _divN, _divD, true);
                         c.A3 = 0u;
                         if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const(7, c.A3);
@@ -179,7 +180,7 @@ namespace Recompiled {
                         if (_divD_7 != 0) {
                             if (_divN_7 == 0x80000000u && _divD_7 == 0xFFFFFFFFu) { c.LO = 0x80000000u; c.HI = 0; }
                             else { c.LO = (uint)((int)_divN_7 / (int)_divD_7); c.HI = (uint)((int)_divN_7 % (int)_divD_7); }
-                        }
+                        } else { c.LO = (int)_divN_7 < 0 ? 1u : 0xFFFFFFFFu; c.HI = _divN_7; }
                         if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Div(6, 3, c.HI, c.LO, _divN_7, _divD_7, true);
                         c.A3 = 128u;
                         if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const(7, c.A3);
@@ -191,7 +192,7 @@ namespace Recompiled {
                         if (_divD_6 != 0) {
                             if (_divN_6 == 0x80000000u && _divD_6 == 0xFFFFFFFFu) { c.LO = 0x80000000u; c.HI = 0; }
                             else { c.LO = (uint)((int)_divN_6 / (int)_divD_6); c.HI = (uint)((int)_divN_6 % (int)_divD_6); }
-                        }
+                        } else { c.LO = (int)_divN_6 < 0 ? 1u : 0xFFFFFFFFu; c.HI = _divN_6; }
                         if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Div(6, 7, c.HI, c.LO, _divN_6, _divD_6, true);
                         c.A3 = 64u;
                         if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const(7, c.A3);
@@ -207,7 +208,7 @@ namespace Recompiled {
                         if (_divD_5 != 0) {
                             if (_divN_5 == 0x80000000u && _divD_5 == 0xFFFFFFFFu) { c.LO = 0x80000000u; c.HI = 0; }
                             else { c.LO = (uint)((int)_divN_5 / (int)_divD_5); c.HI = (uint)((int)_divN_5 % (int)_divD_5); }
-                        }
+                        } else { c.LO = (int)_divN_5 < 0 ? 1u : 0xFFFFFFFFu; c.HI = _divN_5; }
                         if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Div(6, 7, c.HI, c.LO, _divN_5, _divD_5, true);
                         c.A3 = 192u;
                         if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const(7, c.A3);
@@ -219,7 +220,7 @@ namespace Recompiled {
                         if (_divD_4 != 0) {
                             if (_divN_4 == 0x80000000u && _divD_4 == 0xFFFFFFFFu) { c.LO = 0x80000000u; c.HI = 0; }
                             else { c.LO = (uint)((int)_divN_4 / (int)_divD_4); c.HI = (uint)((int)_divN_4 % (int)_divD_4); }
-                        }
+                        } else { c.LO = (int)_divN_4 < 0 ? 1u : 0xFFFFFFFFu; c.HI = _divN_4; }
                         if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Div(6, 3, c.HI, c.LO, _divN_4, _divD_4, true);
                         c.A3 = 0u;
                         if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking) RecompOne.Runtime.Pgxp.PgxpCpu.Const(7, c.A3);

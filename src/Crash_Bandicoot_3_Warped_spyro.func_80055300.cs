@@ -352,8 +352,8 @@ public static partial class Crash_Bandicoot_3_Warped_spyro {
                 }
                 // Record word 16 is a scale factor. Shifting it left by 12 and dividing by the
                 // depth term gives a 4.12 fixed-point value, which goes to GTE IR0 as the
-                // per-point scale for GPF. The division is skipped when the divisor is zero,
-                // leaving LO unchanged, and it follows the hardware result for 0x80000000 / -1.
+                // per-point scale for GPF. The division follows the hardware's results for a zero
+                // divisor (LO all ones, 1 for a negative dividend) and for 0x80000000 / -1.
                 c.T1 = M.ReadU32(c.A0 + 16);
                 if (Pgxp.CpuTracking) PgxpCpu.Lw(9, (uint)(c.A0 + 16), c.T1);
                 {
@@ -384,6 +384,11 @@ public static partial class Crash_Bandicoot_3_Warped_spyro {
                             c.LO = (uint)((int)__pgxp_rs / (int)__pgxp_rt);
                             c.HI = (uint)((int)__pgxp_rs % (int)__pgxp_rt);
                         }
+                    }
+                    else
+                    {
+                        c.LO = (int)__pgxp_rs < 0 ? 1u : 0xFFFFFFFFu;
+                        c.HI = __pgxp_rs;
                     }
                     if (Pgxp.CpuTracking) PgxpCpu.Div(9, 7, c.HI, c.LO, __pgxp_rs, __pgxp_rt, true);
                 }

@@ -200,9 +200,10 @@ namespace Recompiled
         if (Pgxp.CpuTracking) PgxpCpu.InvalidateMem(c.T8 + 14, c.At);
         {uint pgxp_s0 = c.V1;
         uint pgxp_s1 = c.A0;
-        // A zero starting life skips the division, leaving LO from the angle multiply. That
-        // leftover value is then used as the fade.
+        // A zero starting life gives the hardware's result, LO all ones (1 for a negative
+        // dividend) and HI the dividend. That LO is then used as the fade.
         if (pgxp_s1 != 0) { if (pgxp_s0 == 0x80000000 && pgxp_s1 == 0xFFFFFFFF) { c.LO = 0x80000000; c.HI = 0; } else { c.LO = (uint)((int)pgxp_s0 / (int)pgxp_s1); c.HI = (uint)((int)pgxp_s0 % (int)pgxp_s1); } }
+        else { c.LO = (int)pgxp_s0 < 0 ? 1 : 0xFFFFFFFF; c.HI = pgxp_s0; }
         if (Pgxp.CpuTracking) PgxpCpu.Div(3, 4, c.HI, c.LO, pgxp_s0, pgxp_s1, true);}
         c.V0 = memory.ReadU32(c.T8);
         if (Pgxp.CpuTracking) PgxpCpu.Lw(2, c.T8, c.V0);

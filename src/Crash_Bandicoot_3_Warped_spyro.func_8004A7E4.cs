@@ -832,8 +832,8 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
                     c.T5 = Gte.Read(25);
                     if (Pgxp.CpuTracking) PgxpCpu.Mfc2(13, 25, c.T5);
                     // A normal whose height component is zero or negative is skipped. That covers
-                    // a degenerate triangle and any face not pointing up, and it also keeps the
-                    // division below away from zero.
+                    // a degenerate triangle and any face not pointing up. A height below 4 still
+                    // becomes a zero divisor once scaled down below.
                     if ((int)c.T7 <= 0)
                     {
                         var t165 = c.T5;

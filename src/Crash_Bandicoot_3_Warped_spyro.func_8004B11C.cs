@@ -529,8 +529,8 @@ label_8004b23c:
                 if (Pgxp.CpuTracking) PgxpCpu.Mfc2(14, 26, c.T6);
                 c.T5 = Gte.Read(25);
                 if (Pgxp.CpuTracking) PgxpCpu.Mfc2(13, 25, c.T5);
-                // Only faces whose third normal component is positive count as ground. This also
-                // guarantees that the divide below never sees zero or a negative divisor.
+                // Only faces whose third normal component is positive count as ground. The divisor
+                // below can still be zero, as the component is scaled down first.
                 if ((int)c.T7 <= 0) {
                 var ___tq000_0 = c.T5;
                 c.T5 = (uint)((int)c.T5 >> 2);

@@ -318,12 +318,12 @@ public static partial class Crash_Bandicoot_3_Warped_main {
         }
         c.S7 = 2147680256;
         if (Pgxp.CpuTracking) { PgxpCpu.Lui(23, c.S7); }
-        c.RA = 2147735260;
-        if (Pgxp.CpuTracking) { PgxpCpu.Const(31, c.RA); }
-        func_8003F63C(c, m);
         prev = c.S7;
         c.S7 = c.S7 | 57596;
         if (Pgxp.CpuTracking) { PgxpCpu.Ori(23, 23, 57596, c.S7, prev); }
+        c.RA = 2147735260;
+        if (Pgxp.CpuTracking) { PgxpCpu.Const(31, c.RA); }
+        func_8003F63C(c, m);
         func_8003FC88(c, m);
     }
 }

@@ -60,12 +60,12 @@ public static partial class Crash_Bandicoot_3_Warped_main {
         // A nonzero T8 after the indirect call abandons this path for func_8003CE60, so the
         // callee's T8 result acts as the branch condition.
         if (c.T8 != 0) { func_8003CE60(c, m); return; }
+        // The low half of S7 is ORed in by the call's delay slot, so func_8003F5D8 already sees
+        // 0x8003D0FC.
         c.S7 = 0x80030000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(23, c.S7);
+        { var _pgxp_prev = c.S7; c.S7 = unchecked(c.S7 | 53500u); if (Pgxp.CpuTracking) PgxpCpu.Ori(23, 23, unchecked((ushort)53500), c.S7, _pgxp_prev); }
         c.RA = 0x8003d740u; if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
         func_8003F5D8(c, m);
-        { var _pgxp_prev = c.S7; c.S7 = unchecked(c.S7 | 53500u); if (Pgxp.CpuTracking) PgxpCpu.Ori(23, 23, unchecked((ushort)53500), c.S7, _pgxp_prev); }
-        // S7 is completed with the low half only after func_8003F5D8 returns, so that helper sees
-        // only the upper half 0x80030000 in S7.
         func_8003DC88(c, m);
     }
 
@@ -114,9 +114,9 @@ public static partial class Crash_Bandicoot_3_Warped_main {
         Dispatcher.Call(c, m, c.T8);
         if (c.T8 != 0) { func_8003CE60(c, m); return; }
         c.S7 = 0x80030000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(23, c.S7);
+        { var _pgxp_prev = c.S7; c.S7 = unchecked(c.S7 | 57596u); if (Pgxp.CpuTracking) PgxpCpu.Ori(23, 23, unchecked((ushort)57596), c.S7, _pgxp_prev); }
         c.RA = 0x8003d8f0u; if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
         func_8003F63C(c, m);
-        { var _pgxp_prev = c.S7; c.S7 = unchecked(c.S7 | 57596u); if (Pgxp.CpuTracking) PgxpCpu.Ori(23, 23, unchecked((ushort)57596), c.S7, _pgxp_prev); }
         func_8003DC88(c, m);
     }
 
@@ -172,9 +172,9 @@ public static partial class Crash_Bandicoot_3_Warped_main {
         c.RA = 0x8003d7fcu; if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
         func_8003F740(c, m);
         c.S7 = 0x80040000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(23, c.S7);
+        { var _pgxp_prev = c.S7; c.S7 = unchecked(c.S7 | 252u); if (Pgxp.CpuTracking) PgxpCpu.Ori(23, 23, unchecked((ushort)252), c.S7, _pgxp_prev); }
         c.RA = 0x8003d804u; if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
         func_8003F63C(c, m);
-        { var _pgxp_prev = c.S7; c.S7 = unchecked(c.S7 | 252u); if (Pgxp.CpuTracking) PgxpCpu.Ori(23, 23, unchecked((ushort)252), c.S7, _pgxp_prev); }
         func_8003DC88(c, m);
         return;
         }
@@ -210,9 +210,9 @@ public static partial class Crash_Bandicoot_3_Warped_main {
         Dispatcher.Call(c, m, c.T8);
         if (c.T8 != 0) { func_8003CE60(c, m); return; }
         c.S7 = 0x80030000u; if (Pgxp.CpuTracking) PgxpCpu.Lui(23, c.S7);
+        { var _pgxp_prev = c.S7; c.S7 = unchecked(c.S7 | 57596u); if (Pgxp.CpuTracking) PgxpCpu.Ori(23, 23, unchecked((ushort)57596), c.S7, _pgxp_prev); }
         c.RA = 0x8003d8f0u; if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
         func_8003F63C(c, m);
-        { var _pgxp_prev = c.S7; c.S7 = unchecked(c.S7 | 57596u); if (Pgxp.CpuTracking) PgxpCpu.Ori(23, 23, unchecked((ushort)57596), c.S7, _pgxp_prev); }
         func_8003DC88(c, m);
     }
 }

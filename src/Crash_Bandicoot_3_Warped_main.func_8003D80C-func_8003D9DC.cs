@@ -153,15 +153,14 @@ namespace Recompiled
             c.RA = 2147735692u;
             if (Pgxp.Pgxp.CpuTracking) { PgxpCpu.Const(31, c.RA); }
             // 0x8003D8E8: jal 0x8003F63C
-            func_8003F63C(c, m);
             // 0x8003D8EC: ori $s7, $s7, 0x00FC
             {
                 uint a = c.S7;
-                // The high half was set before func_8003F63C ran and the low half is merged after
-                // it, so S7 ends as 0x800400FC when control leaves.
+                // The delay-slot ori runs before func_8003F63C, so S7 is 0x800400FC when it starts.
                 c.S7 = c.S7 | 252u;
                 if (Pgxp.Pgxp.CpuTracking) { PgxpCpu.Ori(23, 23, (ushort)252, c.S7, a); }
             }
+            func_8003F63C(c, m);
             // 0x8003D8F0: j 0x8003FC88
             func_8003FC88(c, m);
             return;
@@ -244,7 +243,6 @@ namespace Recompiled
             c.RA = 2147735884u;
             if (Pgxp.Pgxp.CpuTracking) { PgxpCpu.Const(31, c.RA); }
             // 0x8003D954: jal 0x8003F63C
-            func_8003F63C(c, m);
             // 0x8003D958: ori $s7, $s7, 0x00FC
             {
                 uint a = c.S7;
@@ -252,6 +250,7 @@ namespace Recompiled
                 c.S7 = c.S7 | 252u;
                 if (Pgxp.Pgxp.CpuTracking) { PgxpCpu.Ori(23, 23, (ushort)252, c.S7, a); }
             }
+            func_8003F63C(c, m);
             // 0x8003D95C: j 0x8003DC88
             func_8003DC88(c, m);
             return;
@@ -383,7 +382,6 @@ namespace Recompiled
             c.RA = 2147736020u;
             if (Pgxp.Pgxp.CpuTracking) { PgxpCpu.Const(31, c.RA); }
             // 0x8003DA30: jal 0x8003F5D8
-            func_8003F5D8(c, m);
             // 0x8003DA34: ori $s7, $s7, 0xF0FC
             {
                 uint a = c.S7;
@@ -391,6 +389,7 @@ namespace Recompiled
                 c.S7 = c.S7 | 61692u;
                 if (Pgxp.Pgxp.CpuTracking) { PgxpCpu.Ori(23, 23, (ushort)61692, c.S7, a); }
             }
+            func_8003F5D8(c, m);
             // 0x8003DA38: j 0x8003FC88
             func_8003FC88(c, m);
             return;

@@ -80,20 +80,19 @@ namespace Recompiled
             if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking)
                 RecompOne.Runtime.Pgxp.PgxpCpu.Const(31, c.RA);
             func_8003F72C(c, m);
-            // S7 is built in two steps around the call, upper half 0x80030000 now and low bits
-            // 0xF0FC after func_8003F5D8, giving 0x8003F0FC; the call must not depend on S7
-            // holding the finished value.
+            // S7 is built in two steps, upper half 0x80030000 and low bits 0xF0FC in the call's
+            // delay slot, giving 0x8003F0FC before func_8003F5D8 starts.
             c.S7 = 2147680256;
             if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking)
                 RecompOne.Runtime.Pgxp.PgxpCpu.Lui(23, c.S7);
-            c.RA = 2147736192;
-            if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking)
-                RecompOne.Runtime.Pgxp.PgxpCpu.Const(31, c.RA);
-            func_8003F5D8(c, m);
             uint __xp2 = c.S7;
             c.S7 = c.S7 | 0xF0FC;
             if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking)
                 RecompOne.Runtime.Pgxp.PgxpCpu.Ori(23, 23, unchecked((ushort)((int)0xF0FC)), c.S7, __xp2);
+            c.RA = 2147736192;
+            if (RecompOne.Runtime.Pgxp.Pgxp.CpuTracking)
+                RecompOne.Runtime.Pgxp.PgxpCpu.Const(31, c.RA);
+            func_8003F5D8(c, m);
             // Outer loop head: T9 holds the current command word plus one, so a word of 0xFFFFFFFF
             // ends the list here through the zero test.
             L_8003DBA4:

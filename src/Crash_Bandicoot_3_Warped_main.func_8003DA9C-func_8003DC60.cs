@@ -454,16 +454,16 @@ public static partial class Crash_Bandicoot_3_Warped_main
             func_8003CE60(c, m);
             return;
         }
-        // Only the upper half of S7 is set before func_8003F5D8 runs. The low half is ORed in
-        // afterwards, so the full address exists only when func_8003F354 starts.
+        // The upper half of S7 is set first and the low half is ORed in by the call's delay
+        // slot, so the full address exists when func_8003F5D8 starts.
         c.S7 = 2147680256;
         if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Lui(23, c.S7);
-        c.RA = 2147736704;
-        if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Const(31, c.RA);
-        func_8003F5D8(c, m);
         uint previous = c.S7;
         c.S7 |= 53500;
         if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Ori(23, 23, unchecked((ushort)53500), c.S7, previous);
+        c.RA = 2147736704;
+        if (Pgxp.Pgxp.CpuTracking) Pgxp.PgxpCpu.Const(31, c.RA);
+        func_8003F5D8(c, m);
         func_8003F354(c, m);
     }
 }

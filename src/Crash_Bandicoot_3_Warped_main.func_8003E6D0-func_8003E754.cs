@@ -160,14 +160,14 @@ public static partial class Crash_Bandicoot_3_Warped_main
         c.RA = 2147739468U;
         if (Pgxp.CpuTracking) { PgxpCpu.Const(31, c.RA); }
         // [5211]: jal        func_8003F5D8
-        // 0x8003F5D8
-        func_8003F5D8(c, m);
         // [5212]: ori        $s7, $s7, 0xF0FC
         uint var_s7 = c.S7;
-        // The upper half was set before the call, and the OR completes s7 as 0x8000F0FC only after
-        // func_8003F5D8 has returned.
+        // The upper half was set before the call, and the OR in its delay slot completes s7 as
+        // 0x8003F0FC before func_8003F5D8 starts.
         c.S7 = c.S7 | 61692;
         if (Pgxp.CpuTracking) { PgxpCpu.Ori(23, 23, (ushort)61692, c.S7, var_s7); }
+        // 0x8003F5D8
+        func_8003F5D8(c, m);
         // [5213]: jal        func_8003DC88
         // 0x8003DC88
         func_8003DC88(c, m);

@@ -82,20 +82,19 @@ public static partial class Crash_Bandicoot_3_Warped_main
 		}
 		// 0x8003F320: jal      $8003F63C
 		// 0x8003F324: ori      $s7, $s7, 0xE0FC
-		c.RA = 0x8003F328U;
-		if (Pgxp.CpuTracking)
-		{
-			PgxpCpu.Const(31, c.RA);
-		}
-		func_8003F63C(c, m);
-		// The ori sits in the jal delay slot but is applied after the call, so func_8003F63C sees
-		// $s7 as only 0x80030000; the full value is 0x8003E0FC only afterwards.
+		// The delay-slot ori runs before the call, so func_8003F63C already sees $s7 as 0x8003E0FC.
 		var _old_0x8003F324 = c.S7;
 		c.S7 |= 0xE0FCU;
 		if (Pgxp.CpuTracking)
 		{
 			PgxpCpu.Ori(23, 23, (ushort)0xE0FC, c.S7, _old_0x8003F324);
 		}
+		c.RA = 0x8003F328U;
+		if (Pgxp.CpuTracking)
+		{
+			PgxpCpu.Const(31, c.RA);
+		}
+		func_8003F63C(c, m);
 		// 0x8003F328: b        $8003CC88
 		// 0x8003F32C: nop
 		func_8003CC88(c, m);
@@ -142,20 +141,19 @@ public static partial class Crash_Bandicoot_3_Warped_main
 		}
 		// 0x8003F348: jal      $8003F63C
 		// 0x8003F34C: ori      $s7, $s7, 0xE0FC
-		c.RA = 0x8003F350U;
-		if (Pgxp.CpuTracking)
-		{
-			PgxpCpu.Const(31, c.RA);
-		}
-		func_8003F63C(c, m);
-		// Same delay-slot order as at 0x8003F324: the callee sees $s7 without the low half, and it
-		// becomes 0x8003E0FC only after the call.
+		// As at 0x8003F324, the delay-slot ori runs before the call.
 		var _old_0x8003F34C = c.S7;
 		c.S7 |= 0xE0FCU;
 		if (Pgxp.CpuTracking)
 		{
 			PgxpCpu.Ori(23, 23, (ushort)0xE0FC, c.S7, _old_0x8003F34C);
 		}
+		c.RA = 0x8003F350U;
+		if (Pgxp.CpuTracking)
+		{
+			PgxpCpu.Const(31, c.RA);
+		}
+		func_8003F63C(c, m);
 		// 0x8003F350: b        $8003F354
 		// 0x8003F354: nop
 		func_8003F354(c, m);

@@ -165,12 +165,12 @@ public static partial class Crash_Bandicoot_3_Warped_main
         { func_8003CE60(c, m); }
         else
         {
-        // S7 gets only its upper half before func_8003F5D8. The low bits are ORed in after the
-        // call, before func_8003CC88 uses it.
+        // S7 is set in two halves; the low bits are ORed in by the call's delay slot, so
+        // func_8003F5D8 already sees the full value.
         c.S7 = 2147680256u; if (Pgxp.CpuTracking) { PgxpCpu.Lui(23, c.S7); }
+        { uint __imm = c.S7; c.S7 = c.S7 | 53500u; if (Pgxp.CpuTracking) { PgxpCpu.Ori(23, 23, (ushort)53500, c.S7, __imm); } }
         c.RA = 2147744892u; if (Pgxp.CpuTracking) { PgxpCpu.Const(31, c.RA); }
         func_8003F5D8(c, m);
-        { uint __imm = c.S7; c.S7 = c.S7 | 53500u; if (Pgxp.CpuTracking) { PgxpCpu.Ori(23, 23, (ushort)53500, c.S7, __imm); } }
         func_8003CC88(c, m);
     }
     }

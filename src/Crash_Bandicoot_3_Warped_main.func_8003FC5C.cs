@@ -34,13 +34,13 @@ namespace Recompiled
 
                 }
 /* 0x8003FC74 */ c.S7 = 0x80030000;
-                // Register 23 is S7. The upper half set here is completed by the OR below, after
-                // func_8003F5D8 returns.
+                // Register 23 is S7. The upper half set here is completed by the OR below, in the
+                // call's delay slot, before func_8003F5D8 starts.
                 if (Pgxp.CpuTracking) PgxpCpu.Lui(23, c.S7);
+/* 0x8003FC80 */ var lea_t = c.S7; c.S7 |= 53500; if (Pgxp.CpuTracking) { PgxpCpu.Ori(23, 23, (ushort)53500, c.S7, lea_t); }
 /* 0x8003FC78 */ c.RA = 0x8003FC7C;
                 if (Pgxp.CpuTracking) PgxpCpu.Const(31, c.RA);
 /* 0x8003FC7C */ func_8003F5D8(c, m);
-/* 0x8003FC80 */ var lea_t = c.S7; c.S7 |= 53500; if (Pgxp.CpuTracking) { PgxpCpu.Ori(23, 23, (ushort)53500, c.S7, lea_t); }
 /* 0x8003FC80 */ func_8003CC88(c, m);
 /* 0x8003FC84 */ return;
         }

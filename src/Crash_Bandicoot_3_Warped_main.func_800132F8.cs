@@ -216,8 +216,9 @@ public static partial class Crash_Bandicoot_3_Warped_main {
                     c.V0 = ((int)(c.V0) < -254) ? 1u : 0u;
                     if (Pgxp.CpuTracking) PgxpCpu.Slti(2, 2, -254, c.V0, u8);
                 } while (c.V0 == 0);
-                // The loop re-dispatches on the value returned by func_800131CC, not on the
-                // original request. The +2604 slot keeps pointing at the original.
+                // func_800131CC hands back the slot that func_80013050 reads into (the request
+                // itself when its +28 count is 1), and the loop re-dispatches on that slot. The
+                // +2604 slot keeps pointing at the original request.
                 c.S0 = c.S1;
                 if (Pgxp.CpuTracking) PgxpCpu.Move(16, 17, c.S0);
                 continue;

@@ -9,8 +9,10 @@ namespace Recompiled;
 
 public static partial class Crash_Bandicoot_3_Warped_main {
 /// <summary>
-/// Counts down the byte at +15 by the step held in byte +14. The step is read signed for the zero
-/// test and unsigned for the subtraction.
+/// Takes the amount held in byte +14 off the count in byte +15, once, and clears +14. func_80013C54
+/// and func_80013FA8 add to +14 (flag 4) the same amount they add to +15, so +14 is the part of the
+/// count that lasts only until this call. The amount is read signed for the zero test and unsigned
+/// for the subtraction.
 /// </summary>
 [MethodImpl(MethodImplOptions.NoInlining)]
 public static void func_80013EFC(CpuContext c, IMemory m) {
@@ -26,8 +28,9 @@ public static void func_80013EFC(CpuContext c, IMemory m) {
         // signed, which means 200 reads as -56 and counts as expired.
         ms.WriteU8(c.A0 + 15, (byte)c.V0); if (Pgxp.CpuTracking) PgxpCpu.InvalidateMem(c.A0 + 15, c.V0);
         c.V0 = (uint)(sbyte)ms.ReadU8(c.A0 + 15); if (Pgxp.CpuTracking) PgxpCpu.Invalidate(R2);
-        // On expiry the step is cleared so the countdown stops. func_80013F74 and the decrement of
-        // the shared counter run only when the halfword at +6 is zero.
+        // +14 is cleared on both paths, whether or not the count is used up. On expiry,
+        // func_80013F74 and the decrement of the shared counter run only when the halfword at +6
+        // is zero.
         if ((int)c.V0 <= 0) {
             ms.WriteU8(c.A0 + 14, 0); if (Pgxp.CpuTracking) PgxpCpu.InvalidateMem(c.A0 + 14, 0);
             c.V0 = (uint)(short)ms.ReadU16(c.A0 + 6); if (Pgxp.CpuTracking) PgxpCpu.Lh(R2, c.A0 + 6, c.V0);
@@ -47,7 +50,7 @@ public static void func_80013EFC(CpuContext c, IMemory m) {
             }
         }
         else {
-            // A step that is not positive is cleared without touching the count.
+            // A count still above zero stays; only the amount already taken off it is cleared.
             ms.WriteU8(c.A0 + 14, 0); if (Pgxp.CpuTracking) PgxpCpu.InvalidateMem(c.A0 + 14, 0);
         }
     }

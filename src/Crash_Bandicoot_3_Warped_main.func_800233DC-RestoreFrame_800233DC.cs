@@ -337,13 +337,13 @@ public static partial class Crash_Bandicoot_3_Warped_main
         baseReady = false;
         if (c.V0 == 0u)
         {
-            // 131072 | 16463 = 147535. When the flag is clear and s5 is at or below this, the flag
+            // 131072 | 2528 = 133600. When the flag is clear and s5 is at or below this, the flag
             // is set and the current heading is latched into +28.
             c.V0 = 131072u;
             if(Pgxp.CpuTracking)PgxpCpu.Lui(2, c.V0);
             src = c.V0;
-            c.V0 = c.V0 | 16463u;
-            if(Pgxp.CpuTracking)PgxpCpu.Ori(2, 2, (ushort)16463, c.V0, src);
+            c.V0 = c.V0 | 2528u;
+            if(Pgxp.CpuTracking)PgxpCpu.Ori(2, 2, (ushort)2528, c.V0, src);
             lhs = c.V0;
             rhs = c.S5;
             c.V0 = (uint)((int)lhs < (int)rhs ? 1 : 0);
@@ -368,14 +368,14 @@ public static partial class Crash_Bandicoot_3_Warped_main
         }
         else
         {
-            // 131072 | 2528 = 133600. When the flag is set and s5 rises above this, the flag
-            // clears, +16 becomes 1024, +20 becomes 0 and +24 becomes −1. The gap between 133600
-            // and 147535 stops the flag from toggling near one boundary.
+            // 131072 | 16463 = 147535. When the flag is set and s5 rises above this, the flag
+            // clears, +16 becomes 1024, +20 becomes 0 and +24 becomes −1. The flag is set at or
+            // below 133600 and cleared only above 147535, so between the two it keeps its value.
             c.V0 = 131072u;
             if(Pgxp.CpuTracking)PgxpCpu.Lui(2, c.V0);
             src = c.V0;
-            c.V0 = c.V0 | 2528u;
-            if(Pgxp.CpuTracking)PgxpCpu.Ori(2, 2, (ushort)2528, c.V0, src);
+            c.V0 = c.V0 | 16463u;
+            if(Pgxp.CpuTracking)PgxpCpu.Ori(2, 2, (ushort)16463, c.V0, src);
             lhs = c.V0;
             rhs = c.S5;
             c.V0 = (uint)((int)lhs < (int)rhs ? 1 : 0);

@@ -312,4 +312,18 @@ public sealed class GameRulesTests : IDisposable
             Assert.Equal((6u, 1u, 0u, 99u, 5u, 255u),
                 (U32(record), U32(record + 4), U32(record + 8), U32(record + 32), U32(record + 44), U32(record + 112)));
     }
+
+    // func_800233DC latches the view heading by the flag byte at 0x8005C63E: set at a target
+    // distance of 133600 or less, cleared above 147535. In between, either state must hold.
+    [Fact]
+    public void TheHeadingLatchKeepsItsStateBetweenItsTwoDistances()
+    {
+        _m.WriteU32(Heap, 140000);                      // target x; y and z 0: distance 546 << 8
+        foreach (byte flag in new byte[] { 0, 1, 0 })
+        {
+            _m.WriteU8(0x8005C63E, flag);
+            Call(0x800233DC, Heap);
+            Assert.Equal(flag, _m.ReadU8(0x8005C63E));
+        }
+    }
 }

@@ -592,44 +592,44 @@ namespace Recompiled
                                 PgxpCpu.Sw(2, c.S2 + 0x4, c.V0);
                             }
                         }
-                        c.V0 = ram.ReadU32(c.S0 + 0xA8);
-                        if (Pgxp.CpuTracking) {
-                            PgxpCpu.Lw(2, c.S0 + 0xA8, c.V0);
-                        }
-                        c.V1 = ram.ReadU32(c.S0 + 0x88);
-                        if (Pgxp.CpuTracking) {
-                            PgxpCpu.Lw(3, c.S0 + 0x88, c.V1);
-                        }
-                        temp_v0_13 = c.V0;
-                        // Flag 0x80 is always set once the clamping path has run, whether or not
-                        // bit 0 was set. S0+0x88 is cleared only when it is positive as a signed
-                        // value; zero and negative values are left alone.
-                        c.V0 = c.V0 | 0x80;
-                        if (Pgxp.CpuTracking) {
-                            PgxpCpu.Ori(2, 2, (ushort)0x80, c.V0, temp_v0_13);
-                        }
-                        if ((int)c.V1 <= 0)
-                        {
-                            ram.WriteU32(c.S0 + 0xA8, c.V0);
-                            if (Pgxp.CpuTracking) {
-                                PgxpCpu.Sw(2, c.S0 + 0xA8, c.V0);
-                            }
-                        }
-                        else
-                        {
-                            ram.WriteU32(c.S0 + 0xA8, c.V0);
-                            if (Pgxp.CpuTracking) {
-                                PgxpCpu.Sw(2, c.S0 + 0xA8, c.V0);
-                            }
-                            ram.WriteU32(c.S0 + 0x88, 0U);
-                            if (Pgxp.CpuTracking) {
-                                PgxpCpu.Sw(0, c.S0 + 0x88, 0U);
-                            }
-                        }
-                        // done skips the final block, so a clamped value is not overwritten by the
-                        // later func_8001FD08 path or the copy path.
-                        done = true;
                     }
+                    c.V0 = ram.ReadU32(c.S0 + 0xA8);
+                    if (Pgxp.CpuTracking) {
+                        PgxpCpu.Lw(2, c.S0 + 0xA8, c.V0);
+                    }
+                    c.V1 = ram.ReadU32(c.S0 + 0x88);
+                    if (Pgxp.CpuTracking) {
+                        PgxpCpu.Lw(3, c.S0 + 0x88, c.V1);
+                    }
+                    temp_v0_13 = c.V0;
+                    // Flag 0x80 is always set once the clamping path has run, whether or not
+                    // bit 0 was set. S0+0x88 is cleared only when it is positive as a signed
+                    // value; zero and negative values are left alone.
+                    c.V0 = c.V0 | 0x80;
+                    if (Pgxp.CpuTracking) {
+                        PgxpCpu.Ori(2, 2, (ushort)0x80, c.V0, temp_v0_13);
+                    }
+                    if ((int)c.V1 <= 0)
+                    {
+                        ram.WriteU32(c.S0 + 0xA8, c.V0);
+                        if (Pgxp.CpuTracking) {
+                            PgxpCpu.Sw(2, c.S0 + 0xA8, c.V0);
+                        }
+                    }
+                    else
+                    {
+                        ram.WriteU32(c.S0 + 0xA8, c.V0);
+                        if (Pgxp.CpuTracking) {
+                            PgxpCpu.Sw(2, c.S0 + 0xA8, c.V0);
+                        }
+                        ram.WriteU32(c.S0 + 0x88, 0U);
+                        if (Pgxp.CpuTracking) {
+                            PgxpCpu.Sw(0, c.S0 + 0x88, 0U);
+                        }
+                    }
+                    // done skips the final block, so a clamped value is not overwritten by the
+                    // later func_8001FD08 path or the copy path.
+                    done = true;
                 }
             }
             // This block runs when the result matched the pattern, or when min - 1 >= A2 + offset.

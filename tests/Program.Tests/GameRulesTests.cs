@@ -326,4 +326,27 @@ public sealed class GameRulesTests : IDisposable
             Assert.Equal(flag, _m.ReadU8(0x8005C63E));
         }
     }
+
+    // func_8002CAE4 (object A0; A1 and A2 the position, whose +4 is the height; collision block A3)
+    // in mode 2 (top nibble of +0x100) with bit 0 of the flags at +0xA8 set. The block's one point
+    // record puts a ceiling at 75 * 16 = 1200, under 1000 + the neighbour's height 400: a touch.
+    // Then the flag block runs (+0x88 cleared) and the height is not moved toward 1200 - 400 - 1.
+    [Fact]
+    public void ACeilingTouchWithFlagBitZeroSetGoesToTheFlagBlockAndLeavesTheHeight()
+    {
+        const uint obj = Heap, neighbour = Heap + 0x200, pos = Heap + 0x300, block = Buf;
+        Machine.Place(_m, obj + 0x08, neighbour, 0, obj, 0, obj);       // [[obj+0x18]+0x10]+732: 0
+        _m.WriteU32(obj + 0x88, 5);
+        _m.WriteU32(obj + 0xA8, 1);
+        _m.WriteU32(obj + 0x100, 0x20000000);
+        _m.WriteU32(neighbour + 0x40, 400);
+        Machine.Place(_m, pos, 0, 1000, 0);
+        Machine.Place(_m, block, 0, 0, 0, 0, 0x30, 75, 0xFFFF);       // a zero control record first
+        (_c.A2, _c.A3) = (pos, block);
+
+        Call(0x8002CAE4, obj, pos);
+
+        Assert.Equal(1200u, U32(block + 0x103C));       // the ceiling found
+        Assert.Equal((1000u, 0u), (U32(pos + 4), U32(obj + 0x88)));
+    }
 }

@@ -91,11 +91,10 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
         Gte.Write(0 + 11, c.V1);
         if (Pgxp.CpuTracking) PgxpCpu.Mtc2(11, 3, c.V1);
         // A non-negative dot means the point lies on or behind the plane side being tested and the
-        // projection continues; V0 is cleared here and set to 1 only on success.
+        // projection continues; V0 is set to 1 only on success.
         if ((int)c.T2 >= 0)
         {
-            c.V0 = 0;
-            if (Pgxp.CpuTracking) PgxpCpu.Const(2, c.V0);
+            // V0 still holds the normal's Y, which the multiply below writes to the GTE again.
         }
         else
         {

@@ -137,7 +137,7 @@ public static void func_80050144(CpuContext c, IMemory m)
             // The last entry was a short entry, so the totals are written as they stand.
             break;
         }
-        /* 80050284: lh    $t1, 0x0($a2)              */ c.T1=p.ReadU16(c.A2); if(Pgxp.CpuTracking) PgxpCpu.Lh(9, c.A2, c.T1);
+        /* 80050284: lh    $t1, 0x0($a2)              */ c.T1=(uint)(short)p.ReadU16(c.A2); if(Pgxp.CpuTracking) PgxpCpu.Lh(9, c.A2, c.T1);
         /* 80050288: addiu $a2, $a2, 0x2              */ t=c.A2; c.A2=c.A2+2u; if(Pgxp.CpuTracking) PgxpCpu.Addi(6, 6, unchecked((short)2), c.A2, t);
         /* 8005028c: addiu $a0, $a0, 0x4              */ t=c.A0; c.A0=c.A0+4u; if(Pgxp.CpuTracking) PgxpCpu.Addi(4, 4, unchecked((short)4), c.A0, t);
         /* 80050290: sll   $t2, $t0, 18               */ t_1=c.T0; c.T2=c.T0<<18; if(Pgxp.CpuTracking) PgxpCpu.Sll(10, 8, 18, c.T2, t_1);

@@ -193,20 +193,22 @@ public static partial class Crash_Bandicoot_3_Warped_spyro
       c.V1 = ps.ReadU32(c.S0 + 60u); if (Pgxp.CpuTracking) { PgxpCpu.Lw(PgxpRegs.V1, c.S0 + 60u, c.V1); }
       t1 = c.V0;
       // The counter at S0+69 is incremented here. The byte is stored at the buffer pointer (S0+60)
-      // plus the old index at S0+68. Only after that is the index at S0+68 incremented, so the
-      // first byte after a reset lands at offset 0.
+      // plus the old index at S0+68, unless that index is 255 (func_80063C50 and the first
+      // executable's func_80049978 skip it too). Only after that is the index at S0+68
+      // incremented, so after a reset (index 255) the first byte received is not recorded and
+      // the second lands at offset 0.
       c.V0 = c.V0 + 1u; if (Pgxp.CpuTracking) { PgxpCpu.Addi(PgxpRegs.V0, PgxpRegs.V0, 1, c.V0, t1); }
       t2 = c.V1;
       t3 = c.A0;
       c.V1 = t2 + t3;
       if (Pgxp.CpuTracking) { PgxpCpu.Add(PgxpRegs.V1, PgxpRegs.V1, PgxpRegs.A0, c.V1, t2, t3); }
       ps.WriteU8(c.S0 + 69u, unchecked((byte)c.V0)); if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.S0 + 69u, c.V0); }
-      ps.WriteU8(c.V1 + 0u, unchecked((byte)c.S1)); if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.V1 + 0u, c.S1); }
+      if (c.A0 != 255u) { ps.WriteU8(c.V1 + 0u, unchecked((byte)c.S1)); if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.V1 + 0u, c.S1); } }
       c.V0 = ps.ReadU8(c.S0 + 68u); if (Pgxp.CpuTracking) { PgxpCpu.Invalidate(PgxpRegs.V0); }
       t1 = c.V0;
       c.V0 = c.V0 + 1u; if (Pgxp.CpuTracking) { PgxpCpu.Addi(PgxpRegs.V0, PgxpRegs.V0, 1, c.V0, t1); }
-      // Both counters are stored as single bytes, so 255 + 1 wraps to 0 and later bytes overwrite
-      // the start of the buffer.
+      // Both counters are stored as single bytes, so 255 + 1 wraps to 0 and recording starts (or
+      // starts again) at the start of the buffer.
       ps.WriteU8(c.S0 + 68u, unchecked((byte)c.V0)); if (Pgxp.CpuTracking) { PgxpCpu.InvalidateMem(c.S0 + 68u, c.V0); }
       // On success the return value is the received byte in the range 0 to 255.
       c.V0 = c.S1;

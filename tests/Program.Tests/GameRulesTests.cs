@@ -349,4 +349,48 @@ public sealed class GameRulesTests : IDisposable
         Assert.Equal(1200u, U32(block + 0x103C));       // the ceiling found
         Assert.Equal((1000u, 0u), (U32(pos + 4), U32(obj + 0x88)));
     }
+
+    [Fact]
+    public void AReflectedPointAnAbsoluteEntryAndThePadBufferAfterAResetComeOutRight()
+    {
+        Dispatcher.Load("spyro");
+
+        // func_80016A24 reflects the point at A0 through the plane with the normal at A1 (both in
+        // 1/16 units of it) into A2 when the point is behind it: (10, -100, 20) against the normal
+        // (0, 0x1000, 0) gives (10, 100, 20) and 1. The normal's Y takes part in the offset.
+        Machine.Place(_m, Heap, 10, unchecked((uint)-100), 20, 0, 0x1000, 0);
+        _c.A2 = Heap + 0x40;
+        Assert.Equal(1u, Call(0x80016A24, Heap, Heap + 12));
+        Assert.Equal((10u, 100u, 20u), (U32(Heap + 0x40), U32(Heap + 0x44), U32(Heap + 0x48)));
+
+        // func_80050144(1, record, 0, 0): the stream word at [[[0x80072620] + 0x38] + 0x24] has bit
+        // 21 set, so the one entry is a halfword one, at 2 * its low 21 bits + 24. A negative first
+        // halfword is an absolute entry; y's low 7 bits are bits 15-9 of the second halfword, read
+        // sign-extended (lh), so 0x8000, 0x8000 gives (0, -64, 0).
+        Machine.Place(_m, 0x80072620, Buf);
+        Machine.Place(_m, Buf + 0x38, Buf + 0x100);
+        Machine.Place(_m, Buf + 0x124, 0x200000 | 0x190000 >> 1);
+        Machine.Place(_m, 0x80190018, 0x80008000);
+        (_c.A2, _c.A3) = (0, 0);
+        Call(0x80050144, 1, Buf + 0x200);
+        Assert.Equal((0u, 0xFFFFFFC0u, 0u), (U32(Buf + 0x200), U32(Buf + 0x204), U32(Buf + 0x208)));
+
+        // _padSioRW(record, byte) exchanges a byte with the port whose data byte and status
+        // (+4: bits 0 and 1 ready) are at [0x8006F020], the acknowledge bit 7 in the word at
+        // [0x8006F01C]; the replies go to the buffer at record+60, at the index at record+68. A
+        // negative byte resets: ~byte is sent and the index set to 255, so the next reply (to that
+        // byte) is not recorded and the one after lands at offset 0.
+        const uint port = Heap + 0x800, record = Heap + 0x900, buffer = Heap + 0xA00;
+        Machine.Place(_m, 0x8006F01C, port + 0x10, port);
+        Machine.Place(_m, port, 0, 3, 0, 0, 0x80);
+        Machine.Place(_m, record + 60, buffer, Heap + 0xC00);
+        _m.WriteU8(buffer + 255, 0xEE);
+        Call(0x80063A78, record, unchecked((uint)-2));
+        Assert.Equal((1, 255), (_m.ReadU8(port), _m.ReadU8(record + 68)));
+        _m.WriteU8(port, 0xFF);
+        Assert.Equal(0xFFu, Call(0x80063A78, record, 0x42));
+        _m.WriteU8(port, 0x41);
+        Assert.Equal(0x41u, Call(0x80063A78, record, 0));
+        Assert.Equal((0x41, 0xEE, 1, 3), (_m.ReadU8(buffer), _m.ReadU8(buffer + 255), _m.ReadU8(record + 68), _m.ReadU8(record + 69)));
+    }
 }
